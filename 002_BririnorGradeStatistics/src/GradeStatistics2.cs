@@ -45,7 +45,7 @@ namespace Bririnor.GradeStatistics
         public string StatParam1, StatParam2, StatParam3, StatParam4;
         private string getmf(string lj, string km)
         {
-            Bririnor.BLL.SubjectTable tl = new Bririnor.BLL.SubjectTable();
+            Bririnor.BLL.Tbkm tl = new Bririnor.BLL.Tbkm();
             System.Data.DataSet ds = tl.GetList(" 年级='" + lj + "' and 科目='" + km + "'");
             System.Data.DataTable dt = ds.Tables[0];
             if (dt.Rows.Count > 0)
@@ -644,7 +644,7 @@ namespace Bririnor.GradeStatistics
 
 
 
-            Bririnor.BLL.SubjectTable f = new SubjectTable();
+            Bririnor.BLL.Tbkm f = new Tbkm();
             System.Data.DataSet ds0 = f.GetList(" 年级='" + tjlj + "'" + "and 计入系数>0");
             System.Data.DataTable dt0 = ds0.Tables[0];
 
@@ -695,7 +695,7 @@ namespace Bririnor.GradeStatistics
 
 
 
-            Bririnor.BLL.SubjectTable f = new SubjectTable();
+            Bririnor.BLL.Tbkm f = new Tbkm();
             System.Data.DataSet ds0 = f.GetList(" 年级='" + tjlj + "'" + "and 计入系数>0");
             System.Data.DataTable dt0 = ds0.Tables[0];
 
@@ -1995,7 +1995,7 @@ namespace Bririnor.GradeStatistics
         {
 
             string[] sz = new string[ClassNames.Length];
-            Bririnor.BLL.TeacherAssignmentTable cj = new TeacherAssignmentTable();
+            Bririnor.BLL.Tbrkjs cj = new Tbrkjs();
 
             string sql0 = "";
             string km0 = "";
@@ -2035,7 +2035,7 @@ namespace Bririnor.GradeStatistics
         {
 
             string[] sz = new string[ClassNames.Length];
-            Bririnor.BLL.TeacherAssignmentTable cj = new TeacherAssignmentTable();
+            Bririnor.BLL.Tbrkjs cj = new Tbrkjs();
 
             string sql0 = "";
             string km0 = "";
@@ -2244,10 +2244,10 @@ namespace Bririnor.GradeStatistics
                 tjkm12 = "目标数三";
             }
             string[] sz = new string[ClassNames.Length];
-            Bririnor.BLL.GradeTable jb = new GradeTable();
+            Bririnor.BLL.Tbjb jb = new Tbjb();
             string jbid = jb.Getjbid(GradeYear);
 
-            Bririnor.BLL.ClassTable cj = new ClassTable();
+            Bririnor.BLL.Tbbj cj = new Tbbj();
             System.Data.DataSet ds = cj.GetList(" 父id=" + jbid + " and 学期='" + Term + "'");
             System.Data.DataTable dt = ds.Tables[0];
             int tjrs = 0;
@@ -2352,10 +2352,10 @@ namespace Bririnor.GradeStatistics
             else
             {
 
-                Bririnor.BLL.GradeTable jb = new GradeTable();
+                Bririnor.BLL.Tbjb jb = new Tbjb();
                 string jbid = jb.Getjbid(GradeYear);
 
-                Bririnor.BLL.ClassTable cj = new ClassTable();
+                Bririnor.BLL.Tbbj cj = new Tbbj();
                 System.Data.DataSet ds = cj.GetList(" 父id=" + jbid + " and 学期='" + Term + "'");
                 System.Data.DataTable dt = ds.Tables[0];
                 int tjrs = 0;
