@@ -55,7 +55,7 @@ static class Program
             new Thread(() =>
             {
                 try { new Tds(client, file).Run(); }
-                catch (Exception e) when (e is not IOException) { Console.Error.WriteLine(e); }
+                catch (Exception e) { if (e is not IOException) Console.Error.WriteLine(e); }
             }) { IsBackground = true }.Start();
         }
     }

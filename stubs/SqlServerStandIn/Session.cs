@@ -216,7 +216,7 @@ sealed class Session : IDisposable
             if (it.Count == 0 || it[^1].Op("*")) return (null, null);
             string alias = null;
             if (it.Count >= 2 && it[^2].Is("as")) { alias = it[^1].T; it = it.GetRange(0, it.Count - 2); }
-            else if (it.Count >= 2 && (it[^1].IsName || it[^1].K == K.Str) && (it[^2].Op(")") || it[^2].IsName || it[^2].K != K.Op)) { alias = it[^1].T; it = it.GetRange(0, it.Count - 1); }
+            else if (it.Count >= 2 && (it[^1].IsName || it[^1].K == K.Str) && (it[^2].Op(")") || it[^2].K != K.Op)) { alias = it[^1].T; it = it.GetRange(0, it.Count - 1); }
             bool column = it.Count == 1 && it[0].IsName && !it[0].T.Contains('(') || it.Count == 3 && it[1].Op(".");
             names[k] = alias ?? (column ? null : "");
             string f = it.Count > 1 && it[1].Op("(") ? it[0].T.ToLowerInvariant() : it.Count == 1 ? it[0].T : "";
