@@ -92,7 +92,7 @@ namespace calnotra
         /// </summary>
         private void bdxq()
         {
-            SemesterTable bll = new SemesterTable();
+            Tbxq bll = new Tbxq();
             DataTable dt = bll.GetList("");
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -130,7 +130,7 @@ namespace calnotra
         }
         private void GetCol()
         {
-            FieldSettingsData bllp = new FieldSettingsData();
+            Tbzszd bllp = new Tbzszd();
             // Takes fields with no grade restriction plus those for the current grade. Quotes in
             // the grade are doubled for the SQL literal.
             DataSet textTimeLineDS = bllp.GetList("指定年级使用='' or (指定年级使用 is null) or 指定年级使用='"+comboBox5.Text.Replace("'", "''")+"'");
@@ -285,7 +285,7 @@ namespace calnotra
         }
         private void addbb(ToolStrip ts)
         {
-            ReportRepository bll = new ReportRepository();
+            Tbbb bll = new Tbbb();
             DataSet textTimeLineDS = bll.GetList(" 表名='招生' and 文件 is not null and 报表类别='招生'");
             DataTable pieDT = textTimeLineDS.Tables[0];
             if (pieDT.Rows.Count > 0)
@@ -461,7 +461,7 @@ namespace calnotra
             {
                 filterOperator = "=";
             }
-            AdmissionDataBll bll = new AdmissionDataBll();
+            Tbzsdata bll = new Tbzsdata();
             // The "*" query is kept for reports and SMS, while the grid query asks only for the
             // getzd fields.
             currentQuerySql = bll.GetSql("*", sql, "", statusField1, statusValue1, paymentField, paymentValue, studentField, studentValue, filterField, filterValue, filterOperator, filterFieldType, xq,comboBox5.Text );
@@ -786,7 +786,7 @@ namespace calnotra
                 return;
             }
 
-            AdmissionDataBll bll = new AdmissionDataBll();
+            Tbzsdata bll = new Tbzsdata();
             for (int i = hh1; i <= hh2; i++)
             {
                 lsh = grid1.Cell(i, nn).Text;
@@ -891,7 +891,7 @@ namespace calnotra
                 return;
             }
 
-            AdmissionDataBll bll = new AdmissionDataBll();
+            Tbzsdata bll = new Tbzsdata();
             List<string> sjid = new List<string>(); 
             for (int i = hh1; i <= hh2; i++)
             {
@@ -966,7 +966,7 @@ namespace calnotra
             string xq = comboBox4.Text;
             this.Cursor = Cursors.WaitCursor;
             ReportStatisticsForm bblg = new ReportStatisticsForm();
-            AdmissionDataBll bll = new AdmissionDataBll();
+            Tbzsdata bll = new Tbzsdata();
             FlexCell.Grid grid = bblg.grid1;
             // The six columns are column 0 plus total, male, female, and paid 是 and 否. mn tracks
             // the last used column.
@@ -989,7 +989,7 @@ namespace calnotra
             grid.Range(3, 4, 3, 5).MergeCells = true;
             grid.Cell(5, 4).Text = bll.GetCount(statusField1, statusValue1, paymentField, paymentValue, studentField, studentValue, "缴费", "是", "=", "选择型", xq, comboBox5.Text).ToString();
             grid.Cell(5, 5).Text = bll.GetCount(statusField1, statusValue1, paymentField, paymentValue, studentField, studentValue, "缴费", "否", "=", "选择型", xq, comboBox5.Text).ToString();
-            FieldSettingsData bzz = new FieldSettingsData();
+            Tbzszd bzz = new Tbzszd();
             // Lists every 选择型 field except 性别, without the grade or 使用 filters that GetCol
             // applies.
             DataSet textTimeLineDS = bzz.GetList(" 类型='选择型' and 名称<>'性别'");
@@ -1091,7 +1091,7 @@ namespace calnotra
                 return;
             }
 
-            AdmissionDataBll bll = new AdmissionDataBll();
+            Tbzsdata bll = new Tbzsdata();
             List<string> sjid = new List<string>(); 
             for (int i = hh1; i <= hh2; i++)
             {
@@ -1177,7 +1177,7 @@ namespace calnotra
                 return;
             }
             // The record is re-read by id to get its 报名号; if it is gone, nothing changes.
-            AdmissionDataBll bll = new AdmissionDataBll();
+            Tbzsdata bll = new Tbzsdata();
             DataSet cy = bll.Getlist(bmh);
             DataTable dt = cy.Tables[0];
 
@@ -1185,7 +1185,7 @@ namespace calnotra
             {
                 return;
             }
-            PaymentLogBll bllp = new PaymentLogBll();
+            Tbsfjl bllp = new Tbsfjl();
 
             // The payment log is matched by the current semester and grade, the record's 报名号 as
             // 学籍号, category 新生招生收费 and nature 收费. Entries booked under another semester or grade

@@ -71,7 +71,7 @@ namespace calnotra
         }
         private void bdksmc()
         {
-            Bririnor.BLL.ExamNameBll bll = new Bririnor.BLL.ExamNameBll();
+            Bririnor.BLL.Tbksmc bll = new Bririnor.BLL.Tbksmc();
             System.Data.DataSet ds = bll.GetList("");
             System.Data.DataTable dt = ds.Tables[0];
             comboBox3.Items.Clear();
@@ -82,7 +82,7 @@ namespace calnotra
         }
         private void bdjb()
         {
-            Bririnor.BLL.CohortBll bll = new Bririnor.BLL.CohortBll();
+            Bririnor.BLL.Tbjb bll = new Bririnor.BLL.Tbjb();
             System.Data.DataSet ds = bll.GetList("");
             System.Data.DataTable dt = ds.Tables[0];
             checkedListBox1.Items.Clear();
@@ -108,7 +108,7 @@ namespace calnotra
         /// </summary>
         private void bdxq()
         {
-            Bririnor.BLL.SemesterTable bll = new Bririnor.BLL.SemesterTable();
+            Bririnor.BLL.Tbxq bll = new Bririnor.BLL.Tbxq();
             System.Data.DataTable dt = bll.GetList("");
             comboBox4.Items.Clear();
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -142,7 +142,7 @@ namespace calnotra
 
         private void simpleButton2_Click(object sender, EventArgs e)
         {
-            Bririnor.BLL.UserScopeBll bllgl = new Bririnor.BLL.UserScopeBll();
+            Bririnor.BLL.Tbyhz bllgl = new Bririnor.BLL.Tbyhz();
             string glfw = bllgl.Getyhzglfw(PublicUser.UserGroup);
             // The checks run in order: group or scope first, then read-only, then the named right,
             // and only then the form inputs.
@@ -172,7 +172,7 @@ namespace calnotra
             {
                 CommonUtil.msginfo("请选择考试名称!"); return;
             }
-            Bririnor.BLL.ExamSessionBll bll = new Bririnor.BLL.ExamSessionBll();
+            Bririnor.BLL.Tbcjb bll = new Bririnor.BLL.Tbcjb();
              List<string> lstjbmc=new List<string>();
              List<string> lstjblj2 = new List<string>();
             for (int i = 0; i < checkedListBox1.Items.Count; i++)
@@ -268,7 +268,7 @@ namespace calnotra
         private string getljkm(string lj)
         {
             string km = "";
-            Bririnor.BLL.SubjectTable bllkm = new Bririnor.BLL.SubjectTable();
+            Bririnor.BLL.Tbkm bllkm = new Bririnor.BLL.Tbkm();
             System.Data.DataSet dskm = bllkm.GetList(" 年级='" + SqlQuote(lj) + "'");
             System.Data.DataTable dtkm = dskm.Tables[0];
             for (int i = 0; i < dtkm.Rows.Count; i++)
@@ -326,7 +326,7 @@ namespace calnotra
 
         private void simpleButton5_Click(object sender, EventArgs e)
         {
-            Bririnor.BLL.UserScopeBll bllgl = new Bririnor.BLL.UserScopeBll();
+            Bririnor.BLL.Tbyhz bllgl = new Bririnor.BLL.Tbyhz();
             string glfw = bllgl.Getyhzglfw(PublicUser.UserGroup);
             if (PublicUser.UserGroup != "系统管理员" && glfw != "不限制管理范围")
             {
@@ -342,7 +342,7 @@ namespace calnotra
             {
                 CommonUtil.msginfo("你没有导入成绩的权限！"); return;
             }
-            Bririnor.BLL.ExamSessionBll bll = new Bririnor.BLL.ExamSessionBll();
+            Bririnor.BLL.Tbcjb bll = new Bririnor.BLL.Tbcjb();
             // Finds the parent record by the same semester+exam key and 父id=0, so the import works
             // only after that parent has been created.
             System.Data.DataSet ds = bll.GetList(" 考试名称='" + SqlQuote(comboBox4.Text + comboBox3.Text) + "' and 父id=0");

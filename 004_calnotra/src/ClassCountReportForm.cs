@@ -85,7 +85,7 @@ namespace calnotra
         }
         private void bdxq()
         {
-            Bririnor.BLL.SemesterTable b = new Bririnor.BLL.SemesterTable();
+            Bririnor.BLL.Tbxq b = new Bririnor.BLL.Tbxq();
             DataTable dt = b.GetList(0, "", " 建立时间 desc");
             comboBox1.Items.Add("不限制");
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -107,7 +107,7 @@ namespace calnotra
         /// </summary>
         private void addjb()
         {
-            Bririnor.BLL.CohortBll b = new Bririnor.BLL.CohortBll();
+            Bririnor.BLL.Tbjb b = new Bririnor.BLL.Tbjb();
             string strwhere = "";
             // GraduationStatus must be set before the form loads. It picks graduated or
             // non-graduated year groups, and every count query also receives it.
@@ -338,7 +338,7 @@ namespace calnotra
                     progressBar1.Value = a;
                     // Items read "名称(当前年级)", so the part before '(' is the year group name.
                     string[] jb = checkedListBox2.Items[i].ToString().Split('(');
-                    Bririnor.BLL.ClassTable b = new Bririnor.BLL.ClassTable();
+                    Bririnor.BLL.Tbbj b = new Bririnor.BLL.Tbbj();
                     // listBox1 is a hidden list filled in step with checkedListBox2 by addjb. The
                     // same index gives the year group's id.
                     System.Data.DataSet ds = b.GetList(" 父id=" + listBox1.Items[i].ToString() + " and 学期='" + (userqx.getdqxq() ?? "").Replace("'", "''") + "'");

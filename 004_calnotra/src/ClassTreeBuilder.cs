@@ -19,7 +19,7 @@ namespace calnotra
         public static void AddGradeNodes(TreeView tv)
         {
             //从接口加载届表
-            CohortBll bll_jb = new CohortBll();
+            Tbjb bll_jb = new Tbjb();
 
             // An empty filter string loads every cohort row.
             DataSet ds = bll_jb.GetList("");
@@ -87,7 +87,7 @@ namespace calnotra
         /// </summary>
         public static DataTable GetClassTable(String jb, String xq, bool xszhbj)
         {
-            ClassTable bll_bj = new ClassTable();
+            Tbbj bll_bj = new Tbbj();
             String where;
             // When combined classes are hidden, rows with an empty or null combined-class column
             // are the only ones returned.
@@ -120,7 +120,7 @@ namespace calnotra
             tv.BeginUpdate();
 
             //加载届别
-            CohortBll bll_jb = new CohortBll();
+            Tbjb bll_jb = new Tbjb();
             DataSet ds;
             if (by)
             {
@@ -220,7 +220,7 @@ namespace calnotra
         {
             //加载届别
 
-            CohortBll bll_jb = new CohortBll();
+            Tbjb bll_jb = new Tbjb();
             DataSet ds;
             ds = bll_jb.GetList("");
             DataTable dt_jb = ds.Tables[0];
@@ -230,7 +230,7 @@ namespace calnotra
 
             //加载本用户任课教师的届别班级
             //根据任课教师获取
-            TeacherAssignTable bllrkjs = new TeacherAssignTable();
+            Tbrkjs bllrkjs = new Tbrkjs();
             Boolean bz = false;
 
             // Homeroom duties are excluded here, leaving only subject-teaching assignments for
@@ -300,7 +300,7 @@ namespace calnotra
         {
             //加载届别
 
-            CohortBll bll_jb = new CohortBll();
+            Tbjb bll_jb = new Tbjb();
             DataSet ds;
             ds = bll_jb.GetList("");
             DataTable dt_jb = ds.Tables[0];
@@ -310,7 +310,7 @@ namespace calnotra
 
             //加载本用户任课教师的届别班级
             //根据任课教师获取
-            TeacherAssignTable bllrkjs = new TeacherAssignTable();
+            Tbrkjs bllrkjs = new Tbrkjs();
             Boolean bz = false;
 
             // With no subject filter, both teaching and homeroom assignments are loaded.
@@ -391,7 +391,7 @@ namespace calnotra
         {
             //加载届别
 
-            CohortBll bll_jb = new CohortBll();
+            Tbjb bll_jb = new Tbjb();
             DataSet ds;
             ds = bll_jb.GetList("");
             DataTable dt_jb = ds.Tables[0];
@@ -401,7 +401,7 @@ namespace calnotra
 
             //加载本用户任课教师的届别班级
             //根据任课教师获取
-            TeacherAssignTable bllrkjs = new TeacherAssignTable();
+            Tbrkjs bllrkjs = new Tbrkjs();
             Boolean bz = false;
 
             // Only assignments whose subject is "班主任" are loaded.
@@ -461,7 +461,7 @@ namespace calnotra
         {
             // The user group's scope text selects which builder runs; an unknown value leaves the
             // tree untouched.
-            UserScopeBll bll = new UserScopeBll();
+            Tbyhz bll = new Tbyhz();
             String glfw = bll.Getyhzglfw(PublicUser.UserGroup);
             // Administrators always see all non-graduated cohorts with combined classes shown,
             // whatever their scope setting.
@@ -496,7 +496,7 @@ namespace calnotra
         {
             //获取当前学期
 
-            SemesterTable bll = new SemesterTable();
+            Tbxq bll = new Tbxq();
 
             DataTable dt = bll.GetList(" 当前学期='是'");
             if (dt.Rows.Count > 0)

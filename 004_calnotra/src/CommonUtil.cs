@@ -304,7 +304,7 @@ namespace calnotra
         /// </summary>
         public static DataSet GetTeacherSelectFields(string tbname)
         {
-            TeacherFieldBll m = new TeacherFieldBll();
+            Tbjsglzd m = new Tbjsglzd();
             // The filter text is passed to the data layer, which uses it as a query condition.
             DataSet ds = m.GetList(" 使用='是' and 类型='选择型' and 表名='" + EscapeSql(tbname) + "'");
             return ds;
@@ -315,7 +315,7 @@ namespace calnotra
         /// </summary>
         public static DataSet GetStudentSelectFields(string tbname)
         {
-            FieldConfigRepository m = new FieldConfigRepository();
+            Tbxjglzd m = new Tbxjglzd();
             DataSet ds = m.GetList(" 使用='是' and 类型='选择型' and 表名='" + EscapeSql(tbname) + "'");
             return ds;
         }
@@ -364,7 +364,7 @@ namespace calnotra
         /// <param name="zd">字段名</param>
         public static DataSet GetStudentSelectFieldByName(string tbname, string zd)
         {
-            FieldConfigRepository m = new FieldConfigRepository();
+            Tbxjglzd m = new Tbxjglzd();
             DataSet ds = m.GetList(" 类型='选择型' and 表名='" + EscapeSql(tbname) + "' and 名称='" + EscapeSql(zd) + "'");
 
 
@@ -377,7 +377,7 @@ namespace calnotra
         /// <param name="zd">字段名</param>
         public static DataSet GetGradeSelectField(string zd)
         {
-            ScoreFieldTable m = new ScoreFieldTable();
+            Tbcjglzd m = new Tbcjglzd();
             DataSet ds = m.GetList(" 类型='选择型' and  名称='" + EscapeSql(zd) + "'");
             return ds;
 
@@ -392,7 +392,7 @@ namespace calnotra
         public static void FillStudentFieldTree(TreeView tr, ComboBox cb, string lb)
         {
 
-            FieldConfigRepository m = new FieldConfigRepository();
+            Tbxjglzd m = new Tbxjglzd();
             DataSet ds = m.GetList(" 类型='选择型' and 表名='" + EscapeSql(lb) + "'");
             System.Data.DataTable dt = ds.Tables[0];
             // Nodes are appended to whatever the tree already holds. Calling this twice adds a

@@ -78,7 +78,7 @@ namespace calnotra
 
         void bdzd()
         {
-            ScoreFieldTable zd = new ScoreFieldTable();
+            Tbcjglzd zd = new Tbcjglzd();
             // "总分" is added first, ahead of the listed fields, so index 0 always means total
             // score.
             DataSet ds = zd.GetList(" (使用='是' and 显示='是' and 显示总分后<>'是') or 名称='班级'");
@@ -243,11 +243,11 @@ namespace calnotra
             {
                 return;
             }
-            CohortBll bll = new CohortBll();
+            Tbjb bll = new Tbjb();
             DataSet ds = bll.GetList("");
             DataTable dt = ds.Tables[0];
 
-            ExamSessionBll bll2 = new ExamSessionBll();
+            Tbcjb bll2 = new Tbcjb();
             ds = bll2.GetList(" 父id=" + ksid);
             DataTable dt2 = ds.Tables[0];
 
@@ -938,7 +938,7 @@ namespace calnotra
                 }
             }
 
-            ExamSessionBll bll2 = new ExamSessionBll();
+            Tbcjb bll2 = new Tbcjb();
             DataSet ds = bll2.GetList(" 父id=" + ksid + " and 届别='" + jb.Replace("'", "''") + "'");
             DataTable dt2 = ds.Tables[0];
             if (dt2.Rows.Count > 0)
@@ -950,7 +950,7 @@ namespace calnotra
                 return 0;
             }
 
-            ScoreTable bll = new ScoreTable();
+            Tbcj bll = new Tbcj();
             return Convert.ToInt32(bll.GetListcount(" 父id=" + cjid));
         }
         /// <summary>
@@ -976,7 +976,7 @@ namespace calnotra
                 }
 
             }
-            ExamSessionBll bll2 = new ExamSessionBll();
+            Tbcjb bll2 = new Tbcjb();
             DataSet ds = bll2.GetList(" 父id=" + ksid + " and 届别='" + jb.Replace("'", "''") + "'");
             DataTable dt2 = ds.Tables[0];
             DataTable dt = new DataTable();
@@ -989,7 +989,7 @@ namespace calnotra
                 return dt;
             }
 
-            ScoreTable bll = new ScoreTable();
+            Tbcj bll = new Tbcj();
             if (zd == "")
             {
                 ds = bll.GetList(" 父id=" + cjid, "id,姓名,班级,总分,考号,考场,考场名称,座号");
@@ -1014,8 +1014,8 @@ namespace calnotra
         /// </summary>
         void bdbjdm(string jb)
         {
-            CohortBll bll = new CohortBll();
-            ClassTable bll2 = new ClassTable();
+            Tbjb bll = new Tbjb();
+            Tbbj bll2 = new Tbbj();
             string jbs = " 父id=" + bll.Getjbid(jb) + " and 学期='" + getksxq(ksid).Replace("'", "''") + "'";
             jbs = jbs + " and (len(组合班级)=0 or 组合班级 is null)";
 
@@ -1031,7 +1031,7 @@ namespace calnotra
 
         string getksxq(string id)
         {
-            ExamSessionBll bll = new ExamSessionBll();
+            Tbcjb bll = new Tbcjb();
             DataSet ds = bll.GetList(" id=" + id);
             DataTable dt = ds.Tables[0];
             if (dt.Rows.Count > 0)

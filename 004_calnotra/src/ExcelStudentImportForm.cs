@@ -28,7 +28,7 @@ namespace calnotra
             {
                 swhere = " 新生年级='√'";
             }
-            Bririnor.BLL.CohortBll bjb = new Bririnor.BLL.CohortBll();
+            Bririnor.BLL.Tbjb bjb = new Bririnor.BLL.Tbjb();
             DataSet ds1 = bjb.GetList(swhere);
             DataTable dt1 = ds1.Tables[0];
             for (int i1 = 0; i1 < dt1.Rows.Count; i1++)
@@ -203,7 +203,7 @@ namespace calnotra
 
         private void bdfjb()
         {
-            Bririnor.BLL.AttachTableRepository s1 = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb s1 = new Bririnor.BLL.tbfjb();
             string swhere1 = "";
             swhere1 = " 类别='学籍' and 名称<>'异动表'";
             DataSet ds1 = s1.GetList(swhere1);
@@ -236,7 +236,7 @@ namespace calnotra
         }
         private void getzd()
         {
-            Bririnor.BLL.FieldConfigRepository s1 = new Bririnor.BLL.FieldConfigRepository();
+            Bririnor.BLL.Tbxjglzd s1 = new Bririnor.BLL.Tbxjglzd();
             DataSet ds1 = s1.GetList(" 表名='" + comboBox3.Text + "' and 使用='是'");
             DataTable dt1 = ds1.Tables[0];
             grid2.Rows = 1;
@@ -300,7 +300,7 @@ namespace calnotra
                 CommonUtil.msginfo("当前无数据，不能导入！");
                 return;
             }
-            Bririnor.BLL.ClassTable bbj = new Bririnor.BLL.ClassTable();
+            Bririnor.BLL.Tbbj bbj = new Bririnor.BLL.Tbbj();
             string swher = "  父id=" + listBox1.Items[comboBox4.SelectedIndex].ToString() + " and 学期='" + userqx.getdqxq() + "'";
             swher = swher + " and (len(组合班级)=0 or 组合班级 is null)";
 
@@ -654,7 +654,7 @@ namespace calnotra
                 CommonUtil.msginfo("当前无数据，不能导入！");
                 return;
             }
-            Bririnor.BLL.ClassTable bbj = new Bririnor.BLL.ClassTable();
+            Bririnor.BLL.Tbbj bbj = new Bririnor.BLL.Tbbj();
             string swher = "  父id=" + listBox1.Items[comboBox4.SelectedIndex].ToString()+ " and 学期='" + userqx.getdqxq() + "'";
             swher = swher + " and (len(组合班级)=0 or 组合班级 is null)";
             DataSet dds2 = bbj.GetList(swher);
@@ -905,7 +905,7 @@ namespace calnotra
         }
         private string getjbid()
         {
-            Bririnor.BLL.CohortBll bjb = new Bririnor.BLL.CohortBll();
+            Bririnor.BLL.Tbjb bjb = new Bririnor.BLL.Tbjb();
             string[] slies=comboBox4.Text.Split('(');
 
             string swher = bjb.Getjbid(slies[0]);
@@ -916,7 +916,7 @@ namespace calnotra
         }
         private System.Data.DataTable  getbj()
         {
-            Bririnor.BLL.ClassTable bbj = new Bririnor.BLL.ClassTable();
+            Bririnor.BLL.Tbbj bbj = new Bririnor.BLL.Tbbj();
             string swher = " 父id=" + getjbid() + " and 学期='" + userqx.getdqxq() + "'";
             swher = swher + " and (len(组合班级)=0 or 组合班级 is null)";
           

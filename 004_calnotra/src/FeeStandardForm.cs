@@ -48,7 +48,7 @@ namespace calnotra
         }
         private void bdxq()//绑定学期设置当前学期
         {
-            Bririnor.BLL.SemesterTable bll = new Bririnor.BLL.SemesterTable();
+            Bririnor.BLL.Tbxq bll = new Bririnor.BLL.Tbxq();
             DataTable dt = bll.GetList("");
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -473,7 +473,7 @@ namespace calnotra
             // 
             // toolStripButton3
             // 
-            this.toolStripButton3.Image = Properties.Resources._00_04_1;
+            this.toolStripButton3.Image = Properties.Resources.Icon0004Alt;
             this.toolStripButton3.ImageTransparentColor = Color.Magenta;
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Size = new Size(81, 32);
@@ -488,7 +488,7 @@ namespace calnotra
             // 
             // toolStripButton4
             // 
-            this.toolStripButton4.Image = Properties.Resources._001091;
+            this.toolStripButton4.Image = Properties.Resources.Icon001091;
             this.toolStripButton4.ImageTransparentColor = Color.Magenta;
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Size = new Size(33, 32);
@@ -513,7 +513,7 @@ namespace calnotra
             // 
             // toolStripButton10
             // 
-            this.toolStripButton10.Image = Properties.Resources._06_00_;
+            this.toolStripButton10.Image = Properties.Resources.Icon0600;
             this.toolStripButton10.ImageTransparentColor = Color.Magenta;
             this.toolStripButton10.Name = "toolStripButton10";
             this.toolStripButton10.Size = new Size(57, 32);
@@ -540,7 +540,7 @@ namespace calnotra
             // 
             this.帮助LToolStripButton.Alignment = ToolStripItemAlignment.Right;
             this.帮助LToolStripButton.ForeColor = Color.Black;
-            this.帮助LToolStripButton.Image = Properties.Resources._08_09_;
+            this.帮助LToolStripButton.Image = Properties.Resources.Icon0809;
             this.帮助LToolStripButton.ImageTransparentColor = Color.Magenta;
             this.帮助LToolStripButton.Name = "帮助LToolStripButton";
             this.帮助LToolStripButton.Size = new Size(51, 32);

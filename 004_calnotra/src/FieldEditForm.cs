@@ -46,13 +46,13 @@ namespace calnotra
             }
             else
             {
-                Bririnor.BLL.FieldConfigRepository xjglzd = new Bririnor.BLL.FieldConfigRepository();
+                Bririnor.BLL.Tbxjglzd xjglzd = new Bririnor.BLL.Tbxjglzd();
                 this.textEdit3.Text = xjglzd.getmaxid(this.tbname).ToString();
             }
         }
         void bdsj()
         {
-            Bririnor.BLL.FieldConfigRepository tbxjglzd = new Bririnor.BLL.FieldConfigRepository();
+            Bririnor.BLL.Tbxjglzd tbxjglzd = new Bririnor.BLL.Tbxjglzd();
             tbxjglzd.GetModel(Convert.ToInt32( id));
             this.textEdit1.Text = tbxjglzd.名称;
             this.OriginalFieldName = textEdit1.Text;
@@ -249,7 +249,7 @@ namespace calnotra
                                
             }
            
-            Bririnor.BLL.FieldConfigRepository tbxjglzd = new Bririnor.BLL.FieldConfigRepository();
+            Bririnor.BLL.Tbxjglzd tbxjglzd = new Bririnor.BLL.Tbxjglzd();
             if (tbxjglzd.ColumnExists(textEdit1.Text, tbname1))
             {
                 // A duplicate column can be deleted and recreated in one step; declining cancels
@@ -333,7 +333,7 @@ namespace calnotra
         }
         void update()
         {
-            Bririnor.BLL.FieldConfigRepository tbxjglzd = new Bririnor.BLL.FieldConfigRepository();
+            Bririnor.BLL.Tbxjglzd tbxjglzd = new Bririnor.BLL.Tbxjglzd();
             tbxjglzd.GetModel(this.id);
             tbxjglzd.名称 = textEdit1.Text;
             tbxjglzd.类型 = comboBoxEdit1.Text;

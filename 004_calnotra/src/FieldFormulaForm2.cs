@@ -38,7 +38,7 @@ namespace calnotra
         /// </summary>
         void bdsj()
         {
-            Bririnor.BLL.FieldSettingsData bll= new Bririnor.BLL.FieldSettingsData();
+            Bririnor.BLL.Tbzszd bll= new Bririnor.BLL.Tbzszd();
             bll.GetModel(Convert.ToInt32(id));
             label1.Text = bll.名称;
             textBox1.Text = bll.公式;
@@ -59,7 +59,7 @@ namespace calnotra
         /// </summary>
         private void simpleButton4_Click(object sender, System.EventArgs e)
         {
-            Bririnor.BLL.FieldSettingsData bll=new Bririnor.BLL.FieldSettingsData();
+            Bririnor.BLL.Tbzszd bll=new Bririnor.BLL.Tbzszd();
             bll.id=Convert.ToInt32(id);
             bll.名称=label1.Text;
             bll.公式=textBox1.Text;
@@ -86,7 +86,7 @@ namespace calnotra
             }
             try
             {
-                Bririnor.BLL.AdmissionDataBll bll=new Bririnor.BLL.AdmissionDataBll();
+                Bririnor.BLL.Tbzsdata bll=new Bririnor.BLL.Tbzsdata();
                 bll.gssh(label1.Text, textBox1.Text);
                 CommonUtil.msginfo("公式审核通过！");
             }

@@ -107,13 +107,13 @@ namespace calnotra
             else
             {
                 // A new field starts with the order number from getmaxid.
-                Bririnor.BLL.FieldSettingsData bll=new Bririnor.BLL.FieldSettingsData();
+                Bririnor.BLL.Tbzszd bll=new Bririnor.BLL.Tbzszd();
                 textEdit3.Text =Convert.ToString( bll.getmaxid());
             }
         }
         void update()
         {
-            Bririnor.BLL.FieldSettingsData bll= new Bririnor.BLL.FieldSettingsData();
+            Bririnor.BLL.Tbzszd bll= new Bririnor.BLL.Tbzszd();
             // GetModel fills bll first, so properties not assigned below, such as 属性 and 公式, keep
             // their stored values.
             bll.GetModel(id);
@@ -183,7 +183,7 @@ namespace calnotra
         }
         void bdsj()
         {
-            Bririnor.BLL.FieldSettingsData bll= new Bririnor.BLL.FieldSettingsData();
+            Bririnor.BLL.Tbzszd bll= new Bririnor.BLL.Tbzszd();
             bll.GetModel(Convert.ToInt32(id));
             textEdit1.Text=bll.名称;
             OriginalFieldName = textEdit1.Text;
@@ -257,7 +257,7 @@ namespace calnotra
         //新建
         void add()
         {
-            Bririnor.BLL.FieldSettingsData bll = new Bririnor.BLL.FieldSettingsData();
+            Bririnor.BLL.Tbzszd bll = new Bririnor.BLL.Tbzszd();
 
             // An existing column blocks creation unless the user agrees to delete it first.
             // Declining returns without saving anything.

@@ -9,7 +9,7 @@ namespace calnotra
 
     /// <summary>
     /// Writes one score column for the whole grid or the selected rows, either as an arithmetic
-    /// sequence or as one repeated value, saving row by row through ScoreTable.
+    /// sequence or as one repeated value, saving row by row through Tbcj.
     /// </summary>
     public class FillDataForm : Form
     {
@@ -321,7 +321,7 @@ namespace calnotra
                         {
                             num4 = Convert.ToInt32(this.textBox1.Text);
                         }
-                        ScoreTable cj = new ScoreTable();
+                        Tbcj cj = new Tbcj();
                         // One step per row; for example, rows 3 to 7 give a maximum of 5.
                         this.progressBar1.Maximum = (num2 - num) + 1;
                         for (int i = num; i <= num2; i++)

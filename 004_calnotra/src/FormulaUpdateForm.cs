@@ -42,7 +42,7 @@ namespace calnotra
         private void binddata()
         {
             grid1.Rows = 1;
-            TeacherFieldBll bll=new TeacherFieldBll();
+            Tbjsglzd bll=new Tbjsglzd();
             // Only fields with a non-empty formula are listed.
             DataSet ds=bll.GetList(" len(公式)>0");
             DataTable dt=ds.Tables[0];
@@ -138,8 +138,8 @@ namespace calnotra
                     CommonUtil.msginfo("当前没有需要更新的公式！");
                     return;
                 }
-                ExtraTableStore bll = new ExtraTableStore();
-                TeacherData tbbll = new TeacherData();
+                Tbjsfjb bll = new Tbjsfjb();
+                Tbjsdata tbbll = new Tbjsdata();
                 string fieldstr, gsstr;
                 string tablename;
                 int cc = 0;

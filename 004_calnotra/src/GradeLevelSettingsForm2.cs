@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using Bririnor.BLL;
 
 namespace calnotra
 {
@@ -79,7 +80,7 @@ namespace calnotra
         //绑定各科等级分数
         private void bddjcs()
         {
-            LevelTable bll = new LevelTable();
+            Tbdj bll = new Tbdj();
             DataSet ds = bll.GetList(" 父id=0");
             DataTable dt = ds.Tables[0];
             // Shrinking to the header row first drops the previous grade's cells and their id
@@ -100,7 +101,7 @@ namespace calnotra
                 grid1.Cell(i + 1, 1).Text = dt.Rows[i]["名称"].ToString();
             }
 
-            SubjectTable bllkm = new SubjectTable();
+            Tbkm bllkm = new Tbkm();
             // Single quotes are doubled so the grade name can sit inside a SQL string literal.
             ds = bllkm.GetList(" 年级='" + lj.Replace("'", "''") + "'");
             dt = ds.Tables[0];
@@ -111,7 +112,7 @@ namespace calnotra
                 grid1.Cell(0, 3 + i).Text = dt.Rows[i]["科目"].ToString();
             }
 
-            LevelTable bylj = new LevelTable();
+            Tbdj bylj = new Tbdj();
             string strWhere=" 年级='" + lj.Replace("'", "''") + "'";
             ds = bylj.GetList(strWhere);
             dt = ds.Tables[0];
@@ -215,7 +216,7 @@ namespace calnotra
         {
             // A grid with only the header row has no levels to save.
             if (grid1.Rows == 1) return;
-            LevelTable bll = new LevelTable();
+            Tbdj bll = new Tbdj();
 
             progressBar1.Left = label3.Left + label3.Width + 40;
             progressBar1.Width = panel2.Width - (progressBar1.Left) - 50;
@@ -408,7 +409,7 @@ namespace calnotra
             // 
             // toolStripButton4
             // 
-            this.toolStripButton4.Image = calnotra.Properties.Resources._001091;
+            this.toolStripButton4.Image = calnotra.Properties.Resources.Icon001091;
             this.toolStripButton4.ImageTransparentColor = Color.Magenta;
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Size = new Size(33, 32);

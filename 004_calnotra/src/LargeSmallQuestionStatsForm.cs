@@ -590,7 +590,7 @@ namespace calnotra
         }
         private void bdxt()
         {
-            Bririnor.BLL.ScoreSmallQuestionStore tb = new Bririnor.BLL.ScoreSmallQuestionStore();
+            Bririnor.BLL.Tbcjxtsz tb = new Bririnor.BLL.Tbcjxtsz();
             int rs = tb.GetListCount(" 父id=" + CurrentScoreSheet.id);
             label2.Text = "共计" + rs.ToString() + "小题";
 
@@ -1095,7 +1095,7 @@ namespace calnotra
         /// </summary>
         private string getkmmf()
         { 
-            SubjectTable te = new SubjectTable();
+            Tbkm te = new Tbkm();
             DataSet ds = te.GetList(" 年级='"+sqlstr(CurrentScoreSheet.年级.ToString())+"' and 科目='"+sqlstr(comboBox2.Text)+"'");
             DataTable dt = ds.Tables[0];
             if (dt.Rows.Count > 0)
@@ -1131,7 +1131,7 @@ namespace calnotra
         /// </summary>
         private List<string> getxtkm()
         {
-            ScoreSmallQuestionStore tb = new ScoreSmallQuestionStore();
+            Tbcjxtsz tb = new Tbcjxtsz();
             DataSet ds = tb.GetList(" 父id=" + CurrentScoreSheet.id + " and 科目='" + sqlstr(comboBox2.Text) + "'");
             DataTable dt = ds.Tables[0];
             List<string> dtkm = new List<string>();
@@ -1261,7 +1261,7 @@ namespace calnotra
             }
             if (StatsByLargeQuestion == false)
             {
-                SmallQuestionScoreTable tb = new SmallQuestionScoreTable();
+                Tbcjxt tb = new Tbcjxt();
                 DataSet ds = tb.GetList(strwhere);
                 return ds.Tables[0];
             }

@@ -118,7 +118,7 @@ namespace calnotra
                 folderName = folderName.Substring(0, folderName.Length - 1);
             }
             string filestr = "";
-            TeacherData jsbll = new TeacherData();
+            Tbjsdata jsbll = new Tbjsdata();
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             progressBar1.Maximum = listBox1.Items.Count;
             int sl = 0;

@@ -38,7 +38,7 @@ namespace calnotra
             bdksjb();
            
 
-            Bririnor.BLL.ScoreTable bll = new Bririnor.BLL.ScoreTable();
+            Bririnor.BLL.Tbcj bll = new Bririnor.BLL.Tbcj();
             DataSet ds = bll.GetList(" id=" + sqlid(id), "id,学籍号,姓名");
             DataTable dt = ds.Tables[0];
 
@@ -58,7 +58,7 @@ namespace calnotra
         }
         private void addcjb()
         {
-            Bririnor.BLL.ExamSessionBll bll = new Bririnor.BLL.ExamSessionBll();
+            Bririnor.BLL.Tbcjb bll = new Bririnor.BLL.Tbcjb();
 
             
             DataSet ds;
@@ -336,7 +336,7 @@ namespace calnotra
         {
             string sqltj = " 父id=" + sqlid(id) + " and 学籍号='" + xjh.Replace("'", "''") + "'";
 
-            Bririnor.BLL.ScoreTable bll = new Bririnor.BLL.ScoreTable();
+            Bririnor.BLL.Tbcj bll = new Bririnor.BLL.Tbcj();
         
             DataSet ds = bll.GetList(sqltj);
             

@@ -177,7 +177,7 @@ namespace calnotra
             {
                 groupControl2.Text = "正在计算" + lb + "学生总分";
             }
-            new ScoreTable();
+            new Tbcj();
             progressBar1.Maximum = dt.Rows.Count;
             DataTable dt1 = new DataTable();
             DataColumn dc = new DataColumn("id");
@@ -347,8 +347,8 @@ namespace calnotra
 
         private DataTable Getbj(string lb)
         {
-            ClassTable bj = new ClassTable();
-            CohortBll jb = new CohortBll();
+            Tbbj bj = new Tbbj();
+            Tbjb jb = new Tbjb();
             string bjwhere = " 父id=" + jb.Getjbid(opencjb.届别) + " and 学期='" + opencjb.学期 + "'";
             // Only classes not in a combined class are ranked, since combined classes have 组合班级
             // set.
@@ -380,7 +380,7 @@ namespace calnotra
             }
             else
             {
-                ScoreSmallQuestionStore xxt = new ScoreSmallQuestionStore();
+                Tbcjxtsz xxt = new Tbcjxtsz();
                 DataSet dxtds = xxt.GetList(" 父id=" + opencjb.id + " and 科目='" + SqlText(SubjectName) + "'");
                 DataTable dt = dxtds.Tables[0];
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -393,7 +393,7 @@ namespace calnotra
 
         private string getjbid()
         {
-            CohortBll jb = new CohortBll();
+            Tbjb jb = new Tbjb();
             return jb.Getjbid(opencjb.届别);
         }
 
@@ -414,7 +414,7 @@ namespace calnotra
             }
             else
             {
-                SmallQuestionScoreTable xtb = new SmallQuestionScoreTable();
+                Tbcjxt xtb = new Tbcjxt();
                 DataSet xtds=xtb.GetList(strSql);
                 DataTable dtcj = xtds.Tables[0];
                 return dtcj;

@@ -33,10 +33,10 @@ namespace calnotra
 
         private DataTable Getbj()
         {
-            Bririnor.BLL.CohortBll bjb = new Bririnor.BLL.CohortBll();
+            Bririnor.BLL.Tbjb bjb = new Bririnor.BLL.Tbjb();
             string jbid = bjb.Getjbid(SelectedGrade.届别);
 
-            Bririnor.BLL.ClassTable bjbll = new Bririnor.BLL.ClassTable();
+            Bririnor.BLL.Tbbj bjbll = new Bririnor.BLL.Tbbj();
             string searchstr = "父id=" + jbid + " and 学期='" + SqlText(SelectedGrade.学期) + "'";
             // Only classes with no combined-class value are listed, so each class row appears
             // once.
@@ -47,7 +47,7 @@ namespace calnotra
 
         private string getrkjs(string km, string bj)
         {
-            Bririnor.BLL.TeacherAssignTable bll = new Bririnor.BLL.TeacherAssignTable();
+            Bririnor.BLL.Tbrkjs bll = new Bririnor.BLL.Tbrkjs();
             string searchstr = "";
             // The total-score subject has no subject teacher, so its lookup falls back to the head
             // teacher assignment.
@@ -70,7 +70,7 @@ namespace calnotra
 
         private string getrs(string bj, string km)
         {
-            Bririnor.BLL.ScoreTable cjb = new Bririnor.BLL.ScoreTable();
+            Bririnor.BLL.Tbcj cjb = new Bririnor.BLL.Tbcj();
 
             return cjb.Gettjrs(bj, km, SelectedGrade.id.ToString());
         }

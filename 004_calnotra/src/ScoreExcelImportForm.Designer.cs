@@ -209,7 +209,7 @@ namespace calnotra
             // 
             // toolStripButton1
             // 
-            this.toolStripButton1.Image = global::calnotra.Properties.Resources._03_00_;
+            this.toolStripButton1.Image = global::calnotra.Properties.Resources.Icon0300;
             this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.Size = new System.Drawing.Size(99, 36);
@@ -219,7 +219,7 @@ namespace calnotra
             // 
             // toolStripButton5
             // 
-            this.toolStripButton5.Image = global::calnotra.Properties.Resources._06_45_;
+            this.toolStripButton5.Image = global::calnotra.Properties.Resources.Icon0645;
             this.toolStripButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Size = new System.Drawing.Size(87, 36);
@@ -234,7 +234,7 @@ namespace calnotra
             // 
             // toolStripButton6
             // 
-            this.toolStripButton6.Image = global::calnotra.Properties.Resources._00_00_1;
+            this.toolStripButton6.Image = global::calnotra.Properties.Resources.Icon0000Alt;
             this.toolStripButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton6.Name = "toolStripButton6";
             this.toolStripButton6.Size = new System.Drawing.Size(63, 36);
@@ -254,7 +254,7 @@ namespace calnotra
             // 
             // toolStripButton7
             // 
-            this.toolStripButton7.Image = global::calnotra.Properties.Resources._01_10_;
+            this.toolStripButton7.Image = global::calnotra.Properties.Resources.Icon0110;
             this.toolStripButton7.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton7.Name = "toolStripButton7";
             this.toolStripButton7.Size = new System.Drawing.Size(87, 36);
@@ -269,7 +269,7 @@ namespace calnotra
             // 
             // toolStripButton10
             // 
-            this.toolStripButton10.Image = global::calnotra.Properties.Resources._00_28_;
+            this.toolStripButton10.Image = global::calnotra.Properties.Resources.Icon0028;
             this.toolStripButton10.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton10.Name = "toolStripButton10";
             this.toolStripButton10.Size = new System.Drawing.Size(87, 36);

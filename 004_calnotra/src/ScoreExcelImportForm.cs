@@ -62,7 +62,7 @@ namespace calnotra
         {
             string kzdstr = "学籍号,届别,班级,年级,姓名,考号,学生类别";
 
-            Bririnor.BLL.ScoreFieldTable bll = new Bririnor.BLL.ScoreFieldTable();
+            Bririnor.BLL.Tbcjglzd bll = new Bririnor.BLL.Tbcjglzd();
             DataSet ds = bll.GetList("");
             DataTable dt = ds.Tables[0];
             // The loop walks backwards so RemoveAt does not shift rows that are still to be
@@ -93,7 +93,7 @@ namespace calnotra
 
             if (!isBigQuestionMode)
             {
-                Bririnor.BLL.ScoreSmallQuestionStore kmbll = new Bririnor.BLL.ScoreSmallQuestionStore();
+                Bririnor.BLL.Tbcjxtsz kmbll = new Bririnor.BLL.Tbcjxtsz();
                 ds = kmbll.GetList(" 父id=" + selectedScoreSet.id + " and 科目='" + SqlText(subjectName) + "'");
                 dt = ds.Tables[0];
                 int db = dt.Rows.Count;
@@ -140,7 +140,7 @@ namespace calnotra
         private string getmf()
         {
             string getstr = "年级='" + SqlText(selectedScoreSet.年级) + "' and 科目='" + SqlText(subjectName) + "'";
-            Bririnor.BLL.SubjectTable bll = new Bririnor.BLL.SubjectTable();
+            Bririnor.BLL.Tbkm bll = new Bririnor.BLL.Tbkm();
             DataSet ds = bll.GetList(getstr);
             DataTable dt = ds.Tables[0];
             if (dt.Rows.Count > 0)
@@ -568,7 +568,7 @@ namespace calnotra
                 }
                 else
                 {
-                    Bririnor.BLL.SmallQuestionScoreTable cjxtbll = new Bririnor.BLL.SmallQuestionScoreTable();
+                    Bririnor.BLL.Tbcjxt cjxtbll = new Bririnor.BLL.Tbcjxt();
                     cjxtbll.Delete(selectedScoreSet.id, subjectName);
                 }
                 
@@ -616,7 +616,7 @@ namespace calnotra
 
         private void zjdrxt()
         {
-            Bririnor.BLL.SmallQuestionScoreTable bll = new Bririnor.BLL.SmallQuestionScoreTable();
+            Bririnor.BLL.Tbcjxt bll = new Bririnor.BLL.Tbcjxt();
             bll.GetColumn(subjectName, selectedScoreSet.id);
             // zd[r-1] holds, as a string, the sheet column index for mapping row r. It is only
             // read for rows whose mapping is non-empty.
@@ -794,7 +794,7 @@ namespace calnotra
         }
         private void xgdrxt()
         {
-            Bririnor.BLL.SmallQuestionScoreTable bll = new Bririnor.BLL.SmallQuestionScoreTable();
+            Bririnor.BLL.Tbcjxt bll = new Bririnor.BLL.Tbcjxt();
             DataSet ds = bll.GetList(" 父id=" + selectedScoreSet.id + " and 科目='" + SqlText(subjectName) + "'", "id,学籍号,姓名,考号");
             DataTable dt = ds.Tables[0];
             string grstr = comboBox2.Text;

@@ -60,14 +60,14 @@ namespace calnotra
             }
             else
             {
-                Bririnor.BLL.ScoreFieldTable dal = new Bririnor.BLL.ScoreFieldTable();
+                Bririnor.BLL.Tbcjglzd dal = new Bririnor.BLL.Tbcjglzd();
                 // A new field's display order is prefilled from getmaxid().
                 textEdit3.Text = dal.getmaxid().ToString();
             }
         }
         private void bdsj()
         {
-            Bririnor.BLL.ScoreFieldTable cls = new Bririnor.BLL.ScoreFieldTable();
+            Bririnor.BLL.Tbcjglzd cls = new Bririnor.BLL.Tbcjglzd();
             cls.GetModel(Convert.ToInt32(id))
             ;
             textEdit1.Text = cls.名称;
@@ -179,7 +179,7 @@ namespace calnotra
         }
         private void add()
         {
-            Bririnor.BLL.ScoreFieldTable dal = new Bririnor.BLL.ScoreFieldTable();
+            Bririnor.BLL.Tbcjglzd dal = new Bririnor.BLL.Tbcjglzd();
             // An existing column is deleted only after the user confirms. Declining aborts without
             // adding anything.
             if (dal.ColumnExists(textEdit1.Text))
@@ -253,7 +253,7 @@ namespace calnotra
         }
         private void update()
         {
-            Bririnor.BLL.ScoreFieldTable dal = new Bririnor.BLL.ScoreFieldTable();
+            Bririnor.BLL.Tbcjglzd dal = new Bririnor.BLL.Tbcjglzd();
             // Load the stored row first, so properties this form never sets keep their stored
             // values.
             dal.GetModel(this.id);

@@ -211,7 +211,7 @@ namespace calnotra
             // 
             // toolStripButton3
             // 
-            this.toolStripButton3.Image = global::calnotra.Properties.Resources._00_12_;
+            this.toolStripButton3.Image = global::calnotra.Properties.Resources.Icon0012;
             this.toolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Size = new System.Drawing.Size(57, 32);
@@ -226,7 +226,7 @@ namespace calnotra
             // 
             // toolStripButton4
             // 
-            this.toolStripButton4.Image = global::calnotra.Properties.Resources._03_25_;
+            this.toolStripButton4.Image = global::calnotra.Properties.Resources.Icon0325;
             this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Size = new System.Drawing.Size(57, 32);

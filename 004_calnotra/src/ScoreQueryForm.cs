@@ -128,7 +128,7 @@ namespace calnotra
         /// </summary>
         void bdzd()
         {
-            Bririnor.BLL.ScoreFieldTable ss = new Bririnor.BLL.ScoreFieldTable();
+            Bririnor.BLL.Tbcjglzd ss = new Bririnor.BLL.Tbcjglzd();
             DataSet ds = ss.GetList(" (使用='是' and 显示='是' and 显示总分后<>'是') or 名称='班级'");
             DataTable dt = ds.Tables[0];
 

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Bririnor.Common;
 using Bririnor.BLL;
 using Bririnor.DBUtility;
-using Bririnor.CjTj;
+using Bririnor.GradeStatistics;
 using FlexCell;
 using System.IO;
 
@@ -49,7 +49,7 @@ namespace calnotra
         /// </summary>
         private void addkm()
         {
-            SubjectTable kmBll = new SubjectTable();
+            Tbkm kmBll = new Tbkm();
             DataSet dskm = new DataSet();
             dskm = kmBll.GetAllkm("");
             DataTable dt = dskm.Tables[0];
@@ -79,7 +79,7 @@ namespace calnotra
         /// </summary>
         private void addcjzd()
         {
-            ScoreFieldTable BLL = new ScoreFieldTable();
+            Tbcjglzd BLL = new Tbcjglzd();
             DataSet ds = new DataSet();
             ds = BLL.GetList("");
             DataTable dt = ds.Tables[0];

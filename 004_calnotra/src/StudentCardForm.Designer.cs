@@ -185,7 +185,7 @@ namespace calnotra
             // 
             // toolStripButton4
             // 
-            this.toolStripButton4.Image = global::calnotra.Properties.Resources._02_00_;
+            this.toolStripButton4.Image = global::calnotra.Properties.Resources.Icon0200;
             resources.ApplyResources(this.toolStripButton4, "toolStripButton4");
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
@@ -204,7 +204,7 @@ namespace calnotra
             // 
             // toolStripButton12
             // 
-            this.toolStripButton12.Image = global::calnotra.Properties.Resources._01_10_;
+            this.toolStripButton12.Image = global::calnotra.Properties.Resources.Icon0110;
             resources.ApplyResources(this.toolStripButton12, "toolStripButton12");
             this.toolStripButton12.Name = "toolStripButton12";
             this.toolStripButton12.Click += new System.EventHandler(this.toolStripButton12_Click);
@@ -274,7 +274,7 @@ namespace calnotra
             // 
             resources.ApplyResources(this.toolStripButton8, "toolStripButton8");
             this.toolStripButton8.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
-            this.toolStripButton8.Image = global::calnotra.Properties.Resources._48_46_;
+            this.toolStripButton8.Image = global::calnotra.Properties.Resources.Icon4846;
             this.toolStripButton8.Name = "toolStripButton8";
             this.toolStripButton8.Click += new System.EventHandler(this.toolStripButton8_Click);
             // 
@@ -282,7 +282,7 @@ namespace calnotra
             // 
             resources.ApplyResources(this.toolStripButton5, "toolStripButton5");
             this.toolStripButton5.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
-            this.toolStripButton5.Image = global::calnotra.Properties.Resources._47_46_;
+            this.toolStripButton5.Image = global::calnotra.Properties.Resources.Icon4746;
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Click += new System.EventHandler(this.toolStripButton5_Click_2);
             // 
@@ -296,7 +296,7 @@ namespace calnotra
             // 
             resources.ApplyResources(this.toolStripButton7, "toolStripButton7");
             this.toolStripButton7.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
-            this.toolStripButton7.Image = global::calnotra.Properties.Resources._00_30_;
+            this.toolStripButton7.Image = global::calnotra.Properties.Resources.Icon0030;
             this.toolStripButton7.Name = "toolStripButton7";
             this.toolStripButton7.Click += new System.EventHandler(this.toolStripButton7_Click);
             // 
@@ -315,7 +315,7 @@ namespace calnotra
             // 
             resources.ApplyResources(this.toolStripButton6, "toolStripButton6");
             this.toolStripButton6.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
-            this.toolStripButton6.Image = global::calnotra.Properties.Resources._01_00_;
+            this.toolStripButton6.Image = global::calnotra.Properties.Resources.Icon0100;
             this.toolStripButton6.Name = "toolStripButton6";
             this.toolStripButton6.Click += new System.EventHandler(this.toolStripButton6_Click);
             // 

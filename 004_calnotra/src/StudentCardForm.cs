@@ -116,7 +116,7 @@ namespace calnotra
             if (GraduationYear != "")
             {
                 Bririnor.BLL.ParameterTable bll = new Bririnor.BLL.ParameterTable();
-                Bririnor.BLL.CohortBll bll1 = new Bririnor.BLL.CohortBll();
+                Bririnor.BLL.Tbjb bll1 = new Bririnor.BLL.Tbjb();
                 //如是直接举办,则学校和届别信息只能学校人员进行处理
                 if (bll1.boolxslj(GraduationYear) && bll.boolxgxs())
                 {
@@ -208,7 +208,7 @@ namespace calnotra
         private void addbb(ToolStrip ts)
         {
 
-            Bririnor.BLL.ReportRepository bb = new Bririnor.BLL.ReportRepository();
+            Bririnor.BLL.Tbbb bb = new Bririnor.BLL.Tbbb();
             DataSet ds = bb.GetList(" 表名='学籍' and 文件 is not null  and 学籍卡片窗口显示='是'  and 报表类别='学籍'");
             DataTable dt = ds.Tables[0];
             if (dt.Rows.Count > 0)
@@ -225,7 +225,7 @@ namespace calnotra
                     TSCall[i].Size = new System.Drawing.Size(33, 32);
                     TSCall[i].Click += new System.EventHandler(this.TSbb_Click);
                     TSCall[i].DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                    TSCall[i].Image = global::calnotra.Properties.Resources._05_35_;
+                    TSCall[i].Image = global::calnotra.Properties.Resources.Icon0535;
                     TSCall[i].TextImageRelation = TextImageRelation.ImageAboveText;
                 }
                 ts.Items.AddRange(TSCall);
@@ -269,7 +269,7 @@ namespace calnotra
         #region
         private void addfjb()
         {
-            Bririnor.BLL.AttachTableRepository bll = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb bll = new Bririnor.BLL.tbfjb();
             DataSet ds = bll.GetList(" 类别='" + EscapeSql(Category) + "' and 名称<>'学籍'");
             DataTable dt = ds.Tables[0];
 
@@ -894,7 +894,7 @@ namespace calnotra
                 CommonUtil.msginfo("你是只读用户，不能保存学籍信息！");
                 return;
             }
-            Bririnor.BLL.AttachTableRepository tb = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb tb = new Bririnor.BLL.tbfjb();
             if (StudentNo != "")
             {
                 if (!tb.GetXgLock("学籍"))
@@ -913,7 +913,7 @@ namespace calnotra
             //如当且用户为班主任、班级管理员和任班主班级的教师时，则只能修改自己的班级
             if (this.UserManageScope == "管理任教年级班级+任班主任班级")
             {
-                Bririnor.BLL.TeacherAssignTable rkbll = new Bririnor.BLL.TeacherAssignTable();
+                Bririnor.BLL.Tbrkjs rkbll = new Bririnor.BLL.Tbrkjs();
                 DataSet ds2 = rkbll.GetList(" 学期='" + EscapeSql(userqx.getdqxq()) + "' and 科目='班主任' and 任课教师='" + EscapeSql(PublicUser.Username) + "'");
                 DataTable dt2 = ds2.Tables[0];
 
@@ -1258,7 +1258,7 @@ namespace calnotra
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            Bririnor.BLL.AttachTableRepository tb = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb tb = new Bririnor.BLL.tbfjb();
             if (!tb.GetZjLock(SubTableName))
             {
                 CommonUtil.msginfo("当前数据已锁定，不能增加！", "提示");
@@ -1297,7 +1297,7 @@ namespace calnotra
 
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            Bririnor.BLL.AttachTableRepository tb = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb tb = new Bririnor.BLL.tbfjb();
             if (!tb.GetXgLock(SubTableName))
             {
                 CommonUtil.msginfo("当前数据已锁定，不能修改！", "提示");
@@ -1332,7 +1332,7 @@ namespace calnotra
 
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
-            Bririnor.BLL.AttachTableRepository tb = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb tb = new Bririnor.BLL.tbfjb();
             if (!tb.GetScLock(SubTableName))
             {
                 CommonUtil.msginfo("当前数据已锁定，不能删除！", "提示");

@@ -27,7 +27,7 @@ namespace calnotra
         public bool PhotoChanged = false;
         public string PhotoFile = "";
         public string zpsize = "10";
-        public new frmzsmain ParentForm;
+        public new AdmissionsMainForm ParentForm;
         public bool editbool = false;
 
         private IContainer components;
@@ -126,7 +126,7 @@ namespace calnotra
 
         private void addbb(ToolStrip ts)
         {
-            ReportRepository tbbb = new ReportRepository();
+            Tbbb tbbb = new Tbbb();
             DataSet list = tbbb.GetList(" 表名='招生' and 文件 is not null and 报表类别='学生'");
             DataTable dt = list.Tables[0];
             if (dt.Rows.Count > 0)
@@ -141,7 +141,7 @@ namespace calnotra
                     ((ToolStripButton)objArray[i]).Tag = (dt.Rows[i]["id"].ToString() + "|" + dt.Rows[i]["报表类别"].ToString());
                     ((ToolStripButton)objArray[i]).Click += TSbb_Click;
                     ((ToolStripButton)objArray[i]).DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                    ((ToolStripButton)objArray[i]).Image = calnotra.Properties.Resources._05_35_;
+                    ((ToolStripButton)objArray[i]).Image = calnotra.Properties.Resources.Icon0535;
                     ((ToolStripButton)objArray[i]).TextImageRelation = TextImageRelation.ImageAboveText;
                 }
                 ts.Items.AddRange(objArray);
@@ -180,7 +180,7 @@ namespace calnotra
 
         private void GetCol()
         {
-            FieldSettingsData tbzszd = new FieldSettingsData();
+            Tbzszd tbzszd = new Tbzszd();
             // Fields with no grade restriction, or restricted to this form's grade, are loaded.
             // Quotes in GradeName are doubled so the SQL literal stays closed.
             DataSet list = tbzszd.GetList("指定年级使用='' or (指定年级使用 is null) or 指定年级使用='" + GradeName.Replace("'", "''") + "'");
@@ -1111,7 +1111,7 @@ namespace calnotra
             // 
             this.toolStripButton8.Font = new Font("宋体", 9f, FontStyle.Bold);
             this.toolStripButton8.ForeColor = Color.FromArgb(0, 0, 192);
-            this.toolStripButton8.Image = calnotra.Properties.Resources._48_46_;
+            this.toolStripButton8.Image = calnotra.Properties.Resources.Icon4846;
             this.toolStripButton8.ImageTransparentColor = Color.Magenta;
             this.toolStripButton8.Name = "toolStripButton8";
             this.toolStripButton8.Size = new Size(48, 52);
@@ -1124,7 +1124,7 @@ namespace calnotra
             // 
             this.toolStripButton5.Font = new Font("宋体", 9f, FontStyle.Bold);
             this.toolStripButton5.ForeColor = Color.FromArgb(0, 0, 192);
-            this.toolStripButton5.Image = calnotra.Properties.Resources._47_46_;
+            this.toolStripButton5.Image = calnotra.Properties.Resources.Icon4746;
             this.toolStripButton5.ImageTransparentColor = Color.Magenta;
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Size = new Size(48, 52);
@@ -1141,7 +1141,7 @@ namespace calnotra
             // 
             this.toolStripButton7.Font = new Font("宋体", 9f, FontStyle.Bold);
             this.toolStripButton7.ForeColor = Color.FromArgb(0, 0, 192);
-            this.toolStripButton7.Image = calnotra.Properties.Resources._00_30_;
+            this.toolStripButton7.Image = calnotra.Properties.Resources.Icon0030;
             this.toolStripButton7.ImageTransparentColor = Color.Magenta;
             this.toolStripButton7.Name = "toolStripButton7";
             this.toolStripButton7.Size = new Size(74, 52);
@@ -1159,7 +1159,7 @@ namespace calnotra
             this.toolStripButton6.CheckOnClick = true;
             this.toolStripButton6.Font = new Font("宋体", 9f, FontStyle.Bold);
             this.toolStripButton6.ForeColor = Color.FromArgb(0, 0, 192);
-            this.toolStripButton6.Image = calnotra.Properties.Resources._01_00_;
+            this.toolStripButton6.Image = calnotra.Properties.Resources.Icon0100;
             this.toolStripButton6.ImageTransparentColor = Color.Magenta;
             this.toolStripButton6.Name = "toolStripButton6";
             this.toolStripButton6.Size = new Size(61, 52);
@@ -1176,7 +1176,7 @@ namespace calnotra
             // 
             this.toolStripButton1.Font = new Font("宋体", 9f, FontStyle.Bold);
             this.toolStripButton1.ForeColor = Color.FromArgb(0, 0, 192);
-            this.toolStripButton1.Image = calnotra.Properties.Resources._01_10_;
+            this.toolStripButton1.Image = calnotra.Properties.Resources.Icon0110;
             this.toolStripButton1.ImageTransparentColor = Color.Magenta;
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.Size = new Size(61, 52);
@@ -1193,7 +1193,7 @@ namespace calnotra
             // 
             this.toolStripButton14.Font = new Font("宋体", 9f, FontStyle.Bold);
             this.toolStripButton14.ForeColor = Color.FromArgb(0, 0, 192);
-            this.toolStripButton14.Image = calnotra.Properties.Resources._05_35_;
+            this.toolStripButton14.Image = calnotra.Properties.Resources.Icon0535;
             this.toolStripButton14.ImageTransparentColor = Color.Magenta;
             this.toolStripButton14.Name = "toolStripButton14";
             this.toolStripButton14.Size = new Size(61, 52);

@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using calnotra;
+using Bririnor.BLL;
 
 public partial class StudentInfoImportForm : Form
 {
@@ -63,7 +64,7 @@ public partial class StudentInfoImportForm : Form
     /// </summary>
     private void drcsh()
     {
-        ScoreFieldTable cjzd=new ScoreFieldTable();
+        Tbcjglzd cjzd=new Tbcjglzd();
         DataSet ds1 =cjzd.GetList(" 使用='是'");
         DataTable tb = ds1.Tables[0];
         grid1.Rows = tb.Rows.Count+1;
@@ -74,7 +75,7 @@ public partial class StudentInfoImportForm : Form
             grid1.Cell(i + 1, 1).Tag = tb.Rows[i]["类型"].ToString();
         }
 
-        FieldConfigRepository xjzd=new FieldConfigRepository();
+        Tbxjglzd xjzd=new Tbxjglzd();
         ds1 = xjzd.GetList("");
         tb = ds1.Tables[0];
         FlexCell.ComboBox cbo = grid1.ComboBox(2);
@@ -201,7 +202,7 @@ public partial class StudentInfoImportForm : Form
     }
     private string getjblj(string jb)
     {
-        CohortBll jbxx=new CohortBll();
+        Tbjb jbxx=new Tbjb();
         DataSet ds = jbxx.GetList(" 名称='" + SqlText(jb) + "'");
         DataTable tbjbxx = ds.Tables[0];
         if(tbjbxx.Rows.Count ==0)
@@ -221,7 +222,7 @@ public partial class StudentInfoImportForm : Form
         }
         try
         {
-            ScoreTable cjb = new ScoreTable();
+            Tbcj cjb = new Tbcj();
             DataSet ds2=cjb.GetList(" 父id="+OpenedGrade.id.ToString());
             DataTable tbcj=ds2.Tables[0];
             for (int i = 0; i < tbcj.Rows.Count; i++)
@@ -335,7 +336,7 @@ public partial class StudentInfoImportForm : Form
             }
         }
       
-        ScoreTable cjb=new ScoreTable();
+        Tbcj cjb=new Tbcj();
         cjb.GetColumn("");
         string wheres = "";
         // Only students whose 在籍 value is 2 or less are copied, and only those of the opened
@@ -414,7 +415,7 @@ public partial class StudentInfoImportForm : Form
             }
         }
 
-        ScoreTable cjb = new ScoreTable();
+        Tbcj cjb = new Tbcj();
         cjb.GetColumn("");
         List<String> l = getdrjb();
         // The progress bar counts sheets, not students, in batch mode.
@@ -459,7 +460,7 @@ public partial class StudentInfoImportForm : Form
     }
     private List<String> getdrjb() //得到考试中有的成绩表信息
     {
-        ExamSessionBll cjb = new ExamSessionBll();
+        Tbcjb cjb = new Tbcjb();
         DataSet ds = cjb.GetList(" 父id=" + ParentId);
         DataTable tbcjb=ds.Tables[0];
         List<String> l = new List<string>();                

@@ -92,7 +92,7 @@ namespace calnotra
         }
         private void bdxq()
         {
-            Bririnor.BLL.SemesterTable bll = new Bririnor.BLL.SemesterTable();
+            Bririnor.BLL.Tbxq bll = new Bririnor.BLL.Tbxq();
 
             DataTable dt = bll.GetList(0, "", " 建立时间 asc");
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -132,7 +132,7 @@ namespace calnotra
         }
         private void addjb()
         {
-            Bririnor.BLL.CohortBll bll = new Bririnor.BLL.CohortBll();
+            Bririnor.BLL.Tbjb bll = new Bririnor.BLL.Tbjb();
             string str = "";
             str = "是否毕业='' or (是否毕业 is null)";
             DataSet ds = bll.GetList(str);

@@ -106,7 +106,7 @@ namespace calnotra
             grid1.BorderStyle = BorderStyleEnum.FixedSingle;
             grid1.FixedRowColStyle = FixedRowColStyleEnum.Standard;
             this.Cursor = Cursors.WaitCursor;
-            Bririnor.BLL.UserScopeBll yhzbll = new Bririnor.BLL.UserScopeBll();
+            Bririnor.BLL.Tbyhz yhzbll = new Bririnor.BLL.Tbyhz();
             string tet="你属于：" + PublicUser.UserGroup;
              yhzglfw= yhzbll.Getyhzglfw(PublicUser.UserGroup); 
              if (PublicUser.UserGroup=="系统管理员")
@@ -121,7 +121,7 @@ namespace calnotra
             
                  toolStripStatusLabel1.Text = tet;
 
-                 Bririnor.BLL.AttachTableRepository fjbll = new Bririnor.BLL.AttachTableRepository();
+                 Bririnor.BLL.tbfjb fjbll = new Bririnor.BLL.tbfjb();
                  bool zjbool, xgbool, scbool;
                  zjbool = fjbll.GetZjLock("学籍");
                  xgbool = fjbll.GetXgLock("学籍");
@@ -251,7 +251,7 @@ namespace calnotra
         #region //添加报表输入工具条
         private void addbb(ToolStrip ts)
         {
-            Bririnor.BLL.ReportRepository bbll = new Bririnor.BLL.ReportRepository();
+            Bririnor.BLL.Tbbb bbll = new Bririnor.BLL.Tbbb();
             System.Data.DataSet ds = bbll.GetList(" 表名='学籍' and 文件 is not null and 学籍表格窗口显示='是' and 报表类别='学籍' ");
             System.Data.DataTable bb = ds.Tables[0];
             ToolStripItem[] tsii;
@@ -267,7 +267,7 @@ namespace calnotra
                     tsii[i].Size = new System.Drawing.Size(33, 32);
                     tsii[i].Click += new System.EventHandler(TSbb_Click);
                     tsii[i].DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                    tsii[i].Image = global::calnotra.Properties.Resources._05_35_;
+                    tsii[i].Image = global::calnotra.Properties.Resources.Icon0535;
                     tsii[i].TextImageRelation = TextImageRelation.ImageAboveText;
                 }
                 ts.Items.AddRange(tsii);
@@ -439,7 +439,7 @@ namespace calnotra
             {
                 return false;
             }
-            Bririnor.BLL.AttachTableRepository tf = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb tf = new Bririnor.BLL.tbfjb();
             if (!tf.GetXgLock("学籍"))
             {
                 return false;
@@ -651,7 +651,7 @@ namespace calnotra
 
         private void addfjb()
         {
-            Bririnor.BLL.AttachTableRepository fjbll = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb fjbll = new Bririnor.BLL.tbfjb();
             System.Data.DataSet ds = fjbll.GetList(" 类别='" + SqlText(CategoryName) + "' and 名称<>'学籍'");
             System.Data.DataTable fjb1 = ds.Tables[0];
             ToolStripItem[] tsii;
@@ -1431,7 +1431,7 @@ namespace calnotra
 		private void toolStripButton2_Click_1(object sender, EventArgs e)
 		{
 
-            Bririnor.BLL.AttachTableRepository tf = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb tf = new Bririnor.BLL.tbfjb();
             if (PublicUser.Userzd == "是")
             {
                 CommonUtil.msginfo("你是只读用户，不能录入毕业去向信息！");
@@ -1713,7 +1713,7 @@ namespace calnotra
                 CommonUtil.msginfo("学生已毕业，不能导入照片！");
                 return;
             }
-            Bririnor.BLL.AttachTableRepository tf = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb tf = new Bririnor.BLL.tbfjb();
             if (PublicUser.Userzd == "是")
             {
                 CommonUtil.msginfo("你是只读用户，不能导入学籍照片！");
@@ -1740,7 +1740,7 @@ namespace calnotra
                 CommonUtil.msginfo("学生已毕业，不能导入信息！");
                 return;
             }
-            Bririnor.BLL.AttachTableRepository tf = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb tf = new Bririnor.BLL.tbfjb();
             if (PublicUser.Userzd == "是")
             {
                 CommonUtil.msginfo("你是只读用户，不能导入学籍信息！");
@@ -1840,7 +1840,7 @@ namespace calnotra
             if (bcfilename == "")
                 return;
             string lb = "学籍";
-            Bririnor.BLL.AttachTableRepository ltd = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb ltd = new Bririnor.BLL.tbfjb();
             System.Data.DataSet ds;
                 ds = ltd.GetList(" 类别='" + lb + "'");
             System.Data.DataTable ft = ds.Tables[0];
@@ -1882,7 +1882,7 @@ namespace calnotra
                 CommonUtil.msgerr("你没有" + logname + "的权限!");
                 return;
             }
-            Bririnor.BLL.AttachTableRepository tf = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb tf = new Bririnor.BLL.tbfjb();
             string id = "";
             if (grid1.Selection.FirstRow < 1)
             {
@@ -1913,7 +1913,7 @@ namespace calnotra
                 CommonUtil.msgerr("你没有" + logname + "的权限!");
                 return;
             }
-            Bririnor.BLL.AttachTableRepository tf = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb tf = new Bririnor.BLL.tbfjb();
             TransferInForm _frmbdr = new TransferInForm();
             _frmbdr.ShowDialog();
             binddata(grid1);
@@ -1927,7 +1927,7 @@ namespace calnotra
                 CommonUtil.msgerr("你没有" + logname + "的权限!");
                 return;
             }
-            Bririnor.BLL.AttachTableRepository tf = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb tf = new Bririnor.BLL.tbfjb();
             string studentId = "";
             if (grid1.Selection.FirstRow < 1)
             {
@@ -1969,7 +1969,7 @@ namespace calnotra
         #region 删除学生
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
-            Bririnor.BLL.AttachTableRepository tf = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb tf = new Bririnor.BLL.tbfjb();
             if (PublicUser.Userzd == "是")
             {
                 CommonUtil.msginfo("你是只读用户，不能删除学籍信息！");
@@ -2068,7 +2068,7 @@ namespace calnotra
                 CommonUtil.msginfo("请选择具体的班级才能添加学生！");
                 return;
             }
-            Bririnor.BLL.AttachTableRepository tf = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb tf = new Bririnor.BLL.tbfjb();
             if (PublicUser.Userzd == "是")
             {
                 CommonUtil.msginfo("你是只读用户，不能删除学籍信息！");
@@ -2108,7 +2108,7 @@ namespace calnotra
 
         private void 根据公式更新学籍ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new Bririnor.BLL.AttachTableRepository();
+            new Bririnor.BLL.tbfjb();
             if (PublicUser.Userzd == "是")
             {
                 CommonUtil.msginfo("你是只读用户，不能删除学籍信息！");
@@ -2224,7 +2224,7 @@ namespace calnotra
                 return;
             }
 
-            Bririnor.BLL.AttachTableRepository tf = new Bririnor.BLL.AttachTableRepository();
+            Bririnor.BLL.tbfjb tf = new Bririnor.BLL.tbfjb();
             if (!tf.GetXgLock("学籍"))
             {
                 CommonUtil.msginfo("当前学籍表已锁定，不能修改学籍！");
@@ -2240,7 +2240,7 @@ namespace calnotra
             {
                 List<string> fwarr = new List<string>();
 
-                Bririnor.BLL.TeacherAssignTable _TbTbrkjs = new Bririnor.BLL.TeacherAssignTable();
+                Bririnor.BLL.Tbrkjs _TbTbrkjs = new Bririnor.BLL.Tbrkjs();
                 DataSet ds = new DataSet();
 
                 ds = _TbTbrkjs.GetList(" 学期='" + SqlText(userqx.getdqxq()) + "' and 科目='班主任' and 任课教师='" + SqlText(PublicUser.Username) + "'");
@@ -3079,7 +3079,7 @@ namespace calnotra
             // 
             帮助LToolStripButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             帮助LToolStripButton.ForeColor = System.Drawing.Color.Black;
-            帮助LToolStripButton.Image = global::calnotra.Properties.Resources._08_09_;
+            帮助LToolStripButton.Image = global::calnotra.Properties.Resources.Icon0809;
             resources.ApplyResources(帮助LToolStripButton, "帮助LToolStripButton");
             帮助LToolStripButton.Name = "帮助LToolStripButton";
             帮助LToolStripButton.Click += new System.EventHandler(帮助LToolStripButton_Click);

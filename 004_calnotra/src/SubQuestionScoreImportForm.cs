@@ -43,7 +43,7 @@ namespace calnotra {
             string sj = comboBox1.Text;
             DataSet ds = new DataSet();
             DataTable dt = new DataTable();
-            Bririnor.BLL.SmallQuestionScoreTable tb = new Bririnor.BLL.SmallQuestionScoreTable();
+            Bririnor.BLL.Tbcjxt tb = new Bririnor.BLL.Tbcjxt();
             Bririnor.BLL.LargeQuestionScoreTable tc = new Bririnor.BLL.LargeQuestionScoreTable();
             if (radioButton3.Checked) {
                 // Progress is shown only while section rows are being created in add mode.

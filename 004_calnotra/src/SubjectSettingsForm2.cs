@@ -38,10 +38,10 @@ namespace calnotra
         /// </summary>
         private void bdkm()
         {
-            Bririnor.BLL.ExamSessionBll tbcjb = new Bririnor.BLL.ExamSessionBll();
+            Bririnor.BLL.Tbcjb tbcjb = new Bririnor.BLL.Tbcjb();
             tbcjb.GetModel(Convert.ToInt32(this.id));
             this.textBox1.Text = tbcjb.成绩表名;
-            Bririnor.BLL.SubjectTable tbkm = new Bririnor.BLL.SubjectTable();
+            Bririnor.BLL.Tbkm tbkm = new Bririnor.BLL.Tbkm();
             // Single quotes in the grade are doubled because it is pasted into the filter string;
             // a null grade matches an empty grade.
             DataTable table = tbkm.GetList(" 年级='" + (tbcjb.年级 ?? "").Replace("'", "''") + "'").Tables[0];
@@ -221,7 +221,7 @@ namespace calnotra
                         str = str + ",总分";
                     }
                 }
-                Bririnor.BLL.ExamSessionBll tbcjb = new Bririnor.BLL.ExamSessionBll();
+                Bririnor.BLL.Tbcjb tbcjb = new Bririnor.BLL.Tbcjb();
                 tbcjb.id = Convert.ToInt32(this.id);
                 tbcjb.updatekm(str);
                 CommonUtil.msginfo("保存成功！");

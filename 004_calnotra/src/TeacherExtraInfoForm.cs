@@ -544,7 +544,7 @@ namespace calnotra
             // 
             // toolStripButton5
             // 
-            this.toolStripButton5.Image = global::calnotra.Properties.Rrallenexs._01_00_;
+            this.toolStripButton5.Image = global::calnotra.Properties.Resources.Icon0100;
             this.toolStripButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Size = new System.Drawing.Size(33, 32);
@@ -559,7 +559,7 @@ namespace calnotra
             // 
             // toolStripButton7
             // 
-            this.toolStripButton7.Image = global::calnotra.Properties.Rrallenexs.exit;
+            this.toolStripButton7.Image = global::calnotra.Properties.Resources.exit;
             this.toolStripButton7.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton7.Name = "toolStripButton7";
             this.toolStripButton7.Size = new System.Drawing.Size(33, 32);

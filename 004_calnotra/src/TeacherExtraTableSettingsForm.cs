@@ -99,7 +99,7 @@ namespace calnotra
         /// </summary>
         private void binddata(string tbname)
         {
-            TeacherFieldBll tbjsglzd = new TeacherFieldBll();
+            Tbjsglzd tbjsglzd = new Tbjsglzd();
             DataTable table = tbjsglzd.GetList(" 表名='" + SqlText(tbname) + "'").Tables[0];
             CommonUtil.bindgrid(table, this.grid2);
             CommonUtil.szgridwith(this.grid2, "教师附加表字段设置");
@@ -256,7 +256,7 @@ namespace calnotra
             this.toolStrip1.Size = new Size(0x1a7, 0x23);
             this.toolStrip1.TabIndex = 8;
             this.toolStrip1.Text = "toolStrip1";
-            this.toolStripButton1.Image = calnotra.Properties.Resources._01_29_;
+            this.toolStripButton1.Image = calnotra.Properties.Resources.Icon0129;
             this.toolStripButton1.ImageTransparentColor = Color.Magenta;
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.Size = new Size(0x21, 0x20);
@@ -264,7 +264,7 @@ namespace calnotra
             this.toolStripButton1.TextImageRelation = TextImageRelation.ImageAboveText;
             this.toolStripButton1.Click += new EventHandler(this.toolStripButton1_Click);
             this.toolStripButton2.CheckOnClick = true;
-            this.toolStripButton2.Image = calnotra.Properties.Resources._00_30_;
+            this.toolStripButton2.Image = calnotra.Properties.Resources.Icon0030;
             this.toolStripButton2.ImageTransparentColor = Color.Magenta;
             this.toolStripButton2.Name = "toolStripButton2";
             this.toolStripButton2.Size = new Size(0x21, 0x20);
@@ -273,7 +273,7 @@ namespace calnotra
             this.toolStripButton2.Click += new EventHandler(this.toolStripButton2_Click);
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new Size(6, 0x23);
-            this.toolStripButton3.Image = calnotra.Properties.Resources._00_04_;
+            this.toolStripButton3.Image = calnotra.Properties.Resources.Icon0004;
             this.toolStripButton3.ImageTransparentColor = Color.Magenta;
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Size = new Size(0x21, 0x20);
@@ -282,14 +282,14 @@ namespace calnotra
             this.toolStripButton3.Click += new EventHandler(this.toolStripButton3_Click);
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Size = new Size(6, 0x23);
-            this.toolStripButton8.Image = calnotra.Properties.Resources._001091;
+            this.toolStripButton8.Image = calnotra.Properties.Resources.Icon001091;
             this.toolStripButton8.ImageTransparentColor = Color.Magenta;
             this.toolStripButton8.Name = "toolStripButton8";
             this.toolStripButton8.Size = new Size(0x21, 0x20);
             this.toolStripButton8.Text = "打印";
             this.toolStripButton8.TextImageRelation = TextImageRelation.ImageAboveText;
             this.toolStripButton8.Click += new EventHandler(this.toolStripButton8_Click);
-            this.toolStripButton9.Image = calnotra.Properties.Resources._00_28_;
+            this.toolStripButton9.Image = calnotra.Properties.Resources.Icon0028;
             this.toolStripButton9.ImageTransparentColor = Color.Magenta;
             this.toolStripButton9.Name = "toolStripButton9";
             this.toolStripButton9.Size = new Size(0x21, 0x20);
@@ -298,7 +298,7 @@ namespace calnotra
             this.toolStripButton9.Click += new EventHandler(this.toolStripButton9_Click);
             this.toolStripSeparator8.Name = "toolStripSeparator8";
             this.toolStripSeparator8.Size = new Size(6, 0x23);
-            this.toolStripButton18.Image = calnotra.Properties.Resources._06_00_;
+            this.toolStripButton18.Image = calnotra.Properties.Resources.Icon0600;
             this.toolStripButton18.ImageTransparentColor = Color.Magenta;
             this.toolStripButton18.Name = "toolStripButton18";
             this.toolStripButton18.Size = new Size(0x39, 0x20);
@@ -351,7 +351,7 @@ namespace calnotra
             this.toolStrip2.Size = new Size(0x283, 0x23);
             this.toolStrip2.TabIndex = 8;
             this.toolStrip2.Text = "toolStrip2";
-            this.toolStripButton5.Image = calnotra.Properties.Resources._01_29_;
+            this.toolStripButton5.Image = calnotra.Properties.Resources.Icon0129;
             this.toolStripButton5.ImageTransparentColor = Color.Magenta;
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Size = new Size(0x21, 0x20);
@@ -359,7 +359,7 @@ namespace calnotra
             this.toolStripButton5.TextImageRelation = TextImageRelation.ImageAboveText;
             this.toolStripButton5.Click += new EventHandler(this.toolStripButton5_Click);
             this.toolStripButton6.CheckOnClick = true;
-            this.toolStripButton6.Image = calnotra.Properties.Resources._00_30_;
+            this.toolStripButton6.Image = calnotra.Properties.Resources.Icon0030;
             this.toolStripButton6.ImageTransparentColor = Color.Magenta;
             this.toolStripButton6.Name = "toolStripButton6";
             this.toolStripButton6.Size = new Size(0x21, 0x20);
@@ -368,7 +368,7 @@ namespace calnotra
             this.toolStripButton6.Click += new EventHandler(this.toolStripButton6_Click);
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new Size(6, 0x23);
-            this.toolStripButton7.Image = calnotra.Properties.Resources._00_04_;
+            this.toolStripButton7.Image = calnotra.Properties.Resources.Icon0004;
             this.toolStripButton7.ImageTransparentColor = Color.Magenta;
             this.toolStripButton7.Name = "toolStripButton7";
             this.toolStripButton7.Size = new Size(0x21, 0x20);
@@ -377,7 +377,7 @@ namespace calnotra
             this.toolStripButton7.Click += new EventHandler(this.toolStripButton7_Click);
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             this.toolStripSeparator3.Size = new Size(6, 0x23);
-            this.toolStripButton10.Image = calnotra.Properties.Resources._00_18_;
+            this.toolStripButton10.Image = calnotra.Properties.Resources.Icon0018;
             this.toolStripButton10.ImageTransparentColor = Color.Magenta;
             this.toolStripButton10.Name = "toolStripButton10";
             this.toolStripButton10.Size = new Size(0x39, 0x20);
@@ -386,7 +386,7 @@ namespace calnotra
             this.toolStripButton10.Click += new EventHandler(this.toolStripButton10_Click);
             this.toolStripDropDownButton1.Name = "toolStripDropDownButton1";
             this.toolStripDropDownButton1.Size = new Size(6, 0x23);
-            this.toolStripButton11.Image = calnotra.Properties.Resources._02_27_;
+            this.toolStripButton11.Image = calnotra.Properties.Resources.Icon0227;
             this.toolStripButton11.ImageTransparentColor = Color.Magenta;
             this.toolStripButton11.Name = "toolStripButton11";
             this.toolStripButton11.Size = new Size(0x39, 0x20);
@@ -395,7 +395,7 @@ namespace calnotra
             this.toolStripButton11.Click += new EventHandler(this.toolStripButton11_Click);
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.toolStripSeparator4.Size = new Size(6, 0x23);
-            this.toolStripButton12.Image = calnotra.Properties.Resources._04_41_;
+            this.toolStripButton12.Image = calnotra.Properties.Resources.Icon0441;
             this.toolStripButton12.ImageTransparentColor = Color.Magenta;
             this.toolStripButton12.Name = "toolStripButton12";
             this.toolStripButton12.Size = new Size(0x51, 0x20);
@@ -404,7 +404,7 @@ namespace calnotra
             this.toolStripButton12.Click += new EventHandler(this.toolStripButton12_Click);
             this.toolStripSeparator5.Name = "toolStripSeparator5";
             this.toolStripSeparator5.Size = new Size(6, 0x23);
-            this.toolStripButton13.Image = calnotra.Properties.Resources._001091;
+            this.toolStripButton13.Image = calnotra.Properties.Resources.Icon001091;
             this.toolStripButton13.ImageTransparentColor = Color.Magenta;
             this.toolStripButton13.Name = "toolStripButton13";
             this.toolStripButton13.Size = new Size(0x39, 0x20);
@@ -413,7 +413,7 @@ namespace calnotra
             this.toolStripButton13.Click += new EventHandler(this.toolStripButton13_Click);
             this.toolStripSeparator6.Name = "toolStripSeparator6";
             this.toolStripSeparator6.Size = new Size(6, 0x23);
-            this.toolStripButton15.Image = calnotra.Properties.Resources._06_00_;
+            this.toolStripButton15.Image = calnotra.Properties.Resources.Icon0600;
             this.toolStripButton15.ImageTransparentColor = Color.Magenta;
             this.toolStripButton15.Name = "toolStripButton15";
             this.toolStripButton15.Size = new Size(0x39, 0x20);
@@ -422,7 +422,7 @@ namespace calnotra
             this.toolStripButton15.Click += new EventHandler(this.toolStripButton15_Click);
             this.toolStripSeparator7.Name = "toolStripSeparator7";
             this.toolStripSeparator7.Size = new Size(6, 0x23);
-            this.toolStripButton14.Image = calnotra.Properties.Resources._00_28_;
+            this.toolStripButton14.Image = calnotra.Properties.Resources.Icon0028;
             this.toolStripButton14.ImageTransparentColor = Color.Magenta;
             this.toolStripButton14.Name = "toolStripButton14";
             this.toolStripButton14.Size = new Size(0x21, 0x20);
@@ -440,7 +440,7 @@ namespace calnotra
             this.toolStripButton17.Click += new EventHandler(this.toolStripButton17_Click);
             this.帮助LToolStripButton.Alignment = ToolStripItemAlignment.Right;
             this.帮助LToolStripButton.ForeColor = Color.Black;
-            this.帮助LToolStripButton.Image = calnotra.Properties.Resources._08_09_;
+            this.帮助LToolStripButton.Image = calnotra.Properties.Resources.Icon0809;
             this.帮助LToolStripButton.ImageTransparentColor = Color.Magenta;
             this.帮助LToolStripButton.Name = "帮助LToolStripButton";
             this.帮助LToolStripButton.Size = new Size(0x43, 0x20);
@@ -724,7 +724,7 @@ namespace calnotra
                     frmjszd frmjszd = new frmjszd();
                     // The field list is reloaded after the dialog closes, so a new field appears
                     // at once.
-                    TeacherFieldBll tbjsglzd = new TeacherFieldBll();
+                    Tbjsglzd tbjsglzd = new Tbjsglzd();
                     frmjszd.tbname = str2;
                     frmjszd.ShowDialog();
                     this.binddata(str2);
@@ -796,7 +796,7 @@ namespace calnotra
                 }
                 else
                 {
-                    TeacherFieldBll tbjsglzd;
+                    Tbjsglzd tbjsglzd;
                     int i;
                     for (i = 0; i < this.grid1.Cols; i++)
                     {
@@ -839,7 +839,7 @@ namespace calnotra
                         }
                         if (MessageBox.Show("请问你是否要删除【" + tbname + "】下的【" + str3 + "】字段？", "询问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No)
                         {
-                            tbjsglzd = new TeacherFieldBll();
+                            tbjsglzd = new Tbjsglzd();
                             // The delete is passed the table name, the field id and the field name
                             // together.
                             tbjsglzd.Delete(tbname, id, str3);

@@ -115,7 +115,7 @@ namespace calnotra
         /// </summary>
         private void addbb(ToolStrip ts)
         {
-            Bririnor.BLL.ReportRepository bll = new Bririnor.BLL.ReportRepository();
+            Bririnor.BLL.Tbbb bll = new Bririnor.BLL.Tbbb();
 
             DataSet ds = bll.GetList(" 表名='教师' and 文件 is not null and 报表类别='教师'");
             DataTable dt = ds.Tables[0];
@@ -131,7 +131,7 @@ namespace calnotra
                     tst[i].Tag = dt.Rows[i]["id"].ToString() + "|" + dt.Rows[i]["报表类别"].ToString();
                     tst[i].Click += new System.EventHandler(this.TSbb_Click);
                     tst[i].DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
-                    tst[i].Image = global::calnotra.Properties.Resources._05_35_;
+                    tst[i].Image = global::calnotra.Properties.Resources.Icon0535;
                     tst[i].TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
                 }
                 ts.Items.AddRange(tst);
@@ -1373,7 +1373,7 @@ namespace calnotra
             // 
             this.toolStripButton8.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
             this.toolStripButton8.ForeColor = System.Drawing.Color.FromArgb(0, 0, 192);
-            this.toolStripButton8.Image = global::calnotra.Properties.Resources._48_46_;
+            this.toolStripButton8.Image = global::calnotra.Properties.Resources.Icon4846;
             this.toolStripButton8.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton8.Name = "toolStripButton8";
             this.toolStripButton8.Size = new System.Drawing.Size(48, 52);
@@ -1386,7 +1386,7 @@ namespace calnotra
             // 
             this.toolStripButton5.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
             this.toolStripButton5.ForeColor = System.Drawing.Color.FromArgb(0, 0, 192);
-            this.toolStripButton5.Image = global::calnotra.Properties.Resources._47_46_;
+            this.toolStripButton5.Image = global::calnotra.Properties.Resources.Icon4746;
             this.toolStripButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Size = new System.Drawing.Size(48, 52);
@@ -1403,7 +1403,7 @@ namespace calnotra
             // 
             this.toolStripButton7.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
             this.toolStripButton7.ForeColor = System.Drawing.Color.FromArgb(0, 0, 192);
-            this.toolStripButton7.Image = global::calnotra.Properties.Resources._00_30_;
+            this.toolStripButton7.Image = global::calnotra.Properties.Resources.Icon0030;
             this.toolStripButton7.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton7.Name = "toolStripButton7";
             this.toolStripButton7.Size = new System.Drawing.Size(74, 52);
@@ -1421,7 +1421,7 @@ namespace calnotra
             this.toolStripButton6.CheckOnClick = true;
             this.toolStripButton6.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
             this.toolStripButton6.ForeColor = System.Drawing.Color.FromArgb(0, 0, 192);
-            this.toolStripButton6.Image = global::calnotra.Properties.Resources._01_00_;
+            this.toolStripButton6.Image = global::calnotra.Properties.Resources.Icon0100;
             this.toolStripButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton6.Name = "toolStripButton6";
             this.toolStripButton6.Size = new System.Drawing.Size(61, 52);
@@ -1573,7 +1573,7 @@ namespace calnotra
             // 
             // toolStripButton4
             // 
-            this.toolStripButton4.Image = global::calnotra.Properties.Resources._02_00_;
+            this.toolStripButton4.Image = global::calnotra.Properties.Resources.Icon0200;
             this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Size = new System.Drawing.Size(49, 37);
@@ -1596,7 +1596,7 @@ namespace calnotra
             // 
             // toolStripButton12
             // 
-            this.toolStripButton12.Image = global::calnotra.Properties.Resources._01_10_;
+            this.toolStripButton12.Image = global::calnotra.Properties.Resources.Icon0110;
             this.toolStripButton12.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton12.Name = "toolStripButton12";
             this.toolStripButton12.Size = new System.Drawing.Size(73, 37);

@@ -31,7 +31,7 @@ namespace calnotra
         {
 
 
-            Bririnor.BLL.TeacherFieldBll ws = new Bririnor.BLL.TeacherFieldBll();
+            Bririnor.BLL.Tbjsglzd ws = new Bririnor.BLL.Tbjsglzd();
             DataSet ds = ws.GetList(" 表名='教师' and 使用='是'");
 
 

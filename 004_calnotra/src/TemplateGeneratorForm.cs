@@ -19,9 +19,9 @@ namespace calnotra
         {
             this.Text = this.Text + "   " + ReportCategory;
 
-            Bririnor.CjTj.ScoreStatSettings tj = new Bririnor.CjTj.ScoreStatSettings();
+            Bririnor.GradeStatistics.GradeStatistics2 tj = new Bririnor.GradeStatistics.GradeStatistics2();
             List<string> ls = new List<string>();
-            ls = tj.xtdytjxm.Split(',').ToList();
+            ls = tj.SystemStatItems.Split(',').ToList();
             for (int i = 0; i < ls.Count; i++)
             {
                 // In the by-teacher report the teacher is a fixed column of the layout, so 任课教师 is
@@ -74,12 +74,12 @@ namespace calnotra
         /// </summary>
         private void bdzdtjxm()
         {
-            Bririnor.BLL.StatConfigBll tbtjcs = new Bririnor.BLL.StatConfigBll();
+            Bririnor.BLL.Tbtjcs tbtjcs = new Bririnor.BLL.Tbtjcs();
             string wherestr = "";
             string zdname = "";
 
-            Bririnor.CjTj.ScoreStatSettings tj = new Bririnor.CjTj.ScoreStatSettings();
-            string xtdytjxm = tj.xtdytjxm;
+            Bririnor.GradeStatistics.GradeStatistics2 tj = new Bririnor.GradeStatistics.GradeStatistics2();
+            string xtdytjxm = tj.SystemStatItems;
 
             string[] xtdytjxmls = xtdytjxm.Split(',');
             xtdytjxm = "";

@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using Bririnor.Common;
 using Bririnor.DBUtility;
 using System.Data;
+using calnotra;
+using Bririnor.BLL;
 
 public partial class TotalScoreForm : Form
 {
@@ -75,7 +77,7 @@ public partial class TotalScoreForm : Form
         }
         //计入总分系数
         string nj = currentSession.年级;
-        SubjectTable bll = new SubjectTable();
+        Tbkm bll = new Tbkm();
         DataSet ds = bll.GetList(" 年级='" + sqlstr(nj) + "'");
         DataTable dt = ds.Tables[0];
         for (int j = 0; j < dt.Rows.Count; j++)
@@ -93,7 +95,7 @@ public partial class TotalScoreForm : Form
             }
         }
         //及格线
-        StatItemDefTable bll2 = new StatItemDefTable();
+        Tbtjxmcs bll2 = new Tbtjxmcs();
         ds = bll2.GetList(" 年级='" + sqlstr(nj) + "' and 统计项目='及格人数'");
         dt = ds.Tables[0];
         for (int j = 0; j < dt.Rows.Count; j++)
@@ -114,7 +116,7 @@ public partial class TotalScoreForm : Form
     }
     private string getzfgs(string  lj)
     {
-        SubjectTable bll = new SubjectTable();
+        Tbkm bll = new Tbkm();
         DataSet ds = bll.GetList(" 年级='" + sqlstr(lj) + "' and 科目='总分'", "");
         DataTable dt = ds.Tables[0];
         if (dt.Rows.Count == 0)
@@ -186,7 +188,7 @@ public partial class TotalScoreForm : Form
             return;
         }
         //科目满分
-        SubjectTable bll = new SubjectTable();
+        Tbkm bll = new Tbkm();
         DataSet ds = bll.GetList(" 年级='" + sqlstr(this.currentSession.年级) + "'");
         DataTable dt = ds.Tables[0];
         for (int i = 0; i < this.grid2.Rows; i++)
@@ -288,7 +290,7 @@ public partial class TotalScoreForm : Form
         }
         string[] blj = new string[bjlb.Rows.Count];
         int jszcj = 0;
-        ScoreTable bll = new ScoreTable();
+        Tbcj bll = new Tbcj();
         progressBar1.Maximum = this.grid2.Rows;
         // Runs one pass past the last subject row; that last pass handles 总分.
         for (int i = 1; i <= this.grid2.Rows; i++)
@@ -446,7 +448,7 @@ public partial class TotalScoreForm : Form
     /// </summary>
     private string getjbbj(string bjlb)
     {
-        ClassTable bll = new ClassTable();
+        Tbbj bll = new Tbbj();
         string sql = " 父id=" + getjbid() + " and 班级类别='" + sqlstr(bjlb) + "'" + " and 学期='" + sqlstr(currentSession.学期) + "'";
         sql += " and (len(组合班级)=0 or 组合班级 is null)";
         DataSet ds = bll.GetList(sql);
@@ -467,7 +469,7 @@ public partial class TotalScoreForm : Form
     }
     private DataTable getdj()
     {
-        LevelTable bll = new LevelTable();
+        Tbdj bll = new Tbdj();
         DataSet ds = bll.GetList(" 父id=0");
         DataTable dt = ds.Tables[0];
         return dt;
@@ -478,7 +480,7 @@ public partial class TotalScoreForm : Form
     /// </summary>
     private string getdjcs(string djname, string km)
     {
-        LevelTable bll = new LevelTable();
+        Tbdj bll = new Tbdj();
         DataSet ds = bll.GetList(" 父id=2 and 年级='" + sqlstr(currentSession.年级) + "' and 名称='" + sqlstr(djname) + "' and 科目='" + sqlstr(km) + "'");
         DataTable dt = ds.Tables[0];
         if (dt.Rows.Count > 0)
@@ -498,7 +500,7 @@ public partial class TotalScoreForm : Form
     /// <param name="lb">班级类别, 或"全部"</param>
     private DataTable getcj(string lb)
     {
-        ScoreTable bll = new ScoreTable();
+        Tbcj bll = new Tbcj();
         string sql = "";
         sql = " 父id=" + currentSession.id;
         if (lb != "全部")
@@ -511,7 +513,7 @@ public partial class TotalScoreForm : Form
     }
     private string getjbid()
     {
-        CohortBll bll = new CohortBll();
+        Tbjb bll = new Tbjb();
         return bll.Getjbid(this.currentSession.届别);
     }
     private void jszf(string lb)
@@ -529,7 +531,7 @@ public partial class TotalScoreForm : Form
         {
             groupControl2.Text = "正在计算" + lb + "学生总分";
         }
-        ScoreTable bll = new ScoreTable();
+        Tbcj bll = new Tbcj();
         progressBar1.Maximum = dt.Rows.Count;
         DataTable zftb = new DataTable();
         DataColumn col = new DataColumn("id");
@@ -618,7 +620,7 @@ public partial class TotalScoreForm : Form
             }
             if (zfgs != "")
             {
-                zfgs = FormulaEvaluator.jsjg(zfgs);
+                zfgs = CommonUtil.EvaluateFormula(zfgs);
                 if (zfgs == "")
                     zf = 0;
                 else
@@ -804,8 +806,8 @@ public partial class TotalScoreForm : Form
 
     private DataTable Getbj(string lb)
     {
-        ClassTable bll = new ClassTable();
-        CohortBll jb = new CohortBll();
+        Tbbj bll = new Tbbj();
+        Tbjb jb = new Tbjb();
         string sql = " 父id=" + jb.Getjbid(this.currentSession.届别) + " and 学期='" + sqlstr(currentSession.学期) + "'";
         // Combined classes are left out, so they get no class rank.
         sql += " and (len(组合班级)=0 or 组合班级 is null)";

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using Bririnor.BLL;
 namespace calnotra
 {
     class addjsbm
@@ -11,7 +12,7 @@ namespace calnotra
         /// </summary>
         public static void addglbm(TreeView tv)
         {
-            UserScopeBll objhz = new UserScopeBll();
+            Tbyhz objhz = new Tbyhz();
             string gllx = objhz.Getyhzglbm(PublicUser.UserGroup);//获得权限类型
             if (PublicUser.UserGroup == "系统管理员" || gllx == "不限制管理部门")
             {
@@ -28,7 +29,7 @@ namespace calnotra
         /// </summary>
         public static void addglbm(ComboBox cb)
         {
-            UserScopeBll objhz = new UserScopeBll();
+            Tbyhz objhz = new Tbyhz();
             string gllx = objhz.Getyhzglbm(PublicUser.UserGroup);//获得权限类型
             if (PublicUser.UserGroup == "系统管理员" || gllx == "不限制管理部门")
             {

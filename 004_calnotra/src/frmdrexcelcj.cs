@@ -60,7 +60,7 @@ namespace calnotra
         /// </summary>
         private void getcjzd()
         {
-            Bririnor.BLL.ScoreFieldTable zd = new Bririnor.BLL.ScoreFieldTable();
+            Bririnor.BLL.Tbcjglzd zd = new Bririnor.BLL.Tbcjglzd();
             DataSet ds = zd.GetList("");
             DataTable dt = ds.Tables[0];
             grid2.Rows = dt.Rows.Count + 1;
@@ -78,7 +78,7 @@ namespace calnotra
                 grid2.Cell(i+a,1).Text = km[i];
                 grid2.Cell(i+a,1).Tag="数值型";
             }
-            Bririnor.BLL.SubjectTable kmbll = new Bririnor.BLL.SubjectTable();
+            Bririnor.BLL.Tbkm kmbll = new Bririnor.BLL.Tbkm();
             ds = kmbll.GetList(" 年级='" + SqlText(opencjb.年级) + "'");
             dt = ds.Tables[0];
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -539,7 +539,7 @@ namespace calnotra
                 }
                 // Clearing is offered only in add mode, because radioButton1 disables the box. It
                 // runs after confirmation and before the insert.
-                Bririnor.BLL.ScoreTable bll = new Bririnor.BLL.ScoreTable();
+                Bririnor.BLL.Tbcj bll = new Bririnor.BLL.Tbcj();
                 bll.delcjb(opencjb.id);
             }
             progressBar1.Visible = true;
@@ -669,7 +669,7 @@ namespace calnotra
         {
             try
             {
-                Bririnor.BLL.ScoreTable bll = new Bririnor.BLL.ScoreTable();
+                Bririnor.BLL.Tbcj bll = new Bririnor.BLL.Tbcj();
                 // Loads only id and the three possible keys for records under this table.
                 DataSet ds = bll.GetList("父id=" + opencjb.id, "id,姓名,学籍号,考号");
                 DataTable dt = ds.Tables[0];

@@ -134,7 +134,7 @@ namespace calnotra
                 tj = " 父id=" + opencjb.id + " and 科目='" + tv1.SelectedNode.Text.Replace("'", "''") + "'";
             }
 
-            ScoreSmallQuestionStore bll = new ScoreSmallQuestionStore();
+            Tbcjxtsz bll = new Tbcjxtsz();
             DataSet ds = bll.GetList(tj);
             DataTable dtt = ds.Tables[0];
 
@@ -438,7 +438,7 @@ namespace calnotra
             string nr = grid2.Cell(e.Row, e.Col).Text;
             string nrtype = "文本型";
 
-            ScoreSmallQuestionStore bll = new ScoreSmallQuestionStore();
+            Tbcjxtsz bll = new Tbcjxtsz();
 
             for (int i = 1; i < grid2.Cols; i++)
             {
@@ -659,7 +659,7 @@ namespace calnotra
             // 
             // toolStripButton18
             // 
-            this.toolStripButton18.Image = Properties.Resources._001091;
+            this.toolStripButton18.Image = Properties.Resources.Icon001091;
             this.toolStripButton18.ImageTransparentColor = Color.Magenta;
             this.toolStripButton18.Name = "toolStripButton18";
             this.toolStripButton18.Size = new Size(33, 32);
@@ -684,7 +684,7 @@ namespace calnotra
             // 
             // toolStripButton20
             // 
-            this.toolStripButton20.Image = Properties.Resources._06_00_;
+            this.toolStripButton20.Image = Properties.Resources.Icon0600;
             this.toolStripButton20.ImageTransparentColor = Color.Magenta;
             this.toolStripButton20.Name = "toolStripButton20";
             this.toolStripButton20.Size = new Size(57, 32);
@@ -746,7 +746,7 @@ namespace calnotra
             // 
             // toolStripButton11
             // 
-            this.toolStripButton11.Image = Properties.Resources._00_04_;
+            this.toolStripButton11.Image = Properties.Resources.Icon0004;
             this.toolStripButton11.ImageTransparentColor = Color.Magenta;
             this.toolStripButton11.Name = "toolStripButton11";
             this.toolStripButton11.Size = new Size(69, 32);
@@ -761,7 +761,7 @@ namespace calnotra
             // 
             // toolStripButton13
             // 
-            this.toolStripButton13.Image = Properties.Resources._001091;
+            this.toolStripButton13.Image = Properties.Resources.Icon001091;
             this.toolStripButton13.ImageTransparentColor = Color.Magenta;
             this.toolStripButton13.Name = "toolStripButton13";
             this.toolStripButton13.Size = new Size(33, 32);
@@ -786,7 +786,7 @@ namespace calnotra
             // 
             // toolStripButton15
             // 
-            this.toolStripButton15.Image = Properties.Resources._06_00_;
+            this.toolStripButton15.Image = Properties.Resources.Icon0600;
             this.toolStripButton15.ImageTransparentColor = Color.Magenta;
             this.toolStripButton15.Name = "toolStripButton15";
             this.toolStripButton15.Size = new Size(57, 32);

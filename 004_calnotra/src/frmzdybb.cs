@@ -148,7 +148,7 @@ namespace calnotra
                         // every leaf having a numeric Tag.
                         num = Convert.ToInt32(this.tv1.SelectedNode.Tag.ToString());
                         string text = this.tv1.SelectedNode.Text;
-                        ReportRepository tbbb = new ReportRepository();
+                        Tbbb tbbb = new Tbbb();
                         // Only a report leaf (third level) reaches this branch. Here bblb is set
                         // to the parent table node's text, such as "学籍" or "招生收费", not to the
                         // short area name used at the upper levels.
@@ -323,10 +323,10 @@ namespace calnotra
             // The tree is rebuilt from scratch on every call, so repeated loads do not duplicate
             // nodes.
             this.tv1.Nodes.Clear();
-            AttachTableRepository tbfjb = new AttachTableRepository();
+            tbfjb tbfjb = new tbfjb();
             DataSet list = tbfjb.GetList(" 类别='学籍'");
             DataTable dataTable = list.Tables[0];
-            ReportRepository tbbb = new ReportRepository();
+            Tbbb tbbb = new Tbbb();
             DataSet list2 = tbbb.GetList("");
             DataView dataView = new DataView(list2.Tables[0]);
             TreeNode treeNode = this.tv1.Nodes.Add("学籍管理");
@@ -482,7 +482,7 @@ namespace calnotra
                         else
                         {
                             num = Convert.ToInt32(this.tv1.SelectedNode.Tag.ToString());
-                            ReportRepository tbbb = new ReportRepository();
+                            Tbbb tbbb = new Tbbb();
                             DataSet list = tbbb.GetList("id,报表名称,报表描述,使用,表名,报表类别,文件,学籍表格窗口显示,学籍卡片窗口显示,学籍变动入窗口显示,学籍变动出窗口显示,招生窗口显示", " id=" + num);
                             DataTable dataTable = list.Tables[0];
                             // The row may already have been deleted elsewhere, so an empty result
@@ -543,7 +543,7 @@ namespace calnotra
                         // Nothing is removed if the user declines.
                         if (CommonUtil.Confirm("请问你是否要删除报表【" + text + "】?"))
                         {
-                            ReportRepository tbbb = new ReportRepository();
+                            Tbbb tbbb = new Tbbb();
                             tbbb.Delete(num);
                             CommonUtil.msginfo("删除报表成功！");
                             this.tv1.SelectedNode.Remove();
@@ -715,7 +715,7 @@ namespace calnotra
                                                     this.report.DetailGrid.Recordset.ConnectionString = "";
                                                     this.report.DetailGrid.Recordset.QuerySQL = "";
                                                     this.report.SaveToFile(text3);
-                                                    ReportRepository tbbb = new ReportRepository();
+                                                    Tbbb tbbb = new Tbbb();
                                                     // The template file at this path is stored in the
                                                     // database against report ID num.
                                                     tbbb.savephoto(text3, num);
@@ -821,14 +821,14 @@ namespace calnotra
             this.toolStrip2.Size = new System.Drawing.Size(213, 35);
             this.toolStrip2.TabIndex = 59;
             this.toolStrip2.Text = "toolStrip2";
-            this.toolStripButton1.Image = (System.Drawing.Image)global::calnotra.Properties.Resources._01_29_;
+            this.toolStripButton1.Image = (System.Drawing.Image)global::calnotra.Properties.Resources.Icon0129;
             this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.Size = new System.Drawing.Size(57, 32);
             this.toolStripButton1.Text = "新建报表";
             this.toolStripButton1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
-            this.toolStripButton2.Image = (System.Drawing.Image)global::calnotra.Properties.Resources._00_30_;
+            this.toolStripButton2.Image = (System.Drawing.Image)global::calnotra.Properties.Resources.Icon0030;
             this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton2.Name = "toolStripButton2";
             this.toolStripButton2.Size = new System.Drawing.Size(57, 32);
@@ -836,7 +836,7 @@ namespace calnotra
             this.toolStripButton2.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolStripButton2.ToolTipText = "修改报表";
             this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
-            this.toolStripButton5.Image = (System.Drawing.Image)global::calnotra.Properties.Resources._00_04_;
+            this.toolStripButton5.Image = (System.Drawing.Image)global::calnotra.Properties.Resources.Icon0004;
             this.toolStripButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Size = new System.Drawing.Size(57, 32);
@@ -903,7 +903,7 @@ namespace calnotra
             this.toolStrip1.Size = new System.Drawing.Size(573, 35);
             this.toolStrip1.TabIndex = 12;
             this.toolStrip1.Text = "toolStrip1";
-            this.toolStripButton8.Image = (System.Drawing.Image)global::calnotra.Properties.Resources._01_00_;
+            this.toolStripButton8.Image = (System.Drawing.Image)global::calnotra.Properties.Resources.Icon0100;
             this.toolStripButton8.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton8.Name = "toolStripButton8";
             this.toolStripButton8.Size = new System.Drawing.Size(57, 32);
@@ -912,7 +912,7 @@ namespace calnotra
             this.toolStripButton8.Click += new System.EventHandler(this.toolStripButton8_Click);
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.toolStripSeparator4.Size = new System.Drawing.Size(6, 35);
-            this.toolStripButton6.Image = (System.Drawing.Image)global::calnotra.Properties.Resources._01_30_;
+            this.toolStripButton6.Image = (System.Drawing.Image)global::calnotra.Properties.Resources.Icon0130;
             this.toolStripButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton6.Name = "toolStripButton6";
             this.toolStripButton6.Size = new System.Drawing.Size(81, 32);
@@ -921,14 +921,14 @@ namespace calnotra
             this.toolStripButton6.Click += new System.EventHandler(this.toolStripButton6_Click_1);
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(6, 35);
-            this.toolStripButton3.Image = (System.Drawing.Image)global::calnotra.Properties.Resources._01_30_;
+            this.toolStripButton3.Image = (System.Drawing.Image)global::calnotra.Properties.Resources.Icon0130;
             this.toolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton3.Name = "toolStripButton3";
             this.toolStripButton3.Size = new System.Drawing.Size(57, 32);
             this.toolStripButton3.Text = "页面设置";
             this.toolStripButton3.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton3_Click);
-            this.toolStripButton4.Image = (System.Drawing.Image)global::calnotra.Properties.Resources._02_00_;
+            this.toolStripButton4.Image = (System.Drawing.Image)global::calnotra.Properties.Resources.Icon0200;
             this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Size = new System.Drawing.Size(33, 32);
@@ -938,7 +938,7 @@ namespace calnotra
             this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
             this.帮助LToolStripButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.帮助LToolStripButton.ForeColor = System.Drawing.Color.Black;
-            this.帮助LToolStripButton.Image = (System.Drawing.Image)global::calnotra.Properties.Resources._08_09_;
+            this.帮助LToolStripButton.Image = (System.Drawing.Image)global::calnotra.Properties.Resources.Icon0809;
             this.帮助LToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.帮助LToolStripButton.Name = "帮助LToolStripButton";
             this.帮助LToolStripButton.Size = new System.Drawing.Size(51, 32);

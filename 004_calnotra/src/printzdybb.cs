@@ -41,7 +41,7 @@ namespace calnotra
         /// <returns></returns>
         private DataTable getzbbjh()
         {
-            Bririnor.BLL.ReportRepository bll = new Bririnor.BLL.ReportRepository();
+            Bririnor.BLL.Tbbb bll = new Bririnor.BLL.Tbbb();
             // Only the first table of the result is used; bbid is passed as a string, unlike the
             // integer parse in the other lookups.
             DataSet ds = bll.GetzbbList(bbid, ReportCategory);
@@ -54,7 +54,7 @@ namespace calnotra
         /// <returns></returns>
         private DataTable getzbbsjl()
         {
-            Bririnor.BLL.ChildReportRepository bll = new Bririnor.BLL.ChildReportRepository();
+            Bririnor.BLL.Tbbbzbb bll = new Bririnor.BLL.Tbbbzbb();
             int parentId;
             // A bbid that does not parse leaves parentId at 0, so the query matches children of
             // report 0 rather than failing.
@@ -202,7 +202,7 @@ namespace calnotra
         }
         private string getbbmc()
         {
-            Bririnor.BLL.ReportRepository bll = new Bririnor.BLL.ReportRepository();
+            Bririnor.BLL.Tbbb bll = new Bririnor.BLL.Tbbb();
             int reportId;
             int.TryParse(bbid, out reportId);
             DataSet ds = bll.GetList(" id=" + reportId);

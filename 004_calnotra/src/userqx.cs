@@ -23,7 +23,7 @@ namespace calnotra
         }
         public static string getdqxq()
         {
-            Bririnor.BLL.SemesterTable bll = new Bririnor.BLL.SemesterTable();
+            Bririnor.BLL.Tbxq bll = new Bririnor.BLL.Tbxq();
             DataTable dt= bll.GetList(" 当前学期='是'");
             if (dt.Rows.Count > 0)
             { return dt.Rows[0]["学期"].ToString(); }
@@ -39,19 +39,19 @@ namespace calnotra
             }
             else
             {
-                Bririnor.BLL.UserScopeBll bll = new Bririnor.BLL.UserScopeBll();
+                Bririnor.BLL.Tbyhz bll = new Bririnor.BLL.Tbyhz();
                 return bll.Getqx(qxmc,PublicUser.UserGroup);
             }
         }
         public static string getrkjskm()
         {
-            Bririnor.BLL.UserScopeBll syhzbll = new Bririnor.BLL.UserScopeBll();
+            Bririnor.BLL.Tbyhz syhzbll = new Bririnor.BLL.Tbyhz();
             string xq = syhzbll.Getyhzglkm(PublicUser.UserGroup);
             if (xq == "不限制管理科目")
             {
                 return "不限制";
             }
-            Bririnor.BLL.TeacherAssignTable rkjsbll = new Bririnor.BLL.TeacherAssignTable();
+            Bririnor.BLL.Tbrkjs rkjsbll = new Bririnor.BLL.Tbrkjs();
             // Each value is embedded in a filter string, so single quotes are doubled to keep the
             // quoting intact.
             DataSet ds=syhzbll.GetList(" 学期='"+Convert.ToString(opencjb.学期).Replace("'", "''")+"' and 届别='"+Convert.ToString(opencjb.届别).Replace("'", "''")+"' and 任课教师='"+Convert.ToString(PublicUser.Username).Replace("'", "''")+"'");
@@ -100,7 +100,7 @@ namespace calnotra
         }
         public static bool getcjqx(string name)
         {
-             Bririnor.BLL.ExamSessionBll bll = new Bririnor.BLL.ExamSessionBll()
+             Bririnor.BLL.Tbcjb bll = new Bririnor.BLL.Tbcjb()
             {
                 id = Convert.ToInt32(opencjb.id)
             };
@@ -110,7 +110,7 @@ namespace calnotra
         {
             try
             {
-                Bririnor.BLL.ExamSessionBll bll = new Bririnor.BLL.ExamSessionBll();
+                Bririnor.BLL.Tbcjb bll = new Bririnor.BLL.Tbcjb();
                 string dq = bll.getdate();
                 bll.GetModel(Convert.ToInt32(opencjb.id));
                 // If either the start or the end date is blank, entry is allowed with no time
@@ -139,7 +139,7 @@ namespace calnotra
         }
         public static string Getlrsj()
         {
-            Bririnor.BLL.ExamSessionBll bll = new Bririnor.BLL.ExamSessionBll();
+            Bririnor.BLL.Tbcjb bll = new Bririnor.BLL.Tbcjb();
             string dq = bll.getdate();
             bll.GetModel(Convert.ToInt32(opencjb.id));
             if (bll.录入结束日期 != "" && bll.录入开始日期 != "")

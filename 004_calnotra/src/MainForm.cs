@@ -1,0 +1,118 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace calnotra
+{
+    /// <summary>
+    /// 主窗口：先登录(Tbuser 的 名称、密码)，再由菜单打开各模块；关闭时结束程序
+    /// </summary>
+    public class MainForm : Form
+    {
+        private MenuStrip menuStrip1 = new MenuStrip();
+        private GroupBox groupBox1 = new GroupBox();
+        private TextBox textBox1 = new TextBox();
+        private TextBox textBox2 = new TextBox();
+        private Button button1 = new Button();
+
+        public MainForm()
+        {
+            Text = PublicValue.softname == "" ? "calnotra" : PublicValue.softname;
+            ClientSize = new Size(900, 600);
+            StartPosition = FormStartPosition.CenterScreen;
+            groupBox1.Text = "用户登录";
+            groupBox1.SetBounds(300, 180, 300, 160);
+            groupBox1.Controls.Add(new Label { Text = "用户名", Location = new Point(20, 35), AutoSize = true });
+            groupBox1.Controls.Add(new Label { Text = "密码", Location = new Point(20, 70), AutoSize = true });
+            textBox1.SetBounds(90, 32, 180, 21);
+            textBox2.SetBounds(90, 67, 180, 21);
+            textBox2.PasswordChar = '*';
+            button1.Text = "登录";
+            button1.SetBounds(190, 105, 80, 28);
+            button1.Click += new EventHandler(button1_Click);
+            groupBox1.Controls.AddRange(new Control[] { textBox1, textBox2, button1 });
+            AcceptButton = button1;
+            menuStrip1.Visible = false;
+            Controls.Add(groupBox1);
+            Controls.Add(menuStrip1);
+            MainMenuStrip = menuStrip1;
+        }
+
+        /// <summary>
+        /// 用户名和密码与 Tbuser 一致时填写 PublicUser 并返回 true
+        /// </summary>
+        public bool 登录(string 用户名, string 密码)
+        {
+            Bririnor.BLL.Tbuser bll = new Bririnor.BLL.Tbuser();
+            bll.名称 = 用户名;
+            DataTable dt = bll.GetUser();
+            if (用户名 == "" || dt.Rows.Count == 0 || dt.Rows[0]["密码"].ToString() != 密码)
+            {
+                return false;
+            }
+            PublicUser.Username = dt.Rows[0]["名称"].ToString();
+            PublicUser.Password = 密码;
+            PublicUser.UserID = Convert.ToInt32(dt.Rows[0]["id"]);
+            PublicUser.UserGroup = dt.Rows[0]["用户组"].ToString();
+            PublicUser.Userzd = dt.Rows[0]["只能读取数据"].ToString();
+            return true;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            if (!登录(textBox1.Text.Trim(), textBox2.Text))
+            {
+                CommonUtil.msginfo("用户名或密码错误！");
+                return;
+            }
+            groupBox1.Visible = false;
+            AcceptButton = null;
+            Text = Text + " - " + PublicUser.Username;
+            学籍菜单();
+            成绩菜单();
+            教师菜单();
+            招生菜单();
+            报表菜单();
+            menuStrip1.Visible = true;
+        }
+
+        private ToolStripMenuItem 菜单(string text)
+        {
+            ToolStripMenuItem item = new ToolStripMenuItem(text);
+            menuStrip1.Items.Add(item);
+            return item;
+        }
+
+        private static void 打开(ToolStripMenuItem menu, string text, Func<Form> form)
+        {
+            menu.DropDownItems.Add(text, null, delegate { form().Show(); });
+        }
+
+        private void 学籍菜单()
+        {
+        }
+
+        private void 成绩菜单()
+        {
+        }
+
+        private void 教师菜单()
+        {
+        }
+
+        private void 招生菜单()
+        {
+        }
+
+        private void 报表菜单()
+        {
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            Application.Exit();
+        }
+    }
+}
