@@ -10,6 +10,7 @@ using System.Collections.Generic;
 
 namespace calnotra
 {
+    using ComboBox = System.Windows.Forms.ComboBox;
     public class AdmissionsMainForm : WeifenLuo.WinFormsUI.Docking.DockContent
     {
         /// <summary>

@@ -13,6 +13,7 @@ using System.Data.OleDb;
 
 namespace calnotra
 {
+    using ComboBox = System.Windows.Forms.ComboBox;
     /// <summary>
     /// Static helpers shared by the forms. Every grid helper takes row 0 as the header row and
     /// column 0 as the row-number column.

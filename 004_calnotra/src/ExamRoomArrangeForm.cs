@@ -10,6 +10,7 @@ using Bririnor.Common;
 
 namespace calnotra
 {
+    using ComboBox = System.Windows.Forms.ComboBox;
     public class ExamRoomArrangeForm : Form
     {
         bool pd = false;

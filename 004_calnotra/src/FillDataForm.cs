@@ -1,5 +1,6 @@
 namespace calnotra
 {
+    using ComboBox = System.Windows.Forms.ComboBox;
     using FlexCell;
     using Bririnor.BLL;
     using System;

@@ -14,6 +14,7 @@ using Bririnor.DBUtility;
 
 namespace calnotra
 {
+    using ComboBox = System.Windows.Forms.ComboBox;
     public partial class StudentCardForm : Form
     {
 

@@ -13,6 +13,7 @@ using Bririnor.BLL;
 
 namespace calnotra
 {
+    using ComboBox = System.Windows.Forms.ComboBox;
     public class StudentEntryForm : Form
     {
         public DataView DataView;

@@ -10,6 +10,7 @@ using FlexCell;
 
 namespace calnotra
 {
+    using ComboBox = System.Windows.Forms.ComboBox;
     /// <summary>
     /// Card form for one teacher. TeacherId is the key for every load, save and sub-record action,
     /// and an empty TeacherId means the card is in add mode. FieldView is one shared view of the
