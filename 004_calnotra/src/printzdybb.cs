@@ -257,6 +257,30 @@ namespace calnotra
             return "";
         }
 
+        /// <summary>
+        /// 打印预览报表 bbid：载入库中的报表文件，按 QuerySQL 取数据
+        /// </summary>
+        /// <param name="paperorientation">横向打印</param>
+        /// <param name="modal">以对话框方式预览</param>
+        public void print(bool paperorientation, bool modal)
+        {
+            string file = getbbmc();
+            if (file == "")
+            {
+                CommonUtil.msginfo("报表文件不存在！");
+                return;
+            }
+            report.LoadFromFile(file);
+            CommonUtil.DelFile(file);
+            SetPaperorientation(paperorientation);
+            if (report.DetailGrid != null)
+            {
+                report.DetailGrid.Recordset.ConnectionString = Bririnor.DBUtility.PubConstant.GetConnectionString();
+                report.DetailGrid.Recordset.QuerySQL = QuerySQL;
+            }
+            report.PrintPreview(modal);
+        }
+
         public grproLib.GridppReport report = new grproLib.GridppReport();
         public grproLib.GridppReport SubReport1 = new grproLib.GridppReport();
         public grproLib.GridppReport SubReport2 = new grproLib.GridppReport();
