@@ -74,6 +74,8 @@ namespace FlexCell
         public Grid()
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
+            // Not a focus container: after editing, the focus comes back to the grid, not to the hidden editor.
+            SetStyle(ControlStyles.ContainerControl, false);
             BackColor = Color.White;
             InitView();
             Rows = 10;

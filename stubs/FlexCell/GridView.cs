@@ -285,8 +285,8 @@ namespace FlexCell
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
-            if (!ContainsFocus) Focus();
             CommitEdit(true);
+            if (!Focused) Focus();
             if (!HitTest(e.Location, out int r, out int c)) return;
             if (e.Button == MouseButtons.Right)
             {
@@ -296,16 +296,18 @@ namespace FlexCell
             if (e.Button != MouseButtons.Left) return;
             if (r == 0 && c >= fixedCols && Rows > 1)
             {
-                if (MoveTo(1, c)) Extend(Rows - 1, c); // header click selects the column
+                if (MoveTo(1, c)) Extend(Rows - 1, c, false); // header click selects the column
                 return;
             }
-            if (c < fixedCols && r >= 1 && fixedCols < Cols)
+            int first = fixedCols;
+            while (first < Cols && ColWidth(first) == 0) first++;
+            if (c < fixedCols && r >= 1 && first < Cols)
             {
-                if (MoveTo(r, fixedCols)) Extend(r, Cols - 1); // row number click selects the row
+                if (MoveTo(r, first)) Extend(r, Cols - 1, false); // row number click selects the row
                 return;
             }
             if (r < 1 || c < fixedCols) return;
-            if ((ModifierKeys & Keys.Shift) != 0) { Extend(r, c); return; }
+            if ((ModifierKeys & Keys.Shift) != 0) { Extend(r, c, true); return; }
             if (!MoveTo(r, c)) return;
             dragging = true;
             if (e.Clicks == 1 && cols[activeCol].CellType == CellTypeEnum.CheckBox) ToggleCheck();
@@ -316,7 +318,7 @@ namespace FlexCell
             base.OnMouseMove(e);
             if (dragging && e.Button == MouseButtons.Left && HitTest(e.Location, out int r, out int c) && r >= 1 && c >= fixedCols
                 && (r != selR2 || c != selC2))
-                Extend(r, c);
+                Extend(r, c, true);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -358,11 +360,11 @@ namespace FlexCell
             return true;
         }
 
-        void Extend(int r, int c)
+        void Extend(int r, int c, bool scroll)
         {
             selR2 = Clamp(r, Rows);
             if (SelectionMode != SelectionModeEnum.ByRow) selC2 = Clamp(c, Cols);
-            ScrollIntoView(r, c);
+            if (scroll) ScrollIntoView(r, c);
             Repaint();
         }
 
@@ -512,7 +514,7 @@ namespace FlexCell
                     break;
             }
             editRow = r; editCol = c; editing = true;
-            editor.Font = CellFont(Peek(r, c));
+            if (editor != dateEditor) editor.Font = CellFont(Peek(r, c));
             editor.Bounds = CellRect(r, c);
             editor.Visible = true;
             editor.Focus();
@@ -538,8 +540,8 @@ namespace FlexCell
             string text = editor == dateEditor
                 ? (dateTouched || old != "" ? dateEditor.Value.ToString(DateFormat(editCol)) : old)
                 : editor.Text;
-            if (refocus) Focus();
             editor.Visible = false;
+            if (refocus) Focus();
             Invalidate();
             if (old != null && text != old)
             {
@@ -552,8 +554,9 @@ namespace FlexCell
         {
             if (!editing) return;
             editing = false;
-            if (editor.ContainsFocus) Focus();
+            bool hadFocus = editor.ContainsFocus;
             editor.Visible = false;
+            if (hadFocus) Focus();
             Invalidate();
         }
     }
