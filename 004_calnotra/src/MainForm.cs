@@ -95,10 +95,18 @@ namespace calnotra
 
         private void 成绩菜单()
         {
+            ToolStripMenuItem menu = 菜单("成绩管理");
+            打开(menu, "成绩录入", () => new ScoreEntryForm());
         }
 
         private void 教师菜单()
         {
+            ToolStripMenuItem menu = 菜单("教师管理");
+            打开(menu, "教师信息", () => new TeacherReportForm());
+            打开(menu, "统计教师信息", () => new TeacherStatisticsForm());
+            打开(menu, "根据公式更新数据", () => new FormulaUpdateForm());
+            打开(menu, "批量导入教师照片", () => new PhotoImportForm2());
+            打开(menu, "导出教师照片", () => new frmjspictoexcel());
         }
 
         private void 招生菜单()
