@@ -7,10 +7,24 @@ namespace calnotra
     class TimerCloseMsg
     {
         public const int WM_CLOSE = 0x0010;
-        [DllImport("user32.dll", EntryPoint = "FindWindow", CharSet = CharSet.Auto)]
-        private static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
-        [DllImport("user32.dll", EntryPoint = "PostMessage", CharSet = CharSet.Auto)]
-        public static extern int PostMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+        // Mono 没有 user32.dll：在本程序打开的窗口中按标题查找，关闭时调用 Close
+        private static IntPtr FindWindow(string lpClassName, string lpWindowName)
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f.Text == lpWindowName)
+                    return f.Handle;
+            }
+            return IntPtr.Zero;
+        }
+        public static int PostMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam)
+        {
+            Form f = Control.FromHandle(hWnd) as Form;
+            if (f == null || msg != WM_CLOSE)
+                return 0;
+            f.BeginInvoke(new MethodInvoker(f.Close));
+            return 1;
+        }
 
         public static string msgtitle="提示";
         //自动关闭MessageBox.Show弹出窗口的方法 启动开始
