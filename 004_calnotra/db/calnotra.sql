@@ -263,6 +263,14 @@ INSERT INTO Tbjsglzd (表名, 属性, 树形, 名称, 类型, 长度, 顺序, �
   ('教师', '系统定义', '否', '在职情况', '选择型', 50, 7, '是', '是', '是', '是', '否'),
   ('教师', '系统定义', '否', '年龄', '数值型', 0, 8, '是', '否', '否', '是', '否')
 GO
+-- Teachers: departments (Tbjsbm, the 部门 choices), the choices of 在职情况, and the formula of 年龄 that
+-- 根据公式更新数据 (FormulaUpdateForm) recalculates
+INSERT INTO Tbjsbm (名称) VALUES ('行政'), ('语文组'), ('数学组')
+GO
+INSERT INTO Tbzd (类别, 名称, 字典) VALUES ('教师', '在职情况', '在职'), ('教师', '在职情况', '退休')
+GO
+UPDATE Tbjsglzd SET 公式='datediff(year,出生日期,getdate())' WHERE 表名='教师' AND 名称='年龄'
+GO
 INSERT INTO Tbzsglzd (属性, 名称, 类型, 长度, 顺序, 使用, 表格窗口显示, 卡片窗口显示, 修改, 必填) VALUES
   ('系统定义', '报名号', '数值型', 0, 1, '是', '是', '是', '否', '否'),
   ('系统定义', '姓名', '文本型', 50, 2, '是', '是', '是', '是', '是'),

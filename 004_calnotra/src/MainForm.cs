@@ -103,6 +103,7 @@ namespace calnotra
         {
             ToolStripMenuItem menu = 菜单("教师管理");
             打开(menu, "教师信息", () => new TeacherReportForm());
+            打开(menu, "设置教师附加表及字段", () => new TeacherExtraTableSettingsForm());
             打开(menu, "统计教师信息", () => new TeacherStatisticsForm());
             打开(menu, "根据公式更新数据", () => new FormulaUpdateForm());
             打开(menu, "批量导入教师照片", () => new PhotoImportForm2());

@@ -101,9 +101,9 @@ namespace calnotra
                 CommonUtil.msginfo("当前文件夹中没有导入的照片文件！照片必须为：JPEG,JPG,BMP格式！");
                 return;
             }
-            tbdata bll = new tbdata();
+            Tbjsdata bll = new Tbjsdata();
             DataSet ds = new DataSet();
-            ds = bll.Getlist(CategoryId.ToString(), "id,编号,姓名", "", "", "", "", "", "", "", "", "0", "在校学生");
+            ds = bll.Getlist("id,编号,姓名", "", "", "", "", "", "", "", "");
             DataTable dt = ds.Tables[0];
             string[] strarr;
             string strname = "";   //文件名称

@@ -565,6 +565,7 @@ namespace calnotra
             this.toolStripButton7.Size = new System.Drawing.Size(33, 32);
             this.toolStripButton7.Text = "退出";
             this.toolStripButton7.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.toolStripButton7.Click += delegate { this.Close(); };
             // 
             // toolStripSeparator3
             // 

@@ -523,7 +523,7 @@ namespace calnotra
                     // name passed to binddata comes from that row.
                     if (this.grid1.Selection.FirstRow > 0)
                     {
-                        string tbname = this.grid1.Cell(this.grid1.Selection.FirstRow, 3).Text;
+                        string tbname = this.grid1.Cell(this.grid1.Selection.FirstRow, 2).Text;
                         this.binddata(tbname);
                     }
                 }
@@ -557,7 +557,7 @@ namespace calnotra
                     }.ShowDialog();
                     if (this.grid1.Selection.FirstRow > 0)
                     {
-                        string tbname = this.grid1.Cell(this.grid1.Selection.FirstRow, 3).Text;
+                        string tbname = this.grid1.Cell(this.grid1.Selection.FirstRow, 2).Text;
                         this.binddata(tbname);
                     }
                 }
@@ -589,7 +589,7 @@ namespace calnotra
                 // Clearing first keeps repeated previews from piling up titles. The blank second
                 // title adds a spacer line under the heading.
                 this.grid2.ReportTitles.Clear();
-                this.grid2.ReportTitles.Add(new ReportTitle("【" + this.grid1.Cell(this.grid1.Selection.FirstRow, 3).Text + "】字段设置情况", new Font("Arial", 18f, FontStyle.Bold), HorizontalAlignment.Center, Color.Black, true, 0));
+                this.grid2.ReportTitles.Add(new ReportTitle("【" + this.grid1.Cell(this.grid1.Selection.FirstRow, 2).Text + "】字段设置情况", new Font("Arial", 18f, FontStyle.Bold), HorizontalAlignment.Center, Color.Black, true, 0));
                 this.grid2.ReportTitles.Add(new ReportTitle("", new Font("Arial", 18f, FontStyle.Bold), HorizontalAlignment.Center, Color.Black, true, 0));
                 this.grid2.PageSetup.PrintGridLines = true;
                 this.grid2.PageSetup.PrintFixedRow = true;

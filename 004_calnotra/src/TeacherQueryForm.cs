@@ -439,6 +439,8 @@ namespace calnotra
 
             if (zdlx[comboBox1.SelectedIndex] == "选择型" || comboBox1.Text == "部门")
             {
+                // 包括 takes the comma list typed or ticked in hsComboBox1; = takes comboBox5.
+                zj(comboBox4.Text, comboBox4.Text == "包括" ? hsComboBox1.Text : comboBox5.Text, "", zdlx2);
                 return;
             }
 
@@ -583,10 +585,18 @@ namespace calnotra
         {
 
             radioButton2.Checked = true;
-            // For 包括, comboBox5 is hidden.
+            // For 包括, comboBox5 is hidden and hsComboBox1 takes its place.
+            hsComboBox1.Visible = comboBox4.Text == "包括";
             if (comboBox4.Text == "包括")
             {
                 comboBox5.Visible = false;
+                // The values are ticked in hsComboBox1's drop-down list of comboBox5's choices.
+                CheckedListBox chklist = new CheckedListBox();
+                foreach (object o in comboBox5.Items)
+                    chklist.Items.Add(o);
+                hsComboBox1.CtlType = HsComboBox.TypeC.CheckedListBox;
+                hsComboBox1.SetDropDown(chklist);
+                hsComboBox1.Text = "";
             }
             else
             {

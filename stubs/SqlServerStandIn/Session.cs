@@ -41,6 +41,7 @@ sealed class Session : IDisposable
         conn.CreateFunction("len", (object o) => Null(o) ? null : (object)Text(o).TrimEnd(' ').Length);
         conn.CreateFunction("t_right", (object o, long n) => Null(o) ? null : Text(o)[Math.Max(0, Text(o).Length - (int)n)..]);
         conn.CreateFunction("t_conv", (object o, string kind) => Coerce(o, kind));
+        conn.CreateFunction("datediff", (string unit, object a, object b) => Null(a) || Null(b) ? null : (object)DateDiff(unit, Text(a), Text(b)));
         foreach (var (name, pop) in new[] { ("stdev", 1), ("stdevp", 0) })
             conn.CreateAggregate(name, (0L, 0.0, 0.0),
                 ((long n, double s, double q) a, object x) => Null(x) ? a : (a.n + 1, a.s + Convert.ToDouble(x), a.q + Convert.ToDouble(x) * Convert.ToDouble(x)),
@@ -67,6 +68,19 @@ sealed class Session : IDisposable
     }
 
     static string Text(object o) => Convert.ToString(o, CultureInfo.InvariantCulture);
+
+    /// <summary>datediff(unit, a, b): the number of unit boundaries (year, month, day) crossed from a to b, as SQL Server counts.</summary>
+    static long DateDiff(string unit, string a, string b)
+    {
+        if (!Dates.TryParse(a, out var x) || !Dates.TryParse(b, out var y))
+            throw new TsqlError(241, "Conversion failed when converting date and/or time from character string.");
+        return unit.ToLowerInvariant() switch
+        {
+            "year" or "yy" or "yyyy" => y.Year - x.Year,
+            "month" or "mm" or "m" => (y.Year - x.Year) * 12 + y.Month - x.Month,
+            _ => (long)(y.Date - x.Date).TotalDays
+        };
+    }
 
     public void Dispose() => conn.Dispose();
 
@@ -128,6 +142,7 @@ sealed class Session : IDisposable
             {
                 if (t.Is("getdate") && i + 2 < s.Count && s[i + 2].Op(")")) { s.RemoveRange(i, 3); s.Insert(i, Tok.W(Now)); }
                 else if (t.Is("right")) s[i] = Tok.W("t_right");
+                else if (t.Is("datediff") && i + 2 < s.Count && s[i + 2].K == K.Word) s[i + 2] = new Tok(K.Str, s[i + 2].T);
             }
             if (t.Is("information_schema") && next != null && next.Op(".") && i + 2 < s.Count)
             {
