@@ -56,7 +56,10 @@ namespace Bririnor.DBUtility
             using (SqlCommand cmd = new SqlCommand())
             {
                 PrepareCommand(cmd, connection, null, SQLString, cmdParms);
-                return cmd.ExecuteNonQuery();
+                int rows = cmd.ExecuteNonQuery();
+                // the caller may pass the same parameters to its next statement
+                cmd.Parameters.Clear();
+                return rows;
             }
         }
 

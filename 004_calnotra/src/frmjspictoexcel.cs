@@ -96,7 +96,7 @@ namespace calnotra
                         {
                             str4 = str4.Replace("身份证件号", table.Rows[i]["身份证件号"].ToString());
                         }
-                        str4 = str3 + @"\" + str4;
+                        str4 = Path.Combine(str3, str4);
                         str4 = str4 + ".jpg";
                         // Rows without a photo are skipped and not counted, so the total reported
                         // can be lower than the row count.
