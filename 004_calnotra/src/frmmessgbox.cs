@@ -9,7 +9,7 @@ namespace calnotra
 {
     /// <summary>
     /// 发送短信：给查询结果(sql)中的人发短信。fsck 为发送窗口：1 学籍(家长电话字段)、4 招生(招生电话字段)；
-    /// 电话号码取自 Tbmsg 中为该窗口设置的字段，帐号(用户、密码、企业代码、签名)也取自 Tbmsg，发送后记入 Tbmsglog。
+    /// 手机号码取自 Tbmsg 中为该窗口设置的字段，帐号(用户、密码、企业代码、签名)也取自 Tbmsg，发送后记入 Tbmsglog。
     /// </summary>
     public class frmmessgbox : Form
     {
@@ -57,7 +57,7 @@ namespace calnotra
                 if (jg.Columns.Contains(zd))
                     foreach (DataRow r in jg.Rows)
                         foreach (string s in Regex.Split(r[zd].ToString(), "[,;，；\\s]+"))
-                            if (s != "" && !hm.Contains(s)) hm.Add(s);
+                            if (Regex.IsMatch(s, "^1\\d{10}$") && !hm.Contains(s)) hm.Add(s);  // 手机号码
             }
             label1.Text = zh == null ? "尚未设置短信帐号，不能发送！" : "查询结果共 " + rs + " 人，电话号码 " + hm.Count + " 个(字段：" + zd + ")";
         }
