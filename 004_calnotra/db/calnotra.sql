@@ -125,6 +125,11 @@ CREATE TABLE Tbzslj (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, 名称 varchar(5
 GO
 CREATE TABLE Tbsfxm (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, 类别 varchar(50), 收费名称 varchar(50))
 GO
+-- enrolment grades and fee items (no screen edits them)
+INSERT INTO Tbzslj (名称) VALUES ('一年级'), ('七年级')
+GO
+INSERT INTO Tbsfxm (类别, 收费名称) VALUES ('新生招生收费', '学费'), ('新生招生收费', '住宿费'), ('学期报名收费', '学费')
+GO
 CREATE TABLE Tbsfbz (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, 类别 varchar(50), 学生类型 varchar(50), 学期 varchar(50), 年级 varchar(50),
   收费名称 varchar(50), 收费标准 decimal(18,2))
 GO

@@ -177,7 +177,7 @@ namespace calnotra
         /// </summary>
         private void bdlj()
         {
-            EnrollmentGradeLogic bll = new EnrollmentGradeLogic();
+            Tbzslj bll = new Tbzslj();
             DataSet dits = bll.GetList("");
             DataTable dt = dits.Tables[0];
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -966,7 +966,7 @@ namespace calnotra
         {
             string xq = comboBox4.Text;
             this.Cursor = Cursors.WaitCursor;
-            ReportStatisticsForm bblg = new ReportStatisticsForm();
+            ReportForm bblg = new ReportForm();
             Tbzsdata bll = new Tbzsdata();
             FlexCell.Grid grid = bblg.grid1;
             // The six columns are column 0 plus total, male, female, and paid 是 and 否. mn tracks

@@ -331,7 +331,7 @@ namespace calnotra
         }
         private DataTable getlj()
         {
-            Bririnor.BLL.GradeTable bll = new Bririnor.BLL.GradeTable();
+            Bririnor.BLL.Tblj bll = new Bririnor.BLL.Tblj();
             DataSet ds = bll.GetList("");
             return ds.Tables[0];
         }

@@ -67,7 +67,7 @@ namespace calnotra
         /// </summary>
         void bdzslj()
         {
-            Bririnor.BLL.EnrollmentGradeLogic myTbzslj = new Bririnor.BLL.EnrollmentGradeLogic();
+            Bririnor.BLL.Tbzslj myTbzslj = new Bririnor.BLL.Tbzslj();
             DataSet ds1 = myTbzslj.GetList("");
             System.Data.DataTable sqldbzslj = ds1.Tables[0];
 

@@ -111,6 +111,24 @@ namespace calnotra
 
         private void 招生菜单()
         {
+            ToolStripMenuItem menu = 菜单("招生管理");
+            打开(menu, "招生管理中心", () => new AdmissionsMainForm());
+            打开(menu, "设置收费标准", () => new FeeStandardForm());
+            打开(menu, "新建招生字段", () => new FieldSettingsForm2());
+            // 修改字段和设置公式：子菜单列出招生字段(Tbzsglzd)，每次打开菜单时重新读取
+            ToolStripMenuItem xg = (ToolStripMenuItem)menu.DropDownItems.Add("修改招生字段");
+            ToolStripMenuItem gs = (ToolStripMenuItem)menu.DropDownItems.Add("设置招生字段公式");
+            menu.DropDownOpening += delegate
+            {
+                xg.DropDownItems.Clear();
+                gs.DropDownItems.Clear();
+                foreach (DataRow r in new Bririnor.BLL.Tbzszd().GetList("").Tables[0].Rows)
+                {
+                    int id = Convert.ToInt32(r["id"]);
+                    打开(xg, r["名称"].ToString(), () => new FieldSettingsForm2 { id = id });
+                    打开(gs, r["名称"].ToString(), () => new FieldFormulaForm2 { id = id.ToString() });
+                }
+            };
         }
 
         private void 报表菜单()
