@@ -222,7 +222,7 @@ namespace calnotra
             this.MinimizeBox = false;
             this.Name = "FieldFormulaForm2";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "设置教师字段管理公式";
+            this.Text = "设置招生字段管理公式";
             this.Load += new System.EventHandler(this.FieldFormulaForm2_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
