@@ -31,7 +31,7 @@ namespace calnotra
             tj.Columns.Add("退费金额", typeof(decimal));
             tj.Columns.Add("实收金额", typeof(decimal));
             DataRow hj = tj.NewRow();
-            hj.ItemArray = new object[] { "合计", 0, 0m, 0m, 0m };
+            hj.ItemArray = new object[] { "合计", 0, 0.00m, 0.00m, 0.00m };
             List<string> rs = new List<string>();
             foreach (DataRow r in jl.Rows)
             {
@@ -45,7 +45,7 @@ namespace calnotra
                 }
                 if (x == null)
                 {
-                    x = tj.Rows.Add(r["收费名称"], 0, 0m, 0m, 0m);
+                    x = tj.Rows.Add(r["收费名称"], 0, 0.00m, 0.00m, 0.00m);
                 }
                 decimal je = Convert.ToDecimal(r["收费标准"]);
                 foreach (DataRow z in new DataRow[] { x, hj })

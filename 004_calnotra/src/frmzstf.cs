@@ -55,7 +55,7 @@ namespace calnotra
             foreach (DataRow r in jl.Rows)
             {
                 DataRow[] y = xm.Select("收费名称='" + r["收费名称"].ToString().Replace("'", "''") + "'");
-                DataRow x = y.Length > 0 ? y[0] : xm.Rows.Add(r["收费名称"], 0m, 0m, "");
+                DataRow x = y.Length > 0 ? y[0] : xm.Rows.Add(r["收费名称"], 0.00m, 0.00m, "");
                 string lie = r["性质"].ToString() == "退费" ? "已退金额" : "已缴金额";
                 x[lie] = (decimal)x[lie] + Math.Abs(Convert.ToDecimal(r["收费标准"]));
             }
