@@ -174,7 +174,15 @@ namespace FlexCell
             return f;
         }
 
-        internal string DisplayText(int r, int c) => c == 0 && r > 0 && DisplayRowNumber ? r.ToString() : GetText(r, c);
+        internal string DisplayText(int r, int c)
+        {
+            if (c == 0 && r > 0 && DisplayRowNumber) return r.ToString();
+            string text = GetText(r, c);
+            DateTime d;
+            if (r > 0 && (cols[c].CellType == CellTypeEnum.Calendar || cols[c].CellType == CellTypeEnum.Date) && cols[c].FormatString != "" && DateTime.TryParse(text, out d))
+                return d.ToString(cols[c].FormatString);
+            return text;
+        }
 
         bool InSelection(int r, int c) =>
             r >= Math.Min(selR1, selR2) && r <= Math.Max(selR1, selR2) && c >= Math.Min(selC1, selC2) && c <= Math.Max(selC1, selC2);
