@@ -129,6 +129,12 @@ namespace calnotra
             else
                 dt = bll.Getlist(zd, getpx(), "", bm, "", "", "", "", "").Tables[0];
             CommonUtil.bindgrid(dt, grid1);
+            for (int j = 0; j < dt.Columns.Count; j++)
+                if (dt.Columns[j].DataType == typeof(DateTime))
+                {
+                    grid1.Column(j + 1).FormatString = "yyyy-MM-dd";
+                    grid1.Column(j + 1).CellType = FlexCell.CellTypeEnum.Calendar;
+                }
             label1.Text = "当前共计：" + (grid1.Rows - 1).ToString() + "个教师";
         }
 
