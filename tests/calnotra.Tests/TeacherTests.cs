@@ -186,6 +186,39 @@ namespace calnotra.Tests
         }
 
         [Fact]
+        public void CombinedFieldIsWrittenAsAFormulaAndFilledByTheFormulaUpdate()
+        {
+            Ui.Login();
+            string tb = Unique("荣誉"), bh = Unique("T");
+            AddTeacher(bh, "钱进");
+            Assert.True(new Tbjsfjb { 类别 = "教师", 名称 = tb, 属性 = "用户定义", 显示 = "是", 顺序 = "9" }.Add());
+            string[] names = { "年度", "名称", "说明" };
+            for (int i = 0; i < 3; i++)
+                new Tbjsglzd { 名称 = names[i], 类型 = "文本型", 长度 = 50, 顺序 = i, 使用 = "是", 属性 = "用户定义" }.Add(tb);
+            DbHelperSQL.ExecuteSql("insert into [" + tb + "] (编号, 年度, 名称) values (@b, '2025', '优秀教师')", new SqlParameter("@b", bh));
+
+            FieldGroupForm group = new FieldGroupForm { lb = "教师" };
+            group.Show();
+            Ui.Get<ComboBox>(group, "comboBox1").SelectedItem = tb + ".说明";
+            CheckedListBox fields = Ui.Get<CheckedListBox>(group, "checkedListBox1");
+            Assert.Equal(new[] { "年度", "名称" }, fields.Items.Cast<string>());
+            fields.SetItemChecked(0, true);
+            fields.SetItemChecked(1, true);
+            Ui.Get<TextBox>(group, "textBox1").Text = "年";
+            Ui.Answer(() => Ui.Click(group, "simpleButton1_Click"));
+
+            FormulaUpdateForm form = new FormulaUpdateForm();
+            form.Show();
+            FlexCell.Grid grid = Ui.Get<FlexCell.Grid>(form, "grid1");
+            int row = Enumerable.Range(1, grid.Rows - 1).First(i => grid.Cell(i, 2).Text == tb);
+            Assert.Equal("concat([年度],'年',[名称])", grid.Cell(row, 4).Text);
+            grid.Cell(row, 1).Text = "1";
+            Assert.Equal(new[] { "根据公式更新成功！" }, Ui.Answer(() => Ui.Click(form, "toolStripButton7_Click")));
+            form.Close();
+            Assert.Equal("2025年优秀教师", DbHelperSQL.GetSingle("select 说明 from [" + tb + "]"));
+        }
+
+        [Fact]
         public void StatisticsCountTheTeachersOfADepartmentByAgeBand()
         {
             Ui.Login();
