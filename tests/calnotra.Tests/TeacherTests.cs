@@ -25,9 +25,9 @@ namespace calnotra.Tests
         }
 
         /// <summary>The card as TeacherReportForm opens it.</summary>
-        static TeacherInfoForm Card(string bh = "", string dept = "")
+        static TeacherInfoForm Card(string bh = "", string dept = "", Form list = null)
         {
-            TeacherInfoForm card = new TeacherInfoForm { CategoryName = "教师", tbname = "tbjs", DepartmentName = dept, TeacherId = bh, editbool = bh != "" };
+            TeacherInfoForm card = new TeacherInfoForm { CategoryName = "教师", tbname = "tbjs", DepartmentName = dept, TeacherId = bh, editbool = bh != "", Owner = list };
             card.Show();
             return card;
         }
@@ -55,6 +55,7 @@ namespace calnotra.Tests
             Assert.Equal(new[] { "添加成功" }, Ui.Answer(() => Ui.Click(card, "toolStripButton6_Click")));
             Assert.Equal(bh, card.TeacherId);
             card.Close();
+            AddTeacher(Unique("T"), "张华", "语文组");
 
             TeacherReportForm list = new TeacherReportForm();
             list.Show();
@@ -65,6 +66,12 @@ namespace calnotra.Tests
             Assert.True(row > 0);
             Assert.All(Column(grid, "部门"), d => Assert.Equal("语文组", d));
             Assert.Equal("李明", Column(grid, "姓名")[row - 1]);
+            // the card opened from the list steps through the list's rows
+            grid.Range(1, 1, 1, 1).SelectCells();
+            card = Card(Column(grid, "编号")[0], "", list);
+            Ui.Click(card, "toolStripButton5_Click");
+            Assert.Equal(Column(grid, "编号")[1], card.TeacherId);
+            card.Close();
 
             card = Card(bh);
             Assert.NotNull(Ui.Get<PictureBox>(card, "pictureBox1").Image);
