@@ -32,6 +32,16 @@ namespace calnotra.Tests
             return card;
         }
 
+        /// <summary>
+        /// The card's saves arm TimerCloseMsg, which closes the next box titled 提示 two seconds later; let it
+        /// fire now so it can't close a box of a later test.
+        /// </summary>
+        static void LetTimerCloseMsgRun()
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(2.2); DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
+        }
+
         static ComboBox Field(Form form, string name) =>
             Ui.Get<Panel>(form, "panel3").Controls.OfType<ComboBox>().First(c => (string)c.Tag == name);
 
@@ -89,6 +99,7 @@ namespace calnotra.Tests
             Assert.Equal(new[] { "编号已存在，不能重复！" }, Ui.Answer(() => Ui.Click(card, "toolStripButton6_Click")));
             card.Close();
             list.Close();
+            LetTimerCloseMsgRun();
         }
 
         [Fact]
@@ -140,6 +151,7 @@ namespace calnotra.Tests
             Assert.DoesNotContain(bh, Column(teachers, "编号"));
             Assert.Equal(0, DbHelperSQL.Query("select * from [" + tb + "]").Tables[0].Rows.Count);
             list.Close();
+            LetTimerCloseMsgRun();
         }
 
         [Fact]
