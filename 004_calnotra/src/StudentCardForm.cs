@@ -200,8 +200,8 @@ namespace calnotra
             string strvalue = ConfigINI.ReadINIFile("parameter", "kpfjbheight");
 
             // A positive value stored in the ini overrides the two-thirds default height of the
-            // field panel. A value that is not numeric makes Convert.ToInt32 throw.
-            if (Convert.ToInt32(strvalue) > 0)
+            // field panel; an empty value keeps the default.
+            if (strvalue != "" && Convert.ToInt32(strvalue) > 0)
                 panel3.Height = Convert.ToInt32(strvalue);
             
         }

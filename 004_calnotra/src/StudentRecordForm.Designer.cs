@@ -1302,7 +1302,7 @@ namespace calnotra
 
         private void toolStripMenuItem5_Click(object sender, EventArgs e)
         {
-            toolStripButton6_Click(sender, e);
+            toolStripButton6_Click_1(sender, e);
         }
 
         private void 导出数据到ExcelToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1511,9 +1511,9 @@ namespace calnotra
 
         private void toolStripMenuItem12_Click(object sender, EventArgs e)
         {
-            frmszcjzdxs frmszcj = new frmszcjzdxs();
-            frmszcj.lb = "学籍";
-            frmszcj.frm2 = this;
+            ColumnDisplayForm frmszcj = new ColumnDisplayForm();
+            frmszcj.TableKind = "学籍";
+            frmszcj.StudentInfoHost = this;
             frmszcj.ShowDialog(this);
 
         }
@@ -1752,8 +1752,8 @@ namespace calnotra
                 CommonUtil.msgerr("你不具有管理 " + logname + " 的权限");
                 return;
             }
-            frmdrxjexcel frmdrxjex = new frmdrxjexcel();
-            frmdrxjex.jb = GradeLevel + "(" + SessionLabel + ")";
+            ExcelStudentImportForm frmdrxjex = new ExcelStudentImportForm();
+            frmdrxjex.PresetGradeName = GradeLevel + "(" + SessionLabel + ")";
             frmdrxjex.ShowDialog();
         }
 
