@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace calnotra
+{
+    public class TransferInForm : Form
+    {
+        
+    }
+}
