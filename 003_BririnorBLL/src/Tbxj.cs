@@ -351,7 +351,7 @@ namespace Bririnor.BLL
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select id,审核,在籍,毕业,学期,变动,届别,年级,班级,学籍号,姓名,性别,照片,毕业去向,毕业证编号 ");
+            strSql.Append("select id,审核,在籍,毕业,学期,变动,届别,年级,班级,学籍号,姓名,性别,身份证件号,照片,毕业去向,毕业证编号 ");
             strSql.Append(" FROM [Tbxj] ");
             strSql.Append(" where id=@id");
             SqlParameter[] parameters = {

@@ -62,9 +62,9 @@ namespace calnotra
 
         private void button1_Click(object sender, EventArgs e)
         {
-            if (xs.在籍 == 3)
+            if (xs.Getxsydzt(xs.学籍号) == "3")
             {
-                CommonUtil.msginfo("该学生已经变动出学籍(" + xs.变动 + ")！");
+                CommonUtil.msginfo("该学生已经变动出学籍！");
                 return;
             }
             if (comboBox1.Text == "")

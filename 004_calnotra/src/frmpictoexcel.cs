@@ -8,7 +8,7 @@ using Bririnor.BLL;
 namespace calnotra
 {
     /// <summary>
-    /// 导出学籍照片：by 为 0 时导出在校学生、1 时导出毕业生的照片，每人一个 .jpg 文件，文件名由所选字段拼成
+    /// 导出学籍照片：by 为 0 时导出在校学生、1 时导出毕业生的照片，每人一个 .jpg 文件(照片原样写出)，文件名由所选字段拼成
     /// </summary>
     public class frmpictoexcel : Form
     {
@@ -104,11 +104,8 @@ namespace calnotra
                     }
                 }
                 string file = Path.Combine(textBox1.Text, name + ".jpg");
-                using (Image image = Image.FromStream(new MemoryStream((byte[])dt.Rows[i]["照片"])))
-                {
-                    CommonUtil.DelFile(file);
-                    image.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
-                }
+                CommonUtil.DelFile(file);
+                File.WriteAllBytes(file, (byte[])dt.Rows[i]["照片"]);
                 num++;
             }
             Cursor = Cursors.Default;

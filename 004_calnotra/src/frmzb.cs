@@ -59,6 +59,7 @@ namespace calnotra
                 comboBox1.Items.Add(dr["名称"].ToString());
             }
             comboBox1.SelectedItem = xs.届别;
+            comboBox2.SelectedItem = xs.班级;
         }
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
