@@ -19,11 +19,12 @@ namespace calnotra
         private TextBox textBox1 = new TextBox();
         private Button button1 = new Button();
         private Button button2 = new Button();
+        private Button button3 = new Button();
 
         public ChangeRecordQueryForm()
         {
             Text = "查询变动情况";
-            ClientSize = new Size(900, 500);
+            ClientSize = new Size(980, 500);
             StartPosition = FormStartPosition.CenterParent;
             Panel panel1 = new Panel { Dock = DockStyle.Top, Height = 40 };
             foreach (ComboBox cb in new[] { comboBox1, comboBox2, comboBox3, comboBox4 })
@@ -33,7 +34,7 @@ namespace calnotra
             comboBox4.Items.AddRange(new object[] { "姓名", "学籍号" });
             int x = 8;
             foreach (Control c in new Control[] { new Label { Text = "届别" }, comboBox1, new Label { Text = "学期" }, comboBox2,
-                new Label { Text = "异动类型" }, comboBox3, comboBox4, textBox1, button1, button2 })
+                new Label { Text = "异动类型" }, comboBox3, comboBox4, textBox1, button1, button2, button3 })
             {
                 int w = c is Label ? c.Text.Length * 14 : c == comboBox2 ? 170 : c == comboBox4 ? 70 : c is Button ? 70 : 100;
                 c.SetBounds(x, c is Label ? 13 : 9, w, c is Button ? 24 : 21);
@@ -44,6 +45,8 @@ namespace calnotra
             button1.Click += new EventHandler(button1_Click);
             button2.Text = "导出";
             button2.Click += delegate { CommonUtil.GridtoExcel(grid1, true, false); };
+            button3.Text = "退出";
+            button3.Click += delegate { Close(); };
             grid1.Dock = DockStyle.Fill;
             Controls.Add(grid1);
             Controls.Add(panel1);

@@ -33,7 +33,7 @@ namespace calnotra
             StartPosition = FormStartPosition.CenterParent;
             GroupBox groupControl1 = new GroupBox { Text = "照片保存位置", Bounds = new Rectangle(10, 10, 218, 94) };
             simpleButton1.Text = "选择";
-            simpleButton1.SetBounds(9, 22, 52, 22);
+            simpleButton1.SetBounds(9, 20, 60, 25);
             simpleButton1.Click += new EventHandler(simpleButton1_Click);
             textBox1.ReadOnly = true;
             textBox1.SetBounds(9, 54, 205, 21);

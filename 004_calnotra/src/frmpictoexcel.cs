@@ -47,7 +47,7 @@ namespace calnotra
             textBox1.ReadOnly = true;
             textBox1.SetBounds(13, 36, 263, 21);
             simpleButton3.Text = "选择";
-            simpleButton3.SetBounds(282, 36, 43, 21);
+            simpleButton3.SetBounds(282, 34, 45, 25);
             simpleButton3.Click += new EventHandler(simpleButton3_Click);
             groupControl1.Controls.AddRange(new Control[] { textBox1, simpleButton3 });
             GroupBox groupControl3 = new GroupBox { Text = "导出进度", Bounds = new Rectangle(12, 177, 337, 73) };

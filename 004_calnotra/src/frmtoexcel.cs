@@ -33,7 +33,7 @@ namespace calnotra
             checkedListBox1.CheckOnClick = true;
             checkedListBox1.SetBounds(12, 32, 376, 140);
             comboBox1.DropDownStyle = comboBox2.DropDownStyle = ComboBoxStyle.DropDownList;
-            comboBox1.Items.AddRange(new object[] { "毕业学生", "在校学生" });
+            comboBox1.Items.AddRange(new object[] { "在校学生", "毕业学生" });
             Controls.Add(new Label { Text = "学生", Location = new Point(12, 188), AutoSize = true });
             comboBox1.SetBounds(60, 185, 120, 21);
             Controls.Add(new Label { Text = "届别", Location = new Point(200, 188), AutoSize = true });

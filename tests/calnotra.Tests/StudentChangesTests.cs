@@ -172,6 +172,7 @@ namespace calnotra.Tests
             CheckedListBox tables = Ui.Get<CheckedListBox>(ex, "checkedListBox1");
             for (int i = 0; i < tables.Items.Count; i++)
                 tables.SetItemChecked(i, tables.Items[i].ToString() == "学籍" || tables.Items[i].ToString() == "异动表");
+            Ui.Get<ComboBox>(ex, "comboBox1").SelectedItem = "毕业学生";
             Ui.Get<ComboBox>(ex, "comboBox2").SelectedItem = 届;
             Ui.Get<TextBox>(ex, "textBox1").Text = file;
             Ui.Answer(() => Ui.Click(ex, "button1_Click"));
