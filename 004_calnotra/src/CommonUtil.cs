@@ -594,8 +594,10 @@ namespace calnotra
         public static void openpath(string sfile)
         {
             string udir = System.IO.Path.GetDirectoryName(sfile);
-            // Explorer is opened at the folder only. The exported file is not selected.
-            System.Diagnostics.Process.Start("explorer.exe", udir);
+            // Explorer is opened at the folder only. The exported file is not selected. Without
+            // Explorer (Mono on Linux) the file stays written and no folder is opened.
+            try { System.Diagnostics.Process.Start("explorer.exe", udir); }
+            catch (System.ComponentModel.Win32Exception) { }
 
         }
         /// <summary>

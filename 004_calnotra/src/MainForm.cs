@@ -91,6 +91,10 @@ namespace calnotra
 
         private void 学籍菜单()
         {
+            ToolStripMenuItem menu = 菜单("学籍管理");
+            打开(menu, "在校学生", () => new StudentRecordForm { ViewMode = 0, CategoryName = "学籍", Text = "在校学生" });
+            打开(menu, "毕业学生", () => new StudentRecordForm { ViewMode = 1, CategoryName = "学籍", Text = "毕业学生" });
+            打开(menu, "新建学籍字段", () => new FieldEditForm { tbname = "学籍" });
         }
 
         private void 成绩菜单()
