@@ -15,7 +15,7 @@ namespace calnotra.Tests
     {
         readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
         readonly string 届别, 班级 = "一班";
-        readonly StudentRecordForm list;
+        StudentRecordForm list;
         /// <summary>When a save last started TimerCloseMsg, whose timer closes a "提示" box 2 s later.</summary>
         DateTime 关闭计时 = DateTime.MinValue;
 
@@ -82,8 +82,8 @@ namespace calnotra.Tests
             t.Start();
         }
 
-        /// <summary>Answers the next file dialog with a file name.</summary>
-        static void SaveAs(string file)
+        /// <summary>Answers the next save or open file dialog with a file name.</summary>
+        static void FileDialog(string file)
         {
             Timer t = new Timer { Interval = 50 };
             t.Tick += delegate
@@ -93,7 +93,7 @@ namespace calnotra.Tests
                 t.Stop();
                 t.Dispose();
                 f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                f.Controls.OfType<Button>().First(b => b.Text.Contains("Save")).PerformClick();
+                f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             };
             t.Start();
         }
@@ -117,6 +117,42 @@ namespace calnotra.Tests
             关闭计时 = DateTime.Now;
             Assert.Equal(new[] { "乙" + tag }, 列("姓名"));
             Assert.Equal(new[] { 班级 }, 列("班级"));
+        }
+
+        [Fact]
+        public void CardSavesAPhotoAndStepsThroughTheList()
+        {
+            学生("H" + tag, "辛" + tag, "二班");
+            选择();
+            string jpg = Path.Combine(Path.GetTempPath(), "calnotra-zp-" + tag + ".jpg");
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(8, 8)) bmp.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            string[] seen = new string[3];
+            When<StudentCardForm>(card =>
+            {
+                FileDialog(jpg);
+                Ui.Click(card, "simpleButton2_Click");
+                Ui.Click(card, "toolStripButton6_Click");
+                Ui.Click(card, "toolStripButton5_Click_2");
+                seen[0] = card.StudentNo;
+                Ui.Click(card, "toolStripButton5_Click_2");
+                Ui.Click(card, "toolStripButton8_Click");
+                seen[1] = card.StudentNo;
+                seen[2] = 框(card, "姓名").Text;
+            });
+            Assert.Equal(new[] { "修改成功", "已到最后一个了！" }, Ui.Answer(() => Ui.Click(list, "toolStripButton7_Click_2")));
+            关闭计时 = DateTime.Now;
+            File.Delete(jpg);
+            Assert.Equal(new[] { "H" + tag, "A" + tag, "甲" + tag }, seen);
+            Assert.NotNull(DbHelperSQL.GetSingle("select 照片 from Tbxj where 学籍号=@h", new SqlParameter("@h", "A" + tag)));
+        }
+
+        [Fact]
+        public void SelectedStudentIsDeletedFromTheList()
+        {
+            选择("二班");
+            Assert.Equal(new[] { "请问你是否要删除选中的：1位学生，删除后数据不能恢复？" }, Ui.Answer(() => Ui.Click(list, "toolStripButton3_Click"), "Yes"));
+            Assert.Empty(列("姓名"));
+            Assert.Null(DbHelperSQL.GetSingle("select id from Tbxj where 学籍号=@h", new SqlParameter("@h", "A" + tag)));
         }
 
         [Fact]
@@ -188,8 +224,17 @@ namespace calnotra.Tests
         }
 
         [Fact]
-        public void HiddenColumnGetsNoWidth()
+        public void SavedWidthComesBackAndHiddenColumnGetsNoWidth()
         {
+            FlexCell.Grid g = Ui.Get<FlexCell.Grid>(list, "grid1");
+            g.Column(Enumerable.Range(1, g.Cols - 1).First(i => g.Cell(0, i).Text == "姓名")).Width = 123;
+            Assert.Equal(new[] { "保存列宽成功！" }, Ui.Answer(() => Ui.Click(list, "保存列宽ToolStripMenuItem_Click")));
+            list.Close();
+            list = new StudentRecordForm { ViewMode = 0, CategoryName = "学籍" };
+            list.Show();
+            g = Ui.Get<FlexCell.Grid>(list, "grid1");
+            Assert.Equal(123, g.Column(Enumerable.Range(1, g.Cols - 1).First(i => g.Cell(0, i).Text == "姓名")).Width);
+
             When<ColumnDisplayForm>(f =>
             {
                 CheckedListBox items = Ui.Get<CheckedListBox>(f, "checkedListBox1");
@@ -197,7 +242,6 @@ namespace calnotra.Tests
                 Ui.Click(f, "simpleButton1_Click");
             });
             Ui.Click(list, "toolStripMenuItem12_Click");
-            FlexCell.Grid g = Ui.Get<FlexCell.Grid>(list, "grid1");
             Assert.Equal(0, g.Column(Enumerable.Range(1, g.Cols - 1).First(i => g.Cell(0, i).Text == "性别")).Width);
             Assert.True(g.Column(Enumerable.Range(1, g.Cols - 1).First(i => g.Cell(0, i).Text == "姓名")).Width > 0);
         }
@@ -237,7 +281,7 @@ namespace calnotra.Tests
         {
             选择();
             string file = Path.Combine(Path.GetTempPath(), "calnotra-xjdc-" + tag + ".xls");
-            SaveAs(file);
+            FileDialog(file);
             Assert.Equal(new[] { "导出为Excel文件成功！" }, Ui.Answer(() => Ui.Click(list, "导出当前数据ToolStripMenuItem_Click")));
             Bririnor.Common.Excel x = new Bririnor.Common.Excel();
             x.openexcel(file);
@@ -245,7 +289,7 @@ namespace calnotra.Tests
             Assert.Equal("甲" + tag, back.Rows.Cast<DataRow>().Single()["姓名"].ToString());
             File.Delete(file);
 
-            SaveAs(file);
+            FileDialog(file);
             Ui.Answer(() => Ui.Click(list, "生成Excel模版ToolStripMenuItem_Click"));
             x = new Bririnor.Common.Excel();
             x.openexcel(file);
