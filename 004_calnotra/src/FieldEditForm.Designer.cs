@@ -139,6 +139,7 @@ namespace calnotra
             // 
             // labelControl5
             // 
+            this.labelControl5.AutoSize = true;
             this.labelControl5.Location = new System.Drawing.Point(13, 187);
             this.labelControl5.Name = "labelControl5";
             this.labelControl5.Size = new System.Drawing.Size(72, 12);
@@ -167,6 +168,7 @@ namespace calnotra
             // 
             // labelControl4
             // 
+            this.labelControl4.AutoSize = true;
             this.labelControl4.Location = new System.Drawing.Point(184, 30);
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Size = new System.Drawing.Size(88, 12);
@@ -182,6 +184,7 @@ namespace calnotra
             // 
             // labelControl3
             // 
+            this.labelControl3.AutoSize = true;
             this.labelControl3.Location = new System.Drawing.Point(189, 66);
             this.labelControl3.Name = "labelControl3";
             this.labelControl3.Size = new System.Drawing.Size(41, 12);
@@ -198,6 +201,7 @@ namespace calnotra
             // 
             // labelControl2
             // 
+            this.labelControl2.AutoSize = true;
             this.labelControl2.Location = new System.Drawing.Point(13, 65);
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Size = new System.Drawing.Size(41, 12);
@@ -213,6 +217,7 @@ namespace calnotra
             // 
             // labelControl1
             // 
+            this.labelControl1.AutoSize = true;
             this.labelControl1.Location = new System.Drawing.Point(13, 31);
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.Size = new System.Drawing.Size(41, 12);

@@ -1482,7 +1482,7 @@ namespace calnotra
 
         private void toolStripButton12_Click(object sender, EventArgs e)
         {
-            CommonUtil.szgridwith(grid1, SubTableName + "表格查询");
+            CommonUtil.savegridwith(grid1, SubTableName + "表格查询");
             CommonUtil.msginfo("保存列宽成功！", "提示");
         }
 
@@ -1570,7 +1570,7 @@ namespace calnotra
             DataTable dtrecord = ds.Tables[0];
             if (dtrecord.Rows.Count > 0)
             {
-                string id = dtrecord.Rows[0]["0"].ToString();
+                string id = dtrecord.Rows[0]["id"].ToString();
                 frmbdc frm = new frmbdc();
                 frm.id = id;
                 frm.ShowDialog();

@@ -175,7 +175,7 @@ namespace calnotra.Tests
         }
 
         [Fact]
-        public void AttachedTableRowIsAddedAndEditedFromTheCard()
+        public void CardAddsAndEditsAttachedRowsAndOpensTransferOut()
         {
             StudentCardForm card = new StudentCardForm { Category = "学籍", tbname = "tbxj", StudentNo = "A" + tag, editbool = true };
             card.Show();
@@ -186,6 +186,7 @@ namespace calnotra.Tests
                 Ui.Call(f, "toolStripButton5_Click", f, EventArgs.Empty);
             });
             Assert.Equal(new[] { "添加成功" }, Ui.Answer(() => Ui.Click(card, "toolStripButton1_Click")));
+            关闭计时 = DateTime.Now;
             FlexCell.Grid g = Ui.Get<FlexCell.Grid>(card, "grid1");
             Assert.Equal(2, g.Rows);
             g.Range(1, 2, 1, 2).SelectCells();
@@ -199,6 +200,11 @@ namespace calnotra.Tests
             关闭计时 = DateTime.Now;
             DataTable dt = new tbdata().Getlist("异动表", "A" + tag).Tables[0];
             Assert.Equal("复学", dt.Rows.Cast<DataRow>().Single()["异动类型"]);
+
+            string id = null;
+            When<frmbdc>(f => id = f.id);
+            Ui.Click(card, "toolStripButton9_Click");
+            Assert.Equal(DbHelperSQL.GetSingle("select id from Tbxj where 学籍号=@h", new SqlParameter("@h", "A" + tag)).ToString(), id);
             card.Close();
         }
 
