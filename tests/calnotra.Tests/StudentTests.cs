@@ -209,11 +209,17 @@ namespace calnotra.Tests
         }
 
         [Fact]
-        public void CombinedQueryNarrowsTheListAndIsKept()
+        public void ListSortsAndCombinedQueryNarrowsItAndIsKept()
         {
             学生("D" + tag, "丁" + tag, "一班");
             选择();
-            Assert.Equal(2, 列("姓名").Length);
+            FlexCell.Grid g = Ui.Get<FlexCell.Grid>(list, "grid1");
+            int c = Enumerable.Range(1, g.Cols - 1).First(i => g.Cell(0, i).Text == "学籍号");
+            g.Range(1, c, 1, c).SelectCells();
+            Ui.Click(list, "降序ToolStripMenuItem_Click");
+            Assert.Equal(new[] { "D" + tag, "A" + tag }, 列("学籍号"));
+            Ui.Click(list, "升序ToolStripMenuItem_Click");
+            Assert.Equal(new[] { "A" + tag, "D" + tag }, 列("学籍号"));
             When<StudentQueryForm>(q =>
             {
                 Ui.Get<ComboBox>(q, "comboBox1").SelectedItem = "姓名";
