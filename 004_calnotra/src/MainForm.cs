@@ -115,6 +115,7 @@ namespace calnotra
 
         private void 报表菜单()
         {
+            打开(菜单("自定义报表"), "自定义报表设计", () => new frmzdybb());
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

@@ -661,6 +661,17 @@ namespace calnotra
             }
         }
 
+        private void toolStripButton3_Click(object sender, EventArgs e)
+        {
+            // 页面设置：纸张方向随报表保存，打印时按设计纸张打印
+            if (this.tbname != "")
+            {
+                this.report.PrintAsDesignPaper = true;
+                this.report.DesignPaperOrientation = CommonUtil.Confirm("是否横向打印？(选择“否”为纵向)") ? grproLib.GRPaperOrientation.grpoLandscape : grproLib.GRPaperOrientation.grpoPortrait;
+                this.axGRDesigner1.Report = this.report;
+            }
+        }
+
         private void toolStripButton6_Click(object sender, EventArgs e)
         {
             this.axGRDesigner1.AsFormUI = false;

@@ -258,7 +258,8 @@ namespace calnotra
         }
 
         /// <summary>
-        /// 打印预览报表 bbid：载入库中的报表文件，按 QuerySQL 取数据
+        /// 打印预览报表 bbid：载入库中的报表文件，按 QuerySQL 取数据，补足 bbrowcount 行；
+        /// StudentIdField 不为空时按子报表设置(Tbbbzbb)载入子报表，取主报表各记录在子报表表中的数据，补足数据量行
         /// </summary>
         /// <param name="paperorientation">横向打印</param>
         /// <param name="modal">以对话框方式预览</param>
@@ -277,8 +278,61 @@ namespace calnotra
             {
                 report.DetailGrid.Recordset.ConnectionString = Bririnor.DBUtility.PubConstant.GetConnectionString();
                 report.DetailGrid.Recordset.QuerySQL = QuerySQL;
+                report.ProcessBegin += bb_ProcessBegin;
+            }
+            if (StudentIdField != "" && QuerySQL != "")
+            {
+                zbb();
             }
             report.PrintPreview(modal);
+        }
+
+        private void zbb()
+        {
+            DataTable sjl = getzbbsjl();
+            DataTable jh = getzbbjh();
+            grproLib.GridppReport[] zbbs = { SubReport1, SubReport2, SubReport3, SubReport4, SubReport5, SubReport6, SubReport7, SubReport8, SubReport9, SubReport10 };
+            Action[] processBegin = { zbb1_ProcessBegin, zbb2_ProcessBegin, zbb3_ProcessBegin, zbb4_ProcessBegin, zbb5_ProcessBegin, zbb6_ProcessBegin, zbb7_ProcessBegin, zbb8_ProcessBegin, zbb9_ProcessBegin, zbb10_ProcessBegin };
+            DataTable zb = sjl.Rows.Count > 0 ? Bririnor.DBUtility.DbHelperSQL.Query(QuerySQL).Tables[0] : null;
+            for (int i = 0; i < sjl.Rows.Count && i < 10; i++)
+            {
+                foreach (DataRow bb in jh.Rows)
+                {
+                    if (bb["报表名称"].ToString() != sjl.Rows[i]["子报表名称"].ToString())
+                    {
+                        continue;
+                    }
+                    string zbbfile = getzbbmc((byte[])bb["文件"]);
+                    zbbs[i].LoadFromFile(zbbfile);
+                    CommonUtil.DelFile(zbbfile);
+                    if (zbbs[i].DetailGrid != null)
+                    {
+                        string tb = bb["表名"].ToString();
+                        tb = tb == "学籍" ? "tbxj" : tb == "教师" ? "tbjs" : tb == "招生" ? "tbzs" : tb == "招生收费" ? "tbsfjl" : tb;
+                        grproLib.IGRRecordset rs = zbbs[i].DetailGrid.Recordset;
+                        foreach (DataRow z in zb.Columns.Contains(StudentIdField) ? zb.Select() : new DataRow[0])
+                        {
+                            DataTable dt = Bririnor.DBUtility.DbHelperSQL.Query("select * from [" + tb + "] where [" + StudentIdField + "]=@id",
+                                new System.Data.SqlClient.SqlParameter("@id", z[StudentIdField])).Tables[0];
+                            foreach (DataRow r in dt.Rows)
+                            {
+                                rs.Append();
+                                foreach (grproLib.IGRField f in rs.Fields)
+                                {
+                                    if (dt.Columns.Contains(f.Name) && r[f.Name] != DBNull.Value)
+                                    {
+                                        f.Value = r[f.Name];
+                                    }
+                                }
+                                rs.Post();
+                            }
+                        }
+                        processBegin[i]();
+                    }
+                    report.SubReports.Add(zbbs[i]);
+                    break;
+                }
+            }
         }
 
         public grproLib.GridppReport report = new grproLib.GridppReport();

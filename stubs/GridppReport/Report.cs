@@ -1,8 +1,9 @@
 // Stand-in for the Grid++Report COM report engine (grproLib: the GridppReport object, its detail grid,
 // recordset and fields, and the enums the program uses). It keeps the layout the program builds (title,
 // report header/footer, detail grid with typed fields, paper settings), keeps records appended in code,
-// fetches the query's records through System.Data.SqlClient when the report is shown, and saves/loads
-// its own plain text template format. There is no rendering or print engine.
+// fetches the query's records through System.Data.SqlClient when the report is shown (then raises
+// ProcessBegin), shows the sub-reports put in SubReports below it, and saves/loads its own plain text
+// template format. There is no rendering or print engine.
 // The project's own interop declarations (004_calnotra/src/grproLib/grproLib.cs) are compiled into
 // this library next to this file.
 using System;
@@ -181,6 +182,10 @@ namespace grproLib
         public bool PrintAsDesignPaper { get; set; }
         public int DesignPaperSize { get; set; }
         public GRPaperOrientation DesignPaperOrientation { get; set; }
+        // Raised each time the report is shown, after its records are fetched.
+        public event _IGridppReportEvents_ProcessBeginEventHandler ProcessBegin;
+        // Reports shown below this one (the stand-in's place for sub-report controls; not saved in templates).
+        public List<GridppReport> SubReports { get; } = new List<GridppReport>();
 
         public void Clear()
         {
@@ -190,16 +195,19 @@ namespace grproLib
             Printer = new GRPrinter();
             DesignPaperSize = 0;
             DesignPaperOrientation = GRPaperOrientation.grpoPortrait;
+            SubReports.Clear();
         }
 
         public void InsertReportHeader() { HasReportHeader = true; }
         public void InsertReportFooter() { HasReportFooter = true; }
         public void InsertDetailGrid() { if (DetailGrid == null) DetailGrid = new GRDetailGrid(); }
 
-        // Fetches the detail grid's records (see GRRecordset.Fetch); done whenever the report is shown.
+        // Fetches the detail grid's records (see GRRecordset.Fetch), then raises ProcessBegin; done whenever
+        // the report is shown.
         internal void FetchRecords()
         {
             if (DetailGrid != null) ((GRRecordset)DetailGrid.Recordset).Fetch(ConnectionString);
+            if (ProcessBegin != null) ProcessBegin();
         }
 
         // Shows the report's content in a plain window (modal when showModal); printing itself is a device.

@@ -1,8 +1,10 @@
 // Stand-in for Grid++Report's ActiveX controls (AxgrproLib.AxGRPrintViewer, AxgrproLib.AxGRDisplayViewer,
 // AxgrdesLib.AxGRDesigner). AxHost cannot create controls under Mono, so these are plain UserControls
-// that show the report's title, sections and detail grid (field names and records) in a table.
+// that show the report's title, sections and detail grid (field names and records) in a table, and its
+// sub-reports below it.
 // The designer edits nothing; it shows the layout it is given.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -20,6 +22,7 @@ namespace AxgrproLib
             RowHeadersVisible = false, BackgroundColor = SystemColors.Window
         };
         private GridppReport report;
+        private readonly List<GRReportView> subViews = new List<GRReportView>();
 
         public GRReportView()
         {
@@ -44,12 +47,22 @@ namespace AxgrproLib
                 report = value;
                 grid.Columns.Clear();
                 title.Text = info.Text = "";
+                foreach (GRReportView v in subViews) { Controls.Remove(v); v.Dispose(); }
+                subViews.Clear();
                 if (report == null) return;
                 report.FetchRecords();
                 title.Text = report.Title;
                 GRDetailGrid dg = report.DetailGrid;
                 info.Text = (report.HasReportHeader ? "报表头  " : "") + (dg != null ? "明细网格  " : "")
-                    + (report.HasReportFooter ? "报表尾  " : "") + (dg != null ? "记录数: " + dg.Recordset.RecordCount : "");
+                    + (report.HasReportFooter ? "报表尾  " : "") + (dg != null ? "记录数: " + dg.Recordset.RecordCount : "")
+                    + (report.DesignPaperOrientation == GRPaperOrientation.grpoLandscape ? "  横向" : "");
+                foreach (GridppReport s in report.SubReports)
+                {
+                    GRReportView v = new GRReportView { Dock = DockStyle.Bottom, Height = 160 };
+                    Controls.Add(v);
+                    subViews.Add(v);
+                    v.Report = s;
+                }
                 if (dg == null) return;
                 GRRecordset rs = (GRRecordset)dg.Recordset;
                 foreach (GRField f in rs.Fields)
