@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using Bririnor.DBUtility;
+using grproLib;
+using Xunit;
+
+namespace calnotra.Tests
+{
+    [Collection("db")]
+    public class ReportTests
+    {
+        static readonly string U = DateTime.Now.Ticks.ToString().Substring(10);
+
+        [Fact]
+        public void ReportDesignedInFrmzdybbIsSavedLoadsBackAndPreviewsItsRows()
+        {
+            Ui.Login();
+            using (frmzdybb f = new frmzdybb())
+            {
+                f.Show();
+                Design(f, "学籍", "设计" + U, "50");
+                GridppReport report = Ui.Get<GridppReport>(f, "report");
+                TreeView tv = Ui.Get<TreeView>(f, "tv1");
+                TreeNode leaf = tv.SelectedNode;
+                tv.SelectedNode = leaf.Parent;
+                Assert.Null(report.DetailGrid);
+                tv.SelectedNode = leaf;
+                Assert.Contains("姓名", Fields(report));
+                Assert.Contains("学籍号", Fields(report));
+
+                Ui.Answer(() => Ui.Click(f, "toolStripButton3_Click"), "Yes");
+                Assert.Equal(GRPaperOrientation.grpoLandscape, report.DesignPaperOrientation);
+
+                Ui.Click(f, "toolStripButton4_Click");
+                GridppReport shown = Previews().Last().Report;
+                Assert.Equal(50, shown.DetailGrid.Recordset.RecordCount);
+                ClosePreviews();
+            }
+        }
+
+        // 在 frmzdybb 中新建报表(ReportEditForm 按 toolStripButton1_Click 的设置)，选中它并保存到数据库
+        static int Design(frmzdybb f, string table, string name, string rows, string sub = null, string subRows = null)
+        {
+            PublicXg.name = "";
+            using (ReportEditForm d = new ReportEditForm { textEdit2 = { Text = table }, ReportCategory = "学籍" })
+            {
+                Ui.Click(d, "ReportEditForm_Load");
+                Ui.Get<TextBox>(d, "textEdit1").Text = name;
+                Ui.Get<TextBox>(d, "textEdit4").Text = rows;
+                if (sub != null) Ui.Get<DataGridView>(d, "dataGridView1").Rows.Add(sub, subRows);
+                Ui.Click(d, "button1_Click");
+            }
+            Assert.Equal(name, PublicXg.name);
+            Ui.Click(f, "frmzdybb_Load");
+            TreeView tv = Ui.Get<TreeView>(f, "tv1");
+            tv.SelectedNode = tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == table).Nodes.Cast<TreeNode>().Single(n => n.Text == name);
+            Assert.Equal(new[] { "保存成功！" }, Ui.Answer(() => Ui.Click(f, "toolStripButton8_Click")));
+            return PublicXg.TargetId;
+        }
+
+        static List<string> Fields(GridppReport r)
+        {
+            return r.DetailGrid.Recordset.Fields.Cast<IGRField>().Select(x => x.Name).ToList();
+        }
+
+        static object Value(GridppReport r, string field)
+        {
+            return r.DetailGrid.Recordset.Fields.Cast<IGRField>().Single(x => x.Name == field).Value;
+        }
+
+        // 预览中子报表表格 field 列的各行
+        static object[] SubReportColumn(Control preview, string field)
+        {
+            DataGridView g = preview.Controls.OfType<AxgrproLib.GRReportView>().Single().Controls.OfType<DataGridView>().Single();
+            int c = g.Columns.Cast<DataGridViewColumn>().Single(x => x.HeaderText == field).Index;
+            return g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[c].Value).ToArray();
+        }
+
+        static List<AxgrproLib.GRReportView> Previews()
+        {
+            return Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<AxgrproLib.GRReportView>()).ToList();
+        }
+
+        static void ClosePreviews()
+        {
+            foreach (AxgrproLib.GRReportView v in Previews()) v.FindForm().Close();
+        }
+    }
+}
