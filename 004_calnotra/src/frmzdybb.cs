@@ -347,8 +347,8 @@ namespace calnotra
                 }
             }
             treeNode = this.tv1.Nodes.Add("成绩管理");
-            // The 成绩 area has a single fixed table node, and its reports are matched by 表名 '成绩表'.
-            dataView.RowFilter = "表名='成绩表' and 报表类别='成绩'";
+            // The 成绩 area has a single fixed table node, and its reports are matched by 表名 '成绩'.
+            dataView.RowFilter = "表名='成绩' and 报表类别='成绩'";
             TreeNode treeNode4 = treeNode.Nodes.Add("成绩");
             foreach (DataRowView dataRowView1 in dataView)
             {
@@ -581,9 +581,7 @@ namespace calnotra
                                         num = Convert.ToInt32(this.tv1.SelectedNode.Tag.ToString());
                                         string text2 = this.tv1.SelectedNode.Text;
                                         // This handler finds the area from the grandparent's text,
-                                        // unlike tv1_AfterSelect. Only 学籍, 教师 and 招生 are mapped
-                                        // below. Under 成绩管理, bblb and the table name stay as the
-                                        // raw tree texts.
+                                        // unlike tv1_AfterSelect.
                                         bblb = this.tv1.SelectedNode.Parent.Parent.Text;
                                         text = this.tv1.SelectedNode.Parent.Text;
                                         if (bblb == "学籍管理")
@@ -596,6 +594,11 @@ namespace calnotra
                                             {
                                                 text = "tbxj";
                                             }
+                                        }
+                                        if (bblb == "成绩管理")
+                                        {
+                                            bblb = "成绩";
+                                            text = "tbcj";
                                         }
                                         if (bblb == "教师管理")
                                         {

@@ -41,11 +41,25 @@ namespace calnotra.Tests
             }
         }
 
+        [Fact]
+        public void ScoreReportIsListedUnderItsTableAndPreviewsTbcj()
+        {
+            Ui.Login();
+            using (frmzdybb f = new frmzdybb())
+            {
+                f.Show();
+                Design(f, "成绩", "成绩" + U, "", "成绩");
+                Ui.Click(f, "toolStripButton4_Click");
+                Assert.Equal("select top 2 * from tbcj", Previews().Last().Report.DetailGrid.Recordset.QuerySQL);
+                ClosePreviews();
+            }
+        }
+
         // 在 frmzdybb 中新建报表(ReportEditForm 按 toolStripButton1_Click 的设置)，选中它并保存到数据库
-        static int Design(frmzdybb f, string table, string name, string rows, string sub = null, string subRows = null)
+        static int Design(frmzdybb f, string table, string name, string rows, string category = "学籍", string sub = null, string subRows = null)
         {
             PublicXg.name = "";
-            using (ReportEditForm d = new ReportEditForm { textEdit2 = { Text = table }, ReportCategory = "学籍" })
+            using (ReportEditForm d = new ReportEditForm { textEdit2 = { Text = table }, ReportCategory = category })
             {
                 Ui.Click(d, "ReportEditForm_Load");
                 Ui.Get<TextBox>(d, "textEdit1").Text = name;
@@ -56,7 +70,7 @@ namespace calnotra.Tests
             Assert.Equal(name, PublicXg.name);
             Ui.Click(f, "frmzdybb_Load");
             TreeView tv = Ui.Get<TreeView>(f, "tv1");
-            tv.SelectedNode = tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == table).Nodes.Cast<TreeNode>().Single(n => n.Text == name);
+            tv.SelectedNode = tv.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == table).Nodes.Cast<TreeNode>().Single(n => n.Text == name);
             Assert.Equal(new[] { "保存成功！" }, Ui.Answer(() => Ui.Click(f, "toolStripButton8_Click")));
             return PublicXg.TargetId;
         }
