@@ -18,10 +18,11 @@ namespace calnotra.Tests
         public void ReportDesignedInFrmzdybbIsSavedLoadsBackAndPreviewsItsRows()
         {
             Ui.Login();
+            int id;
             using (frmzdybb f = new frmzdybb())
             {
                 f.Show();
-                Design(f, "学籍", "设计" + U, "50");
+                id = Design(f, "学籍", "设计" + U, "50");
                 GridppReport report = Ui.Get<GridppReport>(f, "report");
                 TreeView tv = Ui.Get<TreeView>(f, "tv1");
                 TreeNode leaf = tv.SelectedNode;
@@ -39,6 +40,15 @@ namespace calnotra.Tests
                 Assert.Equal(50, shown.DetailGrid.Recordset.RecordCount);
                 ClosePreviews();
             }
+            using (ReportEditForm d = new ReportEditForm { IsEditMode = true, ReportCategory = "学籍", id = id })
+            {
+                Ui.Click(d, "ReportEditForm_Load");
+                Assert.Equal("50", Ui.Get<TextBox>(d, "textEdit4").Text);
+                Ui.Get<TextBox>(d, "textEdit1").Text = "改名" + U;
+                Ui.Click(d, "button1_Click");
+            }
+            Assert.Equal("改名" + U, new Bririnor.BLL.Tbbb(id).报表名称);
+            Assert.NotNull(new Bririnor.BLL.Tbbb(id).文件);
         }
 
         [Fact]
