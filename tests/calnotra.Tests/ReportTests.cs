@@ -52,6 +52,41 @@ namespace calnotra.Tests
         }
 
         [Fact]
+        public void ReportButtonOfAStudentsCardPrintsTheStudentWithPaddedSubReportAndTheRecordCard()
+        {
+            Ui.Login();
+            string xjh = "BB" + U;
+            DbHelperSQL.ExecuteSql("insert into Tbxj (在籍, 毕业, 学籍号, 姓名) values (1, 0, @x, '报表生')", new SqlParameter("@x", xjh));
+            DbHelperSQL.ExecuteSql("insert into 异动表 (学籍号, 异动类型) values (@x, '转入'), (@x, '复学')", new SqlParameter("@x", xjh));
+            using (frmzdybb f = new frmzdybb())
+            {
+                f.Show();
+                Design(f, "异动表", "异动" + U, "");
+                Design(f, "学籍", "档案" + U, "", "学籍", "异动" + U, "4");
+            }
+            using (StudentCardForm card = new StudentCardForm { Category = "学籍", tbname = "tbxj", StudentNo = xjh })
+            {
+                card.Show();
+                Ui.Call(card, "TSbb_Click", Ui.Get<ToolStrip>(card, "toolStrip2").Items["档案" + U], EventArgs.Empty);
+                AxgrproLib.GRReportView view = Previews().Last();
+                Assert.Equal(1, view.Report.DetailGrid.Recordset.RecordCount);
+                Assert.Equal("报表生", Value(view.Report, "姓名"));
+                Assert.Equal(new object[] { "转入", "复学", null, null }, SubReportColumn(view, "异动类型"));
+                ClosePreviews();
+
+                GridppReport shown = null;
+                Timer t = new Timer { Interval = 50 };
+                t.Tick += delegate { if (Previews().Count > 0) { t.Stop(); shown = Previews()[0].Report; ClosePreviews(); } };
+                t.Start();
+                Assert.Empty(Ui.Answer(() => Ui.Click(card, "toolStripButton13_Click")));
+                Assert.Equal("打印档案卡", shown.Title);
+                Assert.Equal(1, shown.DetailGrid.Recordset.RecordCount);
+                Assert.Equal(xjh, Value(shown, "学籍号"));
+                Assert.Equal("报表生", Value(shown, "姓名"));
+            }
+        }
+
+        [Fact]
         public void ScoreReportIsListedUnderItsTableAndPreviewsTbcj()
         {
             Ui.Login();
@@ -74,6 +109,7 @@ namespace calnotra.Tests
                 Ui.Click(d, "ReportEditForm_Load");
                 Ui.Get<TextBox>(d, "textEdit1").Text = name;
                 Ui.Get<TextBox>(d, "textEdit4").Text = rows;
+                Ui.Get<CheckBox>(d, "checkBox2").Checked = true;
                 if (sub != null) Ui.Get<DataGridView>(d, "dataGridView1").Rows.Add(sub, subRows);
                 Ui.Click(d, "button1_Click");
             }
@@ -96,7 +132,7 @@ namespace calnotra.Tests
         }
 
         // 预览中子报表表格 field 列的各行
-        static object[] SubReportColumn(Control preview, string field)
+        static object[] SubReportColumn(AxgrproLib.GRReportView preview, string field)
         {
             DataGridView g = preview.Controls.OfType<AxgrproLib.GRReportView>().Single().Controls.OfType<DataGridView>().Single();
             int c = g.Columns.Cast<DataGridViewColumn>().Single(x => x.HeaderText == field).Index;
