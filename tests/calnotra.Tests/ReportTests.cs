@@ -10,9 +10,20 @@ using Xunit;
 namespace calnotra.Tests
 {
     [Collection("db")]
-    public class ReportTests
+    public class ReportTests : IDisposable
     {
         static readonly string U = DateTime.Now.Ticks.ToString().Substring(10);
+        static DateTime saved = DateTime.MinValue;
+
+        // 保存报表启动的 TimerCloseMsg 两秒后关闭标题为“提示”的窗口：等它走完，免得关掉后面测试的提示
+        public void Dispose()
+        {
+            while (DateTime.Now < saved.AddSeconds(2.1))
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
 
         [Fact]
         public void ReportDesignedInFrmzdybbIsSavedLoadsBackAndPreviewsItsRows()
@@ -118,6 +129,7 @@ namespace calnotra.Tests
             TreeView tv = Ui.Get<TreeView>(f, "tv1");
             tv.SelectedNode = tv.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == table).Nodes.Cast<TreeNode>().Single(n => n.Text == name);
             Assert.Equal(new[] { "保存成功！" }, Ui.Answer(() => Ui.Click(f, "toolStripButton8_Click")));
+            saved = DateTime.Now;
             return PublicXg.TargetId;
         }
 
