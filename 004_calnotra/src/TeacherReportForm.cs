@@ -8,7 +8,7 @@ namespace calnotra
 {
     /// <summary>
     /// 教师信息列表(学籍的 StudentRecordForm 对应的教师窗口)：左边部门树(addjsbm)，右边教师表格(表格窗口显示的字段)；
-    /// 增加、修改(TeacherInfoForm)、删除、组合查询(TeacherQueryForm)、导出到Excel
+    /// 增加、修改(TeacherInfoForm)、删除、组合查询(TeacherQueryForm)、显示字段(ColumnDisplayForm)、导出到Excel
     /// </summary>
     public class TeacherReportForm : Form
     {
@@ -53,6 +53,7 @@ namespace calnotra
             toolStrip1.Items.Add(按钮("修改", Properties.Resources.Icon0030, delegate { edit(); }));
             toolStrip1.Items.Add(按钮("删除", Properties.Resources.Icon0004, toolStripButton3_Click));
             toolStrip1.Items.Add(按钮("组合查询", Properties.Resources.Icon0012, toolStripButton4_Click));
+            toolStrip1.Items.Add(按钮("显示字段", Properties.Resources.Icon0018, toolStripButton5_Click));
             toolStrip1.Items.Add(按钮("导出到Excel", Properties.Resources.toexcel, delegate { CommonUtil.GridtoExcel(grid1, true, false); }));
             toolStrip1.Items.Add(按钮("退出", Properties.Resources.exit, delegate { Close(); }));
             Controls.Add(panel2);
@@ -209,6 +210,17 @@ namespace calnotra
                 CommonUtil.addlog("删除", "删除编号为：" + bh + "的教师信息", "");
             }
             binddata();
+        }
+
+        /// <summary>
+        /// 设置表格中显示哪些字段
+        /// </summary>
+        private void toolStripButton5_Click(object sender, EventArgs e)
+        {
+            ColumnDisplayForm f = new ColumnDisplayForm();
+            f.TableKind = "教师";
+            f.TeacherInfoHost = this;
+            f.ShowDialog(this);
         }
 
         /// <summary>

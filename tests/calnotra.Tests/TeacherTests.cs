@@ -190,6 +190,26 @@ namespace calnotra.Tests
         }
 
         [Fact]
+        public void ColumnsHiddenInColumnDisplayFormLeaveTheTeacherList()
+        {
+            Ui.Login();
+            TeacherReportForm list = new TeacherReportForm();
+            list.Show();
+            ColumnDisplayForm columns = new ColumnDisplayForm { TableKind = "教师", TeacherInfoHost = list };
+            columns.Show();
+            Assert.Equal("设置当前教师字段显示情况", columns.Text);
+            CheckedListBox names = Ui.Get<CheckedListBox>(columns, "checkedListBox1");
+            Assert.Equal(new[] { "编号", "姓名", "性别", "出生日期", "身份证件号", "部门", "在职情况" }, names.Items.Cast<string>());
+            names.SetItemChecked(names.Items.IndexOf("性别"), false);
+            Ui.Click(columns, "simpleButton1_Click");
+            FlexCell.Grid grid = Ui.Get<FlexCell.Grid>(list, "grid1");
+            Func<string, int> width = h => grid.Column(Enumerable.Range(0, grid.Cols).First(j => grid.Cell(0, j).Text == h)).Width;
+            Assert.Equal(0, width("性别"));
+            Assert.True(width("姓名") > 0);
+            list.Close();
+        }
+
+        [Fact]
         public void FormulaUpdateRecalculatesTheAgeOfEveryTeacher()
         {
             Ui.Login();
