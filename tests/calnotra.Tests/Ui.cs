@@ -70,7 +70,33 @@ namespace calnotra.Tests
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            // a TimerCloseMsg killer started with a "提示" box closes the next box of that title 2 s later:
+            // let it fire here rather than on a box of a later call
+            while (KillerPending())
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
             return shown;
+        }
+
+        /// <summary>Whether a TimerCloseMsg timer is still running on this thread (Mono keeps them in the thread's queue).</summary>
+        static bool KillerPending()
+        {
+            object driver = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetField("driver", All).GetValue(null);
+            FieldInfo queues = driver.GetType().GetField("MessageQueues", All);
+            if (queues == null) return false;
+            foreach (System.Collections.DictionaryEntry q in (System.Collections.Hashtable)queues.GetValue(driver))
+            {
+                if (q.Key != System.Threading.Thread.CurrentThread) continue;
+                foreach (Timer t in ((System.Collections.ArrayList)q.Value.GetType().GetField("timer_list", All).GetValue(q.Value)).OfType<Timer>())
+                {
+                    EventHandler tick = (EventHandler)typeof(Timer).GetField("Tick", All).GetValue(t);
+                    if (t.Enabled && tick != null && tick.GetInvocationList().Any(d => d.Method.DeclaringType.Name == "TimerCloseMsg"))
+                        return true;
+                }
+            }
+            return false;
         }
     }
 }
