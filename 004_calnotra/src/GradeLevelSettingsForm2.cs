@@ -44,7 +44,7 @@ namespace calnotra
 
         private void bdlj()
         {
-            GradeTable objlj = new GradeTable();
+            Tblj objlj = new Tblj();
             DataSet ds = objlj.GetList("");
             DataTable dtlj = ds.Tables[0];
             tv1.BeginUpdate();

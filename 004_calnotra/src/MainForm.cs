@@ -97,6 +97,7 @@ namespace calnotra
         {
             ToolStripMenuItem menu = 菜单("成绩管理");
             打开(menu, "成绩录入", () => new ScoreEntryForm());
+            打开(menu, "批量新建成绩表", () => new BatchScoreTableForm());
         }
 
         private void 教师菜单()

@@ -132,7 +132,7 @@ public partial class TotalScoreForm : Form
 
     private void simpleButton3_Click(object sender, EventArgs e)
     {
-        GradeLevelSettingsForm f = new GradeLevelSettingsForm();
+        GradeLevelSettingsForm2 f = new GradeLevelSettingsForm2();
         f.ShowDialog();
     }
 
@@ -245,10 +245,24 @@ public partial class TotalScoreForm : Form
         KillMessageBox();
         (sender as Timer).Stop();
     }
-    [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "FindWindow", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
-    private static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
-    [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "PostMessage", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
-    public static extern int PostMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+    // Mono 没有 user32.dll：在本程序打开的窗口中按标题查找，关闭时调用 Close
+    private static IntPtr FindWindow(string lpClassName, string lpWindowName)
+    {
+        foreach (Form f in Application.OpenForms)
+        {
+            if (f.Text == lpWindowName)
+                return f.Handle;
+        }
+        return IntPtr.Zero;
+    }
+    public static int PostMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam)
+    {
+        Form f = Control.FromHandle(hWnd) as Form;
+        if (f == null || msg != WM_CLOSE)
+            return 0;
+        f.BeginInvoke(new MethodInvoker(f.Close));
+        return 1;
+    }
     public const int WM_CLOSE = 0x0010;
     private void KillMessageBox()
     {
@@ -866,7 +880,7 @@ public partial class TotalScoreForm : Form
 
     private void simpleButton3_Click_1(object sender, EventArgs e)
     {
-        GradeLevelSettingsForm f = new GradeLevelSettingsForm();
+        GradeLevelSettingsForm2 f = new GradeLevelSettingsForm2();
         f.ShowDialog();
     }
 

@@ -54,7 +54,7 @@ namespace calnotra
             Bririnor.BLL.Tbrkjs rkjsbll = new Bririnor.BLL.Tbrkjs();
             // Each value is embedded in a filter string, so single quotes are doubled to keep the
             // quoting intact.
-            DataSet ds=syhzbll.GetList(" 学期='"+Convert.ToString(opencjb.学期).Replace("'", "''")+"' and 届别='"+Convert.ToString(opencjb.届别).Replace("'", "''")+"' and 任课教师='"+Convert.ToString(PublicUser.Username).Replace("'", "''")+"'");
+            DataSet ds=rkjsbll.GetList(" 学期='"+Convert.ToString(opencjb.学期).Replace("'", "''")+"' and 届别='"+Convert.ToString(opencjb.届别).Replace("'", "''")+"' and 任课教师='"+Convert.ToString(PublicUser.Username).Replace("'", "''")+"'");
             DataTable dt=ds.Tables[0];
 
             List<string> list = new List<string>();
