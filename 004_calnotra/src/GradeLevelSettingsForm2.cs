@@ -29,9 +29,51 @@ namespace calnotra
         private RadioButton radioButton1;
 
         private string lj = "";
+        private ToolStripTextBox toolStripTextBox1 = new ToolStripTextBox();
+
         public GradeLevelSettingsForm2()
         {
             InitializeComponent();
+            // 等级名称(Tbdj 中 父id=0 的行)在这里增加、删除
+            this.toolStrip1.Items.Add(new ToolStripSeparator());
+            this.toolStrip1.Items.Add(toolStripTextBox1);
+            this.toolStrip1.Items.Add("增加等级", null, new EventHandler(this.toolStripButton6_Click));
+            this.toolStrip1.Items.Add("删除等级", null, new EventHandler(this.toolStripButton7_Click));
+        }
+
+        private void toolStripButton6_Click(object sender, EventArgs e)
+        {
+            string mc = toolStripTextBox1.Text.Trim();
+            if (!userqx.jcqx("设置成绩等级"))
+            {
+                CommonUtil.msgerr("你不具有管理 设置成绩等级 的权限");
+                return;
+            }
+            Tbdj bll = new Tbdj();
+            if (mc == "" || bll.Exists(mc, ""))
+            {
+                CommonUtil.msginfo("请输入一个新的等级名称！");
+                return;
+            }
+            bll.父id = 0;
+            bll.名称 = mc;
+            bll.顺序 = bll.GetList(" 父id=0").Tables[0].Rows.Count + 1;
+            bll.Add();
+            toolStripTextBox1.Text = "";
+            if (lj != "") bddjcs();
+        }
+
+        private void toolStripButton7_Click(object sender, EventArgs e)
+        {
+            int r = grid1.Selection.FirstRow;
+            if (!userqx.jcqx("设置成绩等级") || r < 1 || !CommonUtil.Confirm("请问是否删除等级【" + grid1.Cell(r, 1).Text + "】？"))
+            {
+                return;
+            }
+            Tbdj bll = new Tbdj();
+            DataTable dt = bll.GetList(" 父id=0 and 名称='" + grid1.Cell(r, 1).Text.Replace("'", "''") + "'").Tables[0];
+            if (dt.Rows.Count > 0) bll.Delete(Convert.ToInt32(dt.Rows[0]["id"]));
+            bddjcs();
         }
 
         private void frmszljdjcs_Load(object sender, EventArgs e)

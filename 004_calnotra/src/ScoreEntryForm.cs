@@ -275,7 +275,7 @@ namespace calnotra
         {
             ScoreTables.ScoreTableInfo cjb = userqx.opencjb;
             bkxg = PublicUser.Userzd == "是" || !userqx.getcjqx("修改");
-            string rkkm = userqx.getrkjskm();
+            string rkkm = PublicUser.UserGroup == "系统管理员" ? "不限制" : userqx.getrkjskm();
             Tbcjglzd zd = new Tbcjglzd();
             lie.Clear();
             加字段(zd.GetList(" 使用='是' and 显示='是' and 显示总分后<>'是'").Tables[0]);
