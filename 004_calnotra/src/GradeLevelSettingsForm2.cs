@@ -29,21 +29,22 @@ namespace calnotra
         private RadioButton radioButton1;
 
         private string lj = "";
-        private ToolStripTextBox toolStripTextBox1 = new ToolStripTextBox();
+        private TextBox textBox1 = new TextBox();
 
         public GradeLevelSettingsForm2()
         {
             InitializeComponent();
             // 等级名称(Tbdj 中 父id=0 的行)在这里增加、删除
+            this.textBox1.SetBounds(460, 8, 100, 21);
+            this.panel2.Controls.Add(textBox1);
             this.toolStrip1.Items.Add(new ToolStripSeparator());
-            this.toolStrip1.Items.Add(toolStripTextBox1);
             this.toolStrip1.Items.Add("增加等级", null, new EventHandler(this.toolStripButton6_Click));
             this.toolStrip1.Items.Add("删除等级", null, new EventHandler(this.toolStripButton7_Click));
         }
 
         private void toolStripButton6_Click(object sender, EventArgs e)
         {
-            string mc = toolStripTextBox1.Text.Trim();
+            string mc = textBox1.Text.Trim();
             if (!userqx.jcqx("设置成绩等级"))
             {
                 CommonUtil.msgerr("你不具有管理 设置成绩等级 的权限");
@@ -59,7 +60,7 @@ namespace calnotra
             bll.名称 = mc;
             bll.顺序 = bll.GetList(" 父id=0").Tables[0].Rows.Count + 1;
             bll.Add();
-            toolStripTextBox1.Text = "";
+            textBox1.Text = "";
             if (lj != "") bddjcs();
         }
 

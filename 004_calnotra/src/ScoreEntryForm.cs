@@ -53,7 +53,7 @@ namespace calnotra
             ClientSize = new Size(1000, 640);
             StartPosition = FormStartPosition.CenterScreen;
             panel1.Dock = DockStyle.Left;
-            panel1.Width = 200;
+            panel1.Size = new Size(200, 616);
             panel1.Controls.Add(new Label { Text = "学期", Location = new Point(5, 10), AutoSize = true });
             panel1.Controls.Add(new Label { Text = "年级", Location = new Point(5, 40), AutoSize = true });
             comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;

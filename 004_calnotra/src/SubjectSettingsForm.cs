@@ -58,6 +58,7 @@ namespace calnotra
             {
                 listBox1.SelectedIndex = 0;
             }
+            bdkm();
         }
 
         /// <summary>

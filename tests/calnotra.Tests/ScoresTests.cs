@@ -268,7 +268,7 @@ namespace calnotra.Tests
             Ui.Call(dj, "tv1_AfterSelect", tv, new TreeViewEventArgs(tv.SelectedNode));
             foreach (string d in new[] { "优", "良" })
             {
-                Ui.Get<ToolStripTextBox>(dj, "toolStripTextBox1").Text = d + s;
+                Ui.Get<TextBox>(dj, "textBox1").Text = d + s;
                 Ui.Click(dj, "toolStripButton6_Click");
             }
             FlexCell.Grid g = Ui.Get<FlexCell.Grid>(dj, "grid1");
