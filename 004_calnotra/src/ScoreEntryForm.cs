@@ -107,6 +107,7 @@ namespace calnotra
             打开(录入, "填充数据", () => 可修改() ? new FillDataForm { ScoreEntryHost = this, ColumnInfos = 可改列() } : null);
             打开(录入, "组合条件查询", () => new ScoreQueryForm { CallerForm = this, ScoreOptions = userqx.opencjb });
             录入.DropDownItems.Add("显示全部", null, delegate { zhcxcj = ""; 刷新(); });
+            打开(录入, "设置显示列", () => new ColumnDisplayForm { TableKind = "成绩", ScoreEntryHost = this }, false);
 
             ToolStripMenuItem 导入 = 菜单("导入");
             打开(导入, "从学籍中导入学生", () => 可导入() ? new StudentInfoImportForm { OpenedGrade = userqx.opencjb } : null);

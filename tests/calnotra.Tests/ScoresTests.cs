@@ -168,6 +168,23 @@ namespace calnotra.Tests
         }
 
         [Fact]
+        public void ColumnDisplayFormHidesAndShowsScoreColumns()
+        {
+            建成绩表();
+            ScoreEntryForm f = 打开();
+            FlexCell.Grid g = 表格(f);
+            var xs = new ColumnDisplayForm { TableKind = "成绩", ScoreEntryHost = f };
+            Ui.Click(xs, "ColumnDisplayForm_Load");
+            CheckedListBox c = Ui.Get<CheckedListBox>(xs, "checkedListBox1");
+            Assert.False(c.GetItemChecked(c.Items.IndexOf("语文班名")));
+            c.SetItemChecked(c.Items.IndexOf("考号"), false);
+            c.SetItemChecked(c.Items.IndexOf("语文班名"), true);
+            Ui.Click(xs, "simpleButton1_Click");
+            Assert.Equal(0, g.Column(列(g, "考号")).Width);
+            Assert.Equal(60, g.Column(列(g, "语文班名")).Width);
+        }
+
+        [Fact]
         public void StudentsCopiedInShowAsRowsAndATypedScoreIsSaved()
         {
             ScoreEntryForm f = 建表并加学生(true);
