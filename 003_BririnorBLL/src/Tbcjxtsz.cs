@@ -59,5 +59,21 @@ namespace Bririnor.BLL
             p.Value = (lx == "数值型" && nr == "") ? (object)DBNull.Value : nr;
             DbHelperSQL.ExecuteSql("update Tbcjxtsz set [" + zd.Replace("]", "]]") + "]=@nr where id=" + this.id, p);
         }
+
+        /// <summary>
+        /// 把成绩表 fid 科目 km 的小题数设为 sl：补上"第n题"，或删去最后的几题
+        /// </summary>
+        public void Updatesl(string fid, string km, int sl)
+        {
+            QuestionSettingRows.Setsl("Tbcjxtsz", "小题名称", fid, km, sl);
+        }
+
+        /// <summary>
+        /// 把成绩表 fromfid 中科目 km 的小题设置复制到成绩表 tofid(替换原有的)，返回复制的题数
+        /// </summary>
+        public int Copy(string fromfid, string tofid, string km)
+        {
+            return QuestionSettingRows.Copy("Tbcjxtsz", "小题名称,满分", fromfid, tofid, km);
+        }
     }
 }

@@ -242,7 +242,7 @@ namespace calnotra
                 }
 
             }
-            // t1 ends up as the last row with a cell whose text starts with "<". Only that row is
+            // t1 ends up as the last row with a cell whose text starts with "<" or "#". Only that row is
             // treated as the data template, and its height is copied to every inserted row.
             for (int row = 1; row < grid.Rows; row++)
             {
@@ -254,9 +254,10 @@ namespace calnotra
                     }
                     if (grid.Cell(row, col).Text != "")
                     {
-                        // A cell whose text starts with "<" marks a placeholder such as "<总分>".
+                        // A cell whose text starts with "<" or "#" marks a placeholder such as
+                        // "<总分>" or "#总分#" (as the template centre generates it).
                         // Substring is only reached on text that is not empty.
-                        if (grid.Cell(row, col).Text.Substring(0, 1) == "<")
+                        if ("<#".Contains(grid.Cell(row, col).Text.Substring(0, 1)))
                         {
                             t1 = row;
                         }
@@ -357,7 +358,7 @@ namespace calnotra
             string tsdy = "";
             int t3 = 0;
 
-            // The last row with a "<" cell wins. The inner break only ends the column scan for
+            // The last row with a "<" or "#" cell wins. The inner break only ends the column scan for
             // that row. If no row matches, tsrow stays 0 and the header row is read instead.
             for (int row = 1; row < grid.Rows; row++)
             {
@@ -365,7 +366,7 @@ namespace calnotra
                 {
                     if (grid.Cell(row, col).Text.Length > 0)
                     {
-                        if (grid.Cell(row, col).Text.Substring(0, 1) == "<")
+                        if ("<#".Contains(grid.Cell(row, col).Text.Substring(0, 1)))
                         {
                             tsrow = row;
                             break;
@@ -390,14 +391,15 @@ namespace calnotra
                 }
                 if (tsx.Length > 1)
                 {
-                    if (tsx.Substring(0, 1) == "<")
+                    if ("<#".Contains(tsx.Substring(0, 1)))
                     {
                         tsx = tsx.Replace("<", "");
                         tsx = tsx.Replace(">", "");
+                        tsx = tsx.Replace("#", "");
 
                         for (int l = 0; l < dt.Columns.Count; l++)
                         {
-                            // tsdy is always empty here, so a placeholder "<X>" matches the result
+                            // tsdy is always empty here, so a placeholder "<X>" or "#X#" matches the result
                             // column whose Caption is exactly X.
                             if (tsx == dt.Columns[l].Caption + tsdy)
                             {
