@@ -1030,10 +1030,13 @@ namespace calnotra
 
         }
 
+        /// <summary>
+        /// 考试(成绩表的父行)的学期，取自它的成绩表：父行本身不记学期
+        /// </summary>
         string getksxq(string id)
         {
             Tbcjb bll = new Tbcjb();
-            DataSet ds = bll.GetList(" id=" + id);
+            DataSet ds = bll.GetList(" 父id=" + id);
             DataTable dt = ds.Tables[0];
             if (dt.Rows.Count > 0)
             {

@@ -584,14 +584,14 @@ namespace calnotra
         private void bddt()
         {
             Bririnor.BLL.LargeQuestionSettings tb = new Bririnor.BLL.LargeQuestionSettings();
-            int rs=tb.GetListCount(" 父id=" + CurrentScoreSheet.id);
+            int rs=tb.GetListCount(" 父id=" + CurrentScoreSheet.id + " and 科目='" + sqlstr(comboBox2.Text) + "'");
             label2.Text = "共计" + rs.ToString() + "大题";
 
         }
         private void bdxt()
         {
             Bririnor.BLL.Tbcjxtsz tb = new Bririnor.BLL.Tbcjxtsz();
-            int rs = tb.GetListCount(" 父id=" + CurrentScoreSheet.id);
+            int rs = tb.GetListCount(" 父id=" + CurrentScoreSheet.id + " and 科目='" + sqlstr(comboBox2.Text) + "'");
             label2.Text = "共计" + rs.ToString() + "小题";
 
         }

@@ -297,7 +297,6 @@ namespace calnotra
             // end even when the grid is short.
             int t1 = grid.Rows;
             grid.Rows = grid.Rows + 1;
-            grid.Cell(1, 5).Tag.ToString();
             string tag = "";
             for (int i = 0; i < dt1.Rows.Count; i++)
             {

@@ -122,6 +122,21 @@ namespace calnotra
             ToolStripMenuItem 统计 = 菜单("统计");
             打开(统计, "计算总分、名次和等级", () => 可修改() ? new TotalScoreForm { currentSession = userqx.opencjb } : null);
             打开(统计, "统计成绩录入情况", () => new ScoreEntryStatusForm { SelectedGrade = userqx.opencjb }, false);
+
+            ToolStripMenuItem 大小题 = 菜单("大小题");
+            打开(大小题, "设置各科大小题名称", () => new frmszcjdt { opencjb = userqx.opencjb }, false);
+            打开(大小题, "从Excel中导入大题成绩", () => { string km = 当前科目(); return km != "" && 可导入() ? new ScoreExcelImportForm { selectedScoreSet = userqx.opencjb, subjectName = km } : null; }, false);
+            打开(大小题, "从Excel中导入小题成绩", () => { string km = 当前科目(); return km != "" && 可导入() ? new ScoreExcelImportForm { selectedScoreSet = userqx.opencjb, subjectName = km, isBigQuestionMode = false } : null; }, false);
+            打开(大小题, "从小题导入大题成绩", () => 可导入() ? new SubQuestionScoreImportForm { OpenedScoreBook = userqx.opencjb } : null, false);
+            打开(大小题, "根据大题计算科目总分", () => { string km = 当前科目(); return km != "" && 可修改() ? new QuestionScoreForm { opencjb = userqx.opencjb, SubjectName = km, ByMajorQuestion = true } : null; }, false);
+            打开(大小题, "根据小题计算科目总分", () => { string km = 当前科目(); return km != "" && 可修改() ? new QuestionScoreForm { opencjb = userqx.opencjb, SubjectName = km } : null; }, false);
+            打开(大小题, "统计大题情况", () => new LargeSmallQuestionStatsForm { CurrentScoreSheet = userqx.opencjb }, false);
+            打开(大小题, "统计小题情况", () => new LargeSmallQuestionStatsForm { CurrentScoreSheet = userqx.opencjb, StatsByLargeQuestion = false }, false);
+
+            ToolStripMenuItem 成绩册 = 菜单("成绩册、考场");
+            打开(成绩册, "打印学生成绩册", () => 当前学生() == "" ? null : new PrintGradeBookForm { CurrentGradeBook = userqx.opencjb, id = 当前学生() }, false);
+            打开(成绩册, "成绩册模版中心", () => new GradeTemplateCenterForm(), false);
+            打开(成绩册, "编排考场", () => 可修改() ? new ExamRoomArrangeForm { ksid = userqx.opencjb.父id } : null);
         }
 
         private ToolStripMenuItem 菜单(string text)
@@ -517,6 +532,35 @@ namespace calnotra
                 return null;
             }
             return new ScoreFieldEditForm { tbname = "tbcj", xg = true, id = Convert.ToInt32(dt.Rows[0]["id"]) };
+        }
+
+        /// <summary>
+        /// 表格中所选列的科目(不含总分)；没有选科目列时提示并返回 ""
+        /// </summary>
+        private string 当前科目()
+        {
+            int c = grid1.Selection.FirstCol;
+            string km = c > 0 && c < grid1.Cols ? grid1.Cell(0, c).Text : "";
+            if (km == "" || km == "总分" || Array.IndexOf(userqx.opencjb.科目.Split(','), km) < 0)
+            {
+                CommonUtil.msginfo("请先在表格中选择一个科目列！");
+                return "";
+            }
+            return km;
+        }
+
+        /// <summary>
+        /// 表格中所选学生的成绩 id；没有选学生时提示并返回 ""
+        /// </summary>
+        private string 当前学生()
+        {
+            int r = grid1.Selection.FirstRow;
+            if (r < 1 || r >= grid1.Rows)
+            {
+                CommonUtil.msginfo("请先在表格中选择一个学生！");
+                return "";
+            }
+            return grid1.Cell(r, 0).Tag;
         }
     }
 }
