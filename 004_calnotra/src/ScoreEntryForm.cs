@@ -53,7 +53,7 @@ namespace calnotra
             ClientSize = new Size(1000, 640);
             StartPosition = FormStartPosition.CenterScreen;
             panel1.Dock = DockStyle.Left;
-            panel1.Width = 200;
+            panel1.Size = new Size(200, 616);
             panel1.Controls.Add(new Label { Text = "学期", Location = new Point(5, 10), AutoSize = true });
             panel1.Controls.Add(new Label { Text = "年级", Location = new Point(5, 40), AutoSize = true });
             comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -290,7 +290,7 @@ namespace calnotra
         {
             ScoreTables.ScoreTableInfo cjb = userqx.opencjb;
             bkxg = PublicUser.Userzd == "是" || !userqx.getcjqx("修改");
-            string rkkm = userqx.getrkjskm();
+            string rkkm = PublicUser.UserGroup == "系统管理员" ? "不限制" : userqx.getrkjskm();
             Tbcjglzd zd = new Tbcjglzd();
             lie.Clear();
             加字段(zd.GetList(" 使用='是' and 显示='是' and 显示总分后<>'是'").Tables[0]);
