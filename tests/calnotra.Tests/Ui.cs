@@ -67,6 +67,7 @@ namespace calnotra.Tests
                     b.PerformClick();
                 }
             };
+            Application.DoEvents();
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
@@ -80,7 +81,7 @@ namespace calnotra.Tests
             return shown;
         }
 
-        /// <summary>Whether a TimerCloseMsg timer is still running on this thread (Mono keeps them in the thread's queue).</summary>
+        /// <summary>Whether a message-box killer timer (TimerCloseMsg, TotalScoreForm) is still running on this thread (Mono keeps them in the thread's queue).</summary>
         static bool KillerPending()
         {
             object driver = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetField("driver", All).GetValue(null);
@@ -92,7 +93,7 @@ namespace calnotra.Tests
                 foreach (Timer t in ((System.Collections.ArrayList)q.Value.GetType().GetField("timer_list", All).GetValue(q.Value)).OfType<Timer>())
                 {
                     EventHandler tick = (EventHandler)typeof(Timer).GetField("Tick", All).GetValue(t);
-                    if (t.Enabled && tick != null && tick.GetInvocationList().Any(d => d.Method.DeclaringType.Name == "TimerCloseMsg"))
+                    if (t.Enabled && tick != null && tick.GetInvocationList().Any(d => d.Method.Name == "Timer_Tick" && (d.Method.DeclaringType.Name == "TimerCloseMsg" || d.Method.DeclaringType.Name == "TotalScoreForm")))
                         return true;
                 }
             }
