@@ -8,7 +8,7 @@ namespace calnotra
     {
         public const int WM_CLOSE = 0x0010;
         // Mono 没有 user32.dll：在本程序打开的窗口中按标题查找，关闭时调用 Close
-        private static IntPtr FindWindow(string lpClassName, string lpWindowName)
+        internal static IntPtr FindWindow(string lpClassName, string lpWindowName)
         {
             foreach (Form f in Application.OpenForms)
             {

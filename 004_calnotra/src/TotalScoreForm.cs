@@ -245,23 +245,14 @@ public partial class TotalScoreForm : Form
         KillMessageBox();
         (sender as Timer).Stop();
     }
-    // Mono 没有 user32.dll：在本程序打开的窗口中按标题查找，关闭时调用 Close
+    // Mono 没有 user32.dll：用 TimerCloseMsg 的托管实现
     private static IntPtr FindWindow(string lpClassName, string lpWindowName)
     {
-        foreach (Form f in Application.OpenForms)
-        {
-            if (f.Text == lpWindowName)
-                return f.Handle;
-        }
-        return IntPtr.Zero;
+        return TimerCloseMsg.FindWindow(lpClassName, lpWindowName);
     }
     public static int PostMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam)
     {
-        Form f = Control.FromHandle(hWnd) as Form;
-        if (f == null || msg != WM_CLOSE)
-            return 0;
-        f.BeginInvoke(new MethodInvoker(f.Close));
-        return 1;
+        return TimerCloseMsg.PostMessage(hWnd, msg, wParam, lParam);
     }
     public const int WM_CLOSE = 0x0010;
     private void KillMessageBox()
