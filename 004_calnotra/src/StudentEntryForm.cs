@@ -128,7 +128,7 @@ namespace calnotra
         private void addbb(ToolStrip ts)
         {
             Tbbb tbbb = new Tbbb();
-            DataSet list = tbbb.GetList(" 表名='招生' and 文件 is not null and 报表类别='学生'");
+            DataSet list = tbbb.GetList(" 表名='招生' and 文件 is not null and 报表类别='招生'");
             DataTable dt = list.Tables[0];
             if (dt.Rows.Count > 0)
             {

@@ -154,6 +154,19 @@ namespace calnotra.Tests
         }
 
         [Fact]
+        public void AdmissionReportIsAButtonOfTheApplicantCard()
+        {
+            DbHelperSQL.ExecuteSql("insert into Tbbb (报表名称,表名,报表类别,文件) values ('录取通知书','招生','招生',@fs)",
+                new System.Data.SqlClient.SqlParameter("@fs", new byte[] { 1 }));
+            AdmissionsMainForm main = OpenMain();
+            StudentEntryForm card = new StudentEntryForm { ParentForm = main, GradeName = Text(main, "comboBox5"), Semester = Term };
+            card.Show();
+            Assert.Contains(Ui.Get<ToolStrip>(card, "toolStrip2").Items.Cast<ToolStripItem>(), i => i.Text == "录取通知书");
+            card.Close();
+            main.Close();
+        }
+
+        [Fact]
         public void ApplicantIsEditedStepwiseOnTheCardThenRefusedAndDeleted()
         {
             string id1 = NewApplicant("招生戊", "七年级", "未录取");
