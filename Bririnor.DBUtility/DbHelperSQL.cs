@@ -52,21 +52,32 @@ namespace Bririnor.DBUtility
 
         public static int ExecuteSql(string SQLString, params SqlParameter[] cmdParms)
         {
-            using (SqlConnection connection = new SqlConnection(connectionString))
-            using (SqlCommand cmd = new SqlCommand())
-            {
-                PrepareCommand(cmd, connection, null, SQLString, cmdParms);
-                int rows = cmd.ExecuteNonQuery();
-                // the caller may pass the same parameters to its next statement
-                cmd.Parameters.Clear();
-                return rows;
-            }
+            return Run(SQLString, cmdParms, cmd => cmd.ExecuteNonQuery());
         }
 
         /// <summary>
         /// 在一个事务中执行多条SQL语句，出错时回滚，返回影响行数之和
         /// </summary>
         public static int ExecuteSqlTran(List<string> SQLStringList)
+        {
+            return InTransaction((conn, tx) =>
+            {
+                int count = 0;
+                foreach (string strsql in SQLStringList)
+                {
+                    using (SqlCommand cmd = new SqlCommand(strsql, conn, tx))
+                    {
+                        count += cmd.ExecuteNonQuery();
+                    }
+                }
+                return count;
+            });
+        }
+
+        /// <summary>
+        /// 在一个连接的事务中执行 work，出错时回滚并抛出
+        /// </summary>
+        private static int InTransaction(Func<SqlConnection, SqlTransaction, int> work)
         {
             using (SqlConnection conn = new SqlConnection(connectionString))
             {
@@ -75,14 +86,7 @@ namespace Bririnor.DBUtility
                 {
                     try
                     {
-                        int count = 0;
-                        foreach (string strsql in SQLStringList)
-                        {
-                            using (SqlCommand cmd = new SqlCommand(strsql, conn, tx))
-                            {
-                                count += cmd.ExecuteNonQuery();
-                            }
-                        }
+                        int count = work(conn, tx);
                         tx.Commit();
                         return count;
                     }
@@ -112,13 +116,8 @@ namespace Bririnor.DBUtility
 
         public static object GetSingle(string SQLString, params SqlParameter[] cmdParms)
         {
-            using (SqlConnection connection = new SqlConnection(connectionString))
-            using (SqlCommand cmd = new SqlCommand())
-            {
-                PrepareCommand(cmd, connection, null, SQLString, cmdParms);
-                object obj = cmd.ExecuteScalar();
-                return (obj == null || obj == DBNull.Value) ? null : obj;
-            }
+            object obj = Run(SQLString, cmdParms, cmd => cmd.ExecuteScalar());
+            return (obj == null || obj == DBNull.Value) ? null : obj;
         }
 
         public static DataSet Query(string SQLString)
@@ -128,38 +127,45 @@ namespace Bririnor.DBUtility
 
         public static DataSet Query(string SQLString, params SqlParameter[] cmdParms)
         {
-            using (SqlConnection connection = new SqlConnection(connectionString))
-            using (SqlCommand cmd = new SqlCommand())
+            return Run(SQLString, cmdParms, cmd =>
             {
-                PrepareCommand(cmd, connection, null, SQLString, cmdParms);
                 using (SqlDataAdapter da = new SqlDataAdapter(cmd))
                 {
                     DataSet ds = new DataSet();
                     da.Fill(ds, "ds");
                     return ds;
                 }
-            }
+            });
         }
 
-        private static void PrepareCommand(SqlCommand cmd, SqlConnection conn, SqlTransaction trans, string cmdText, SqlParameter[] cmdParms)
+        /// <summary>
+        /// 在新连接上执行一条带参数的语句；执行后放开参数，调用者可把同一参数用于下一条语句
+        /// </summary>
+        private static T Run<T>(string cmdText, SqlParameter[] cmdParms, Func<SqlCommand, T> execute)
         {
-            if (conn.State != ConnectionState.Open)
-                conn.Open();
-            cmd.Connection = conn;
-            cmd.CommandText = cmdText;
-            if (trans != null)
-                cmd.Transaction = trans;
-            cmd.CommandType = CommandType.Text;
-            if (cmdParms != null)
+            using (SqlConnection conn = new SqlConnection(connectionString))
+            using (SqlCommand cmd = new SqlCommand(cmdText, conn))
             {
-                foreach (SqlParameter parameter in cmdParms)
+                conn.Open();
+                if (cmdParms != null)
                 {
-                    if ((parameter.Direction == ParameterDirection.InputOutput || parameter.Direction == ParameterDirection.Input) &&
-                        (parameter.Value == null))
+                    foreach (SqlParameter parameter in cmdParms)
                     {
-                        parameter.Value = DBNull.Value;
+                        if ((parameter.Direction == ParameterDirection.InputOutput || parameter.Direction == ParameterDirection.Input) &&
+                            (parameter.Value == null))
+                        {
+                            parameter.Value = DBNull.Value;
+                        }
+                        cmd.Parameters.Add(parameter);
                     }
-                    cmd.Parameters.Add(parameter);
+                }
+                try
+                {
+                    return execute(cmd);
+                }
+                finally
+                {
+                    cmd.Parameters.Clear();
                 }
             }
         }
@@ -175,37 +181,24 @@ namespace Bririnor.DBUtility
             for (int i = 0; i < columns.Length; i++)
                 sets.Add("[" + columns[i].Replace("]", "]]") + "]=@v" + i);
             string sql = "update [" + table.Replace("]", "]]") + "] set " + string.Join(",", sets.ToArray()) + " where id=@id";
-            int count = 0;
-            using (SqlConnection conn = new SqlConnection(connectionString))
+            return InTransaction((conn, tx) =>
             {
-                conn.Open();
-                using (SqlTransaction tx = conn.BeginTransaction())
+                int count = 0;
+                foreach (DataRow row in dt.Rows)
                 {
-                    try
+                    using (SqlCommand cmd = new SqlCommand(sql, conn, tx))
                     {
-                        foreach (DataRow row in dt.Rows)
+                        for (int i = 0; i < columns.Length; i++)
                         {
-                            using (SqlCommand cmd = new SqlCommand(sql, conn, tx))
-                            {
-                                for (int i = 0; i < columns.Length; i++)
-                                {
-                                    object v = row[columns[i]];
-                                    cmd.Parameters.Add(new SqlParameter("@v" + i, SqlDbType.VarChar, 200) { Value = (v == null || v == DBNull.Value || v.ToString() == "") ? (object)DBNull.Value : v.ToString() });
-                                }
-                                cmd.Parameters.Add(new SqlParameter("@id", SqlDbType.Int) { Value = Convert.ToInt32(row["id"]) });
-                                count += cmd.ExecuteNonQuery();
-                            }
+                            object v = row[columns[i]];
+                            cmd.Parameters.Add(new SqlParameter("@v" + i, SqlDbType.VarChar, 200) { Value = (v == null || v == DBNull.Value || v.ToString() == "") ? (object)DBNull.Value : v.ToString() });
                         }
-                        tx.Commit();
-                    }
-                    catch
-                    {
-                        tx.Rollback();
-                        throw;
+                        cmd.Parameters.Add(new SqlParameter("@id", SqlDbType.Int) { Value = Convert.ToInt32(row["id"]) });
+                        count += cmd.ExecuteNonQuery();
                     }
                 }
-            }
-            return count;
+                return count;
+            });
         }
 
         /// <summary>更新总分</summary>
@@ -267,31 +260,19 @@ namespace Bririnor.DBUtility
             string sql = "insert into [" + TableName.Replace("]", "]]") + "](" + string.Join(",", cols.ToArray()) + ") values(" + string.Join(",", pars.ToArray()) + ")";
             try
             {
-                using (SqlConnection conn = new SqlConnection(connectionString))
+                InTransaction((conn, tx) =>
                 {
-                    conn.Open();
-                    using (SqlTransaction tx = conn.BeginTransaction())
+                    foreach (DataRow row in dt.Rows)
                     {
-                        try
+                        using (SqlCommand cmd = new SqlCommand(sql, conn, tx))
                         {
-                            foreach (DataRow row in dt.Rows)
-                            {
-                                using (SqlCommand cmd = new SqlCommand(sql, conn, tx))
-                                {
-                                    for (int i = 0; i < dt.Columns.Count; i++)
-                                        cmd.Parameters.AddWithValue("@p" + i, row[i] ?? DBNull.Value);
-                                    cmd.ExecuteNonQuery();
-                                }
-                            }
-                            tx.Commit();
-                        }
-                        catch
-                        {
-                            tx.Rollback();
-                            throw;
+                            for (int i = 0; i < dt.Columns.Count; i++)
+                                cmd.Parameters.AddWithValue("@p" + i, row[i] ?? DBNull.Value);
+                            cmd.ExecuteNonQuery();
                         }
                     }
-                }
+                    return dt.Rows.Count;
+                });
                 return true;
             }
             catch (SqlException)
