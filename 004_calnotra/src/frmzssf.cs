@@ -81,30 +81,40 @@ namespace calnotra
             decimal hj = 0;
             for (int i = 1; i < grid1.Rows; i++)
             {
-                bll.学期 = xs["学期"].ToString();
-                bll.类别 = "新生招生收费";
-                bll.性质 = "收费";
-                bll.单位 = "";
-                bll.收款人 = PublicUser.Username;
-                bll.收费日期 = DateTime.Now;
-                bll.年级 = xs["年级"].ToString();
-                bll.班级 = "";
-                bll.姓名 = xs["姓名"].ToString();
-                bll.学籍号 = xs["报名号"].ToString();
-                bll.学生类型 = xslx;
-                bll.收费名称 = grid1.Cell(i, 1).Text;
-                bll.数量 = 1;
-                bll.单价 = Convert.ToDecimal(grid1.Cell(i, 2).Text);
-                bll.收费标准 = bll.单价;
-                bll.编号 = bh == "" ? 1 : Convert.ToInt32(bh);
-                bll.收费教师编号 = PublicUser.Username;
-                bll.Add();
-                hj += bll.收费标准.Value;
+                decimal je = Convert.ToDecimal(grid1.Cell(i, 2).Text);
+                记录(xs, "收费", xslx, bh, grid1.Cell(i, 1).Text, je);
+                hj += je;
             }
             new Tbzsdata().updatesf(id, PublicUser.Username);
             CommonUtil.addlog("收费", "收取报名号为：" + xs["报名号"] + " 的费用" + hj + "元", "提示");
             CommonUtil.msginfo("收费成功！共收取：" + hj + "元");
             Close();
+        }
+
+        /// <summary>
+        /// 为招生学生 xs 记一条收费记录(Tbsfjl 类别 新生招生收费，学籍号为报名号)；退费的金额为负
+        /// </summary>
+        internal static void 记录(DataRow xs, string xz, string xslx, string bh, string sfmc, decimal je)
+        {
+            Tbsfjl bll = new Tbsfjl();
+            bll.学期 = xs["学期"].ToString();
+            bll.类别 = "新生招生收费";
+            bll.性质 = xz;
+            bll.单位 = "";
+            bll.收款人 = PublicUser.Username;
+            bll.收费日期 = DateTime.Now;
+            bll.年级 = xs["年级"].ToString();
+            bll.班级 = "";
+            bll.姓名 = xs["姓名"].ToString();
+            bll.学籍号 = xs["报名号"].ToString();
+            bll.学生类型 = xslx;
+            bll.收费名称 = sfmc;
+            bll.数量 = 1;
+            bll.单价 = je;
+            bll.收费标准 = je;
+            bll.编号 = bh == "" ? 1 : Convert.ToInt32(bh);
+            bll.收费教师编号 = PublicUser.Username;
+            bll.Add();
         }
     }
 }

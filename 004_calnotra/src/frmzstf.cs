@@ -111,24 +111,8 @@ namespace calnotra
                 {
                     continue;
                 }
-                bll.学期 = xs["学期"].ToString();
-                bll.类别 = "新生招生收费";
-                bll.性质 = "退费";
-                bll.单位 = "";
-                bll.收款人 = PublicUser.Username;
-                bll.收费日期 = DateTime.Now;
-                bll.年级 = xs["年级"].ToString();
-                bll.班级 = "";
-                bll.姓名 = xs["姓名"].ToString();
-                bll.学籍号 = xs["报名号"].ToString();
-                bll.学生类型 = xs.Table.Columns.Contains("学生类别") ? xs["学生类别"].ToString() : "";
-                bll.收费名称 = grid1.Cell(i, 1).Text;
-                bll.数量 = 1;
-                bll.单价 = -Convert.ToDecimal(grid1.Cell(i, 4).Text);
-                bll.收费标准 = bll.单价;
-                bll.编号 = bh == "" ? 1 : Convert.ToInt32(bh);
-                bll.收费教师编号 = PublicUser.Username;
-                bll.Add();
+                frmzssf.记录(xs, "退费", xs.Table.Columns.Contains("学生类别") ? xs["学生类别"].ToString() : "", bh,
+                    grid1.Cell(i, 1).Text, -Convert.ToDecimal(grid1.Cell(i, 4).Text));
             }
             // 全部退完：不再是已缴费学生
             if (sy == 0)
