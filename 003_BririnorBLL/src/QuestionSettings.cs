@@ -14,15 +14,18 @@ namespace Bririnor.BLL
         private readonly string table;
         private readonly string mc;
         private readonly string zds;
+        private readonly string th;
 
         /// <param name="table">设置表</param>
         /// <param name="mc">题目名称字段</param>
         /// <param name="zds">复制时带上的字段</param>
-        protected QuestionSettings(string table, string mc, string zds)
+        /// <param name="th">题号字段(没有则为 null)</param>
+        protected QuestionSettings(string table, string mc, string zds, string th = null)
         {
             this.table = table;
             this.mc = mc;
             this.zds = zds;
+            this.th = th;
         }
 
         public int id { get; set; }
@@ -69,7 +72,7 @@ namespace Bririnor.BLL
         }
 
         /// <summary>
-        /// 把成绩表 fid 科目 km 的题数设为 sl：补上"第n题"，或删去最后的几题
+        /// 把成绩表 fid 科目 km 的题数设为 sl：补上"第n题"(有题号字段的记题号 n)，或删去最后的几题
         /// </summary>
         public void Updatesl(string fid, string km, int sl)
         {
@@ -77,7 +80,7 @@ namespace Bririnor.BLL
             for (int n = dt.Rows.Count + 1; n <= sl; n++)
             {
                 SqlParameter[] p = Pars(fid, km);
-                DbHelperSQL.ExecuteSql("insert into " + table + "(父id,科目," + mc + ") values(@父id,@科目,@mc)",
+                DbHelperSQL.ExecuteSql("insert into " + table + "(父id,科目," + (th == null ? "" : th + ",") + mc + ") values(@父id,@科目," + (th == null ? "" : n + ",") + "@mc)",
                     p[0], p[1], new SqlParameter("@mc", SqlDbType.VarChar, 100) { Value = "第" + n + "题" });
             }
             for (int i = dt.Rows.Count - 1; i >= sl && i >= 0; i--)

@@ -178,7 +178,7 @@ CREATE TABLE Tbcjdt (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, 父id int, 科�
   t41 decimal(18,1), t42 decimal(18,1), t43 decimal(18,1), t44 decimal(18,1), t45 decimal(18,1), t46 decimal(18,1), t47 decimal(18,1), t48 decimal(18,1), t49 decimal(18,1), t50 decimal(18,1),
   总分 decimal(18,1), 班名 int, 校名 int)
 GO
-CREATE TABLE Tbcjxtsz (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, 父id int, 科目 varchar(50), 小题名称 varchar(100), 满分 int)
+CREATE TABLE Tbcjxtsz (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, 父id int, 科目 varchar(50), 题号 int, 小题名称 varchar(100), 满分 int)
 GO
 CREATE TABLE Tbcjdtsz (id int IDENTITY(1,1) NOT NULL PRIMARY KEY, 父id int, 科目 varchar(50), 大题名称 varchar(100), 小题范围 varchar(50), 满分 int)
 GO

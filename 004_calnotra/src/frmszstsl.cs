@@ -43,7 +43,13 @@ namespace calnotra
 
         private void button1_Click(object sender, EventArgs e)
         {
-            int sl = (int)numericUpDown1.Value;
+            // 键入的题数也用上：Mono 的 NumericUpDown 读 Value 时不取键入的文本
+            int sl;
+            if (!int.TryParse(numericUpDown1.Text.Trim(), out sl))
+            {
+                sl = (int)numericUpDown1.Value;
+            }
+            sl = Math.Max(0, Math.Min(sl, (int)numericUpDown1.Maximum));
             if (sl < stsl && !CommonUtil.Confirm("将删除第" + (sl + 1) + "题以后的设置，是否继续？"))
             {
                 return;

@@ -43,7 +43,7 @@ namespace calnotra.Tests
         {
             frmszstsl frm = new frmszstsl { szdt = szdt, km = km, stsl = stsl };
             Ui.Call(frm, "OnLoad", EventArgs.Empty);
-            Ui.Get<NumericUpDown>(frm, "numericUpDown1").Value = sl;
+            Ui.Get<NumericUpDown>(frm, "numericUpDown1").Text = sl.ToString();
             Ui.Answer(() => Ui.Click(frm, "button1_Click"), "Yes");
         }
 
@@ -68,12 +68,18 @@ namespace calnotra.Tests
                 Assert.Equal("1-3", dt.Cell(1, fw).Text);
                 Assert.Equal(new[] { "小题范围超过当前已设置小题数量。" }, Ui.Answer(() => dt.Cell(2, fw).Text = "4-5"));
                 Assert.Equal("", dt.Cell(2, fw).Text);
+                FlexCell.Grid xt = Ui.Get<FlexCell.Grid>(frm, "grid2");
+                int xmc = Enumerable.Range(1, xt.Cols - 1).First(c => xt.Cell(0, c).Text == "小题名称");
+                Assert.True(xmc >= xt.FixedCols);
+                Assert.Equal(new[] { "1", "2", "3", "4" }, Enumerable.Range(1, 4).Select(r => xt.Cell(r, xmc - 1).Text));
+                xt.Cell(2, xmc).Text = "填空";
+                xt.Cell(2, xmc + 1).Text = "6";
             }
             DataTable dts = Rows("select 大题名称,小题范围 from Tbcjdtsz where 父id=@p0 and 科目='语文' order by id", a.id);
             Assert.Equal(new[] { "选择题|1-3", "第2题|" }, dts.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
 
             SetCount(false, "语文", 4, 3);
-            Assert.Equal(new[] { "第1题", "第2题", "第3题" }, Rows("select 小题名称 from Tbcjxtsz where 父id=@p0 order by id", a.id).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(new[] { "第1题|", "填空|6", "第3题|" }, Rows("select 小题名称,满分 from Tbcjxtsz where 父id=@p0 order by id", a.id).Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
 
             ScoreTables.ScoreTableInfo b = OpenTable("题名届二", "语文,总分");
             SetCount(true, "语文", 0, 5);
