@@ -160,9 +160,8 @@ namespace calnotra
                         }
                         else
                         {
-                            // A blank 数据行数 leaves bbrows unchanged, so it keeps the value from the
-                            // previously selected report. The preview row limit can therefore
-                            // carry over from one report to another.
+                            // A blank 数据行数 means no row count (bbrows 0).
+                            this.bbrows = 0;
                             if (dataTable.Rows[0]["数据行数"].ToString() != "")
                             {
                                 this.bbrows = Convert.ToInt32(dataTable.Rows[0]["数据行数"]);
