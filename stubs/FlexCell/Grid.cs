@@ -301,7 +301,7 @@ namespace FlexCell
             LayoutChanged();
         }
 
-        /// <summary>Reorders rows 1..Rows-1 by the column's text (numbers by value, before text).</summary>
+        /// <summary>Reorders rows 1..Rows-1 by the column's text (numbers by value, before text; dates by date).</summary>
         internal void SortByColumn(int col, SortEnum order)
         {
             CancelEdit();
@@ -320,6 +320,7 @@ namespace FlexCell
             bool na = double.TryParse(a, out double x), nb = double.TryParse(b, out double y);
             if (na && nb) return x.CompareTo(y);
             if (na != nb) return na ? -1 : 1;
+            if (DateTime.TryParse(a, out DateTime da) && DateTime.TryParse(b, out DateTime db)) return da.CompareTo(db);
             return string.Compare(a, b, StringComparison.CurrentCulture);
         }
 

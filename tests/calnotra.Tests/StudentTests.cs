@@ -212,8 +212,14 @@ namespace calnotra.Tests
         public void ListSortsAndCombinedQueryNarrowsItAndIsKept()
         {
             学生("D" + tag, "丁" + tag, "一班");
+            DbHelperSQL.ExecuteSql("update Tbxj set 出生日期='2010-12-01' where 学籍号=@h", new SqlParameter("@h", "A" + tag));
+            DbHelperSQL.ExecuteSql("update Tbxj set 出生日期='2011-03-05' where 学籍号=@h", new SqlParameter("@h", "D" + tag));
             选择();
             FlexCell.Grid g = Ui.Get<FlexCell.Grid>(list, "grid1");
+            int rq = Enumerable.Range(1, g.Cols - 1).First(i => g.Cell(0, i).Text == "出生日期");
+            g.Range(1, rq, 1, rq).SelectCells();
+            Ui.Click(list, "降序ToolStripMenuItem_Click");
+            Assert.Equal(new[] { "D" + tag, "A" + tag }, 列("学籍号"));
             int c = Enumerable.Range(1, g.Cols - 1).First(i => g.Cell(0, i).Text == "学籍号");
             g.Range(1, c, 1, c).SelectCells();
             Ui.Click(list, "降序ToolStripMenuItem_Click");
