@@ -103,7 +103,7 @@ namespace calnotra
             }
             Tbjsdata bll = new Tbjsdata();
             DataSet ds = new DataSet();
-            ds = bll.Getlist("id,编号,姓名", "", "", "", "", "", "", "", "");
+            ds = bll.Getlist("id,编号,姓名,身份证件号", "", "", "", "", "", "", "", "");
             DataTable dt = ds.Tables[0];
             string[] strarr;
             string strname = "";   //文件名称
@@ -150,6 +150,11 @@ namespace calnotra
                     // Number and name are joined with no separator, so number 1001 matches a file
                     // named "1001" followed directly by the name.
                     if (radioButton3.Checked && strarr[0].Trim() == strbh + dt.Rows[j]["姓名"].ToString())
+                    {
+                        isinsert = true;
+                        break;
+                    }
+                    if (radioButton4.Checked && strarr[0].Trim() == dt.Rows[j]["身份证件号"].ToString())
                     {
                         isinsert = true;
                         break;

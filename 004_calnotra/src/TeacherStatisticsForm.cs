@@ -496,9 +496,19 @@ namespace calnotra
             f.ShowDialog();
         }
 
+        /// <summary>
+        /// Recomputes every teacher's 年龄 with the formula of the 年龄 field in Tbjsglzd.
+        /// </summary>
         private void simpleButton7_Click(object sender, EventArgs e)
         {
-            
+            DataTable dt = new Tbjsglzd().GetList(" 表名='教师' and 名称='年龄'").Tables[0];
+            if (dt.Rows.Count == 0 || dt.Rows[0]["公式"].ToString() == "")
+            {
+                CommonUtil.msginfo("年龄字段没有设置公式！");
+                return;
+            }
+            new Tbjsdata().updategs("tbjs", "年龄", dt.Rows[0]["公式"].ToString());
+            CommonUtil.msginfo("重新计算教师年龄完成！");
         }
 
         /// <summary>
@@ -564,6 +574,7 @@ namespace calnotra
             this.simpleButton7.Size = new System.Drawing.Size(113, 26);
             this.simpleButton7.TabIndex = 74;
             this.simpleButton7.Text = "重新计算教师年龄";
+            this.simpleButton7.Click += new System.EventHandler(this.simpleButton7_Click);
             // 
             // simpleButton6
             // 

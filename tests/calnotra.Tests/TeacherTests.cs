@@ -279,7 +279,11 @@ namespace calnotra.Tests
             ReportForm report = new ReportForm();
             report.grid1.Rows = 5;
             Ui.Call(stats, "addcol", report.grid1, "教师人数情况");
+            string bh = Unique("T");
+            AddTeacher(bh, "赵年", Unique("部"), "1980-06-01", 1);
+            Assert.Equal(new[] { "重新计算教师年龄完成！" }, Ui.Answer(() => Ui.Get<Button>(stats, "simpleButton7").PerformClick()));
             stats.Close();
+            Assert.Equal(DateTime.Now.Year - 1980, Convert.ToInt32(new Tbjsdata().Getlist("tbjs", bh).Tables[0].Rows[0]["年龄"]));
             FlexCell.Grid g = report.grid1;
             Assert.Equal(new[] { "部门", "人数", "年龄段" }, new[] { g.Cell(3, 1).Text, g.Cell(3, 2).Text, g.Cell(3, 3).Text });
             Assert.Equal(new[] { "<=30岁", "30--40岁", ">=50岁" }, Enumerable.Range(3, 3).Select(j => g.Cell(4, j).Text));
@@ -302,6 +306,18 @@ namespace calnotra.Tests
             Ui.Call(import, "readfile", dir);
             Assert.Equal(new[] { "成功导入1数据！还有1条数据未导入！" }, Ui.Answer(() => Ui.Click(import, "simpleButton2_Click")));
             import.Close();
+            string sfz = Unique("110");
+            DbHelperSQL.ExecuteSql("update Tbjs set 身份证件号=@s where 编号=@b", new SqlParameter("@s", sfz), new SqlParameter("@b", bh));
+            File.Move(Path.Combine(dir, bh + ".jpg"), Path.Combine(dir, sfz + ".jpg"));
+            DbHelperSQL.ExecuteSql("update Tbjs set 照片=null where 编号=@b", new SqlParameter("@b", bh));
+            import = new PhotoImportForm2();
+            import.Show();
+            Ui.Get<RadioButton>(import, "radioButton4").Checked = true;
+            Ui.Get<TextBox>(import, "textBox1").Text = dir;
+            Ui.Call(import, "readfile", dir);
+            Assert.Equal(new[] { "成功导入1数据！还有1条数据未导入！" }, Ui.Answer(() => Ui.Click(import, "simpleButton2_Click")));
+            import.Close();
+            Assert.NotNull(DbHelperSQL.GetSingle("select 照片 from Tbjs where 编号=@b", new SqlParameter("@b", bh)));
 
             frmjspictoexcel export = new frmjspictoexcel();
             export.Show();
