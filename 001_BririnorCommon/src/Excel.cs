@@ -81,7 +81,8 @@ namespace Bririnor.Common
             // empty-sheet check.
             IRow rowTitle = sheetA.GetRow(0);
             int ncolumn = rowTitle.LastCellNum;
-            int nrow = sheetA.LastRowNum;
+            // LastRowNum is the last row's 0-based index, so the sheet has one row more.
+            int nrow = sheetA.LastRowNum + 1;
 
             for (int ii = 0; ii < ncolumn; ii++)   //取得实际列数
             {
@@ -100,8 +101,6 @@ namespace Bririnor.Common
                 }
             }
 
-            // Stops at LastRowNum exclusive, so the sheet's final row is never read here, unlike
-            // ReadCellDt which uses <=.
             for (int ii = 0; ii < nrow; ii++)   //取得实际行数
             {
                 IRow row = sheetA.GetRow(ii);

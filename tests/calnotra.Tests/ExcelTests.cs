@@ -30,6 +30,7 @@ namespace calnotra.Tests
             Assert.Equal(2, back.Rows.Count);
             Assert.Equal("张三", back.Rows[0]["姓名"].ToString());
             Assert.Equal("20230002", back.Rows[1]["学籍号"].ToString());
+            Assert.Equal(new[] { "学籍号,姓名", "20230001\t张三", "20230002\t李四" }, reader.ReadCell("学生", new System.Windows.Forms.ProgressBar()));
             File.Delete(file);
         }
     }
