@@ -53,12 +53,6 @@ namespace calnotra
 
         private void ReportEditForm_Load(object sender, EventArgs e)
         {
-            // 修改时沿用报表保存的报表类别，子报表也从这一类别中选
-            Tbbb bb = IsEditMode ? new Tbbb(id) : null;
-            if (IsEditMode)
-            {
-                ReportCategory = bb.报表类别;
-            }
             Text = (IsEditMode ? "修改报表" : "新建报表") + "   " + ReportCategory;
             子报表名称.Items.Clear();
             foreach (DataRow r in new Tbbb().GetList("").Tables[0].Rows)
@@ -72,6 +66,7 @@ namespace calnotra
             {
                 return;
             }
+            Tbbb bb = new Tbbb(id);
             textEdit2.Text = bb.表名;
             textEdit1.Text = bb.报表名称;
             textEdit3.Text = bb.报表描述;

@@ -142,7 +142,7 @@ namespace calnotra
                     }
                     else
                     {
-                        this.bblb = this.tv1.SelectedNode.Parent.Text;
+                        this.bblb = this.tv1.SelectedNode.Parent.Parent.Text.Replace("管理", "");
                         // Leaf Tags hold the report ID as a string, set in addbb or from
                         // PublicXg.TargetId when a report is created, so this parse depends on
                         // every leaf having a numeric Tag.
@@ -150,8 +150,7 @@ namespace calnotra
                         string text = this.tv1.SelectedNode.Text;
                         Tbbb tbbb = new Tbbb();
                         // Only a report leaf (third level) reaches this branch. Here bblb is set
-                        // to the parent table node's text, such as "学籍" or "招生收费", not to the
-                        // short area name used at the upper levels.
+                        // to the short area name, as at the upper levels.
                         DataSet list = tbbb.GetList(" id=" + num);
                         DataTable dataTable = list.Tables[0];
                         if (dataTable.Rows.Count < 1)

@@ -52,27 +52,32 @@ namespace calnotra.Tests
                 ClosePreviews();
 
                 // a blank 数据行数 previews two rows, not the row count of the report selected before
-                int yd = Design(f, "异动表", "异动行" + U, "");
+                Design(f, "异动表", "异动行" + U, "");
                 Ui.Click(f, "toolStripButton4_Click");
                 Assert.Equal("select top 2 * from 异动表", Previews().Last().Report.DetailGrid.Recordset.QuerySQL);
                 ClosePreviews();
 
-                // 修改报表 under 异动表 keeps the stored 报表类别, so the report stays in the tree
-                Timer t = new Timer { Interval = 50 };
-                t.Tick += delegate
+                // 修改报表 and 新建报表 with a report under 异动表 selected save 报表类别 学籍, so the report stays in the tree
+                foreach (string[] step in new[] { new[] { "toolStripButton2_Click", "异动行", "异动改" }, new[] { "toolStripButton1_Click", "异动改", "异动新" } })
                 {
-                    ReportEditForm d = Application.OpenForms.OfType<ReportEditForm>().FirstOrDefault(x => x.Visible);
-                    if (d == null) return;
-                    t.Stop();
-                    Ui.Get<TextBox>(d, "textEdit1").Text = "异动改" + U;
-                    Ui.Click(d, "button1_Click");
-                };
-                t.Start();
-                Ui.Click(f, "toolStripButton2_Click");
-                t.Dispose();
-                Assert.Equal("学籍", new Bririnor.BLL.Tbbb(yd).报表类别);
-                Ui.Click(f, "frmzdybb_Load");
-                Assert.Contains(tv.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "异动表").Nodes.Cast<TreeNode>(), n => n.Text == "异动改" + U);
+                    Ui.Click(f, "frmzdybb_Load");
+                    tv.SelectedNode = tv.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "异动表").Nodes.Cast<TreeNode>().Single(n => n.Text == step[1] + U);
+                    Timer t = new Timer { Interval = 50 };
+                    t.Tick += delegate
+                    {
+                        ReportEditForm d = Application.OpenForms.OfType<ReportEditForm>().FirstOrDefault(x => x.Visible);
+                        if (d == null) return;
+                        t.Stop();
+                        Ui.Get<TextBox>(d, "textEdit1").Text = step[2] + U;
+                        Ui.Click(d, "button1_Click");
+                    };
+                    t.Start();
+                    Ui.Click(f, step[0]);
+                    t.Dispose();
+                    Assert.Equal("学籍", new Bririnor.BLL.Tbbb(PublicXg.TargetId).报表类别);
+                    Ui.Click(f, "frmzdybb_Load");
+                    Assert.Contains(tv.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "异动表").Nodes.Cast<TreeNode>(), n => n.Text == step[2] + U);
+                }
             }
             using (ReportEditForm d = new ReportEditForm { IsEditMode = true, ReportCategory = "学籍", id = id })
             {
