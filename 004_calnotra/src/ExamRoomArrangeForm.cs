@@ -510,9 +510,8 @@ namespace calnotra
             int zs1 = 0;
             for (int i = 1; i < grid1.Rows; i++)
             {
-
-                // zs1 is not reset per row, so a row whose chosen cell is blank adds the previous
-                // row's value again.
+                // A row whose chosen cell is blank adds 0.
+                zs1 = 0;
                 if (comboBox8.SelectedIndex == 0 && grid1.Cell(i, 3).Text.Trim() != "")
                 {
                     zs1 = Convert.ToInt32(grid1.Cell(i, 3).Text);

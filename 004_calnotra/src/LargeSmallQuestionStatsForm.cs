@@ -371,11 +371,15 @@ namespace calnotra
         /// <summary>
         /// Difficulty coefficient = average / full mark. The average is taken to 3 decimals first
         /// and rounded again to tjxsws. Example: average 7.5, full mark 10 -&gt; 0.75. A full mark
-        /// of 0 returns "0".
+        /// of 0 returns "0", an empty average "" as 平均分 shows it.
         /// </summary>
         private string tjldxs(DataTable dt, string bj, string km, double mf, int tjfw, int tjxsws)
         {
             string pjf = tjpjf(dt, bj, km, tjfw, 3);
+            if (pjf == "")
+            {
+                return "";
+            }
 
             double pjfd = Convert.ToDouble(pjf);
 
@@ -433,10 +437,8 @@ namespace calnotra
                 return "";
             }
             DataView dv = dt.DefaultView;
-            if (bj != "")
-            {
-                dv.RowFilter = " 班级 in(" + bj + ")";
-            }
+            // 总计 (bj "") takes every row, so a filter left by a class row is cleared.
+            dv.RowFilter = bj == "" ? "" : " 班级 in(" + bj + ")";
             dv.Sort = km + " desc";
             dt = dv.ToTable();
             zf1 = 0;
@@ -821,7 +823,7 @@ namespace calnotra
                         {
                             pmyjl = gd1.Cell(n1, pmyj).Text;
                             pmj = i;
-                            pm(1, pmj, pmyj, gd1, n1 + 1, gd1.Rows - 1, getpmfs(pmyjl));
+                            pm(1, pmj, pmyj, gd1, n1 + 1, gd1.Rows - 1, getpmfs(comboBox3.Text));
                         }
                         catch
                         { 

@@ -299,9 +299,8 @@ namespace calnotra
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 cj = dt.Rows[i][km].ToString();
-                // Blank totals skip the ranking step but still get a row, carrying the last mc.
-                // Any blank at the top of the sort (i == 0) leaves mc at 0. If the first row is
-                // blank, y stays 0 and no later positive score passes x < y.
+                // Blank totals skip the ranking step and get a row with a blank rank. If the
+                // first row is blank, y stays 0 and no later positive score passes x < y.
                 if (cj != "")
                 {
                     x = Convert.ToDouble(cj);                    
@@ -332,7 +331,7 @@ namespace calnotra
                 }
                 DataRow rw = dt1.NewRow();
                 rw[0] = dt.Rows[i]["id"];
-                rw[1] = mc;
+                rw[1] = cj == "" ? null : (object)mc;
                 dt1.Rows.Add(rw);
             }
             if (ByMajorQuestion)

@@ -129,6 +129,7 @@ namespace calnotra.Tests
             sheet.Rows.Add("TF2", "乙", "一班", "3", "3", "6");
             sheet.Rows.Add("TF3", "丙", "二班", "4", "5", "8");
             sheet.Rows.Add("TF4", "丁", "二班", "2", "", "");
+            sheet.Rows.Add("TF5", "戊", "一班", "", "", "");
             FlexCell.Grid g1 = Ui.Get<FlexCell.Grid>(excel, "grid1");
             g1.Rows = sheet.Rows.Count + 1;
             g1.Cols = sheet.Columns.Count + 1;
@@ -137,7 +138,7 @@ namespace calnotra.Tests
                     g1.Cell(r + 1, c + 1).Text = r < 0 ? sheet.Columns[c].ColumnName : sheet.Rows[r][c].ToString();
             Ui.Call(excel, "bdzd");
             Assert.Equal(new[] { "校验数据成功！可以导入了！" }, Ui.Answer(() => Ui.Click(excel, "toolStripButton6_Click")));
-            Assert.Contains("导入数据成功！共计导入：4条数据", Ui.Answer(() => Ui.Click(excel, "toolStripButton7_Click"), "Yes"));
+            Assert.Contains("导入数据成功！共计导入：5条数据", Ui.Answer(() => Ui.Click(excel, "toolStripButton7_Click"), "Yes"));
 
             SubQuestionScoreImportForm sub = new SubQuestionScoreImportForm { OpenedScoreBook = t };
             Ui.Call(sub, "OnLoad", EventArgs.Empty);
@@ -148,7 +149,7 @@ namespace calnotra.Tests
             Ui.Call(zf, "OnLoad", EventArgs.Empty);
             Ui.Click(zf, "simpleButton1_Click");
             DataTable dt = Rows("select 学籍号,t1,t2,总分,班名,校名 from Tbcjdt where 父id=@p0 order by 学籍号", t.id);
-            Assert.Equal(new[] { "TF1 9.0 8.0 17.0 1 1", "TF2 6.0 6.0 12.0 2 3", "TF3 9.0 8.0 17.0 1 1", "TF4 2.0  2.0 2 4" },
+            Assert.Equal(new[] { "TF1 9.0 8.0 17.0 1 1", "TF2 6.0 6.0 12.0 2 3", "TF3 9.0 8.0 17.0 1 1", "TF4 2.0  2.0 2 4", "TF5     " },
                 dt.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
         }
 
@@ -171,6 +172,25 @@ namespace calnotra.Tests
                 Assert.Equal("一班,2,2,7.5,7,14.5", Line(g, 4, 1));
                 Assert.Equal("二班,2,2,5.5,4,9.5", Line(g, 5, 1));
                 Assert.Equal("总计,4,4,6.5,5.5,12", Line(g, 6, 1));
+
+                // 一班 (9,8) (0,6), 二班 (9,) (2,) (5,) (7,), 满分 10: 区分度 of 总计 takes every class
+                DbHelperSQL.ExecuteSql("update Tbcjdtsz set 满分=10 where 父id=" + t.id);
+                DbHelperSQL.ExecuteSql("update Tbcjdt set t1=case when t1=6 then 0 else t1 end, t2=case when 班级='二班' then null else t2 end where 父id=" + t.id);
+                Id("insert into Tbcjdt(父id,科目,姓名,班级,t1,总分) values(@p0,'语文','某','二班',5,5),(@p0,'语文','某','二班',7,7)", t.id);
+                Ui.Get<ComboBox>(frm, "comboBox3").SelectedItem = "区分度";
+                g = Report(() => Ui.Click(frm, "simpleButton4_Click"));
+                Assert.StartsWith("总计,6,6,0.9,", Line(g, 6, 1));
+                // 难度系数 with 成绩为空不参与成绩分析: 二班 has no 第2题 scores
+                Ui.Get<CheckBox>(frm, "checkBox1").Checked = true;
+                Ui.Get<ComboBox>(frm, "comboBox3").SelectedItem = "难度系数";
+                g = Report(() => Ui.Click(frm, "simpleButton4_Click"));
+                Assert.StartsWith("二班,4,4,0.6,,", Line(g, 5, 1));
+                // 0分 ranked with 统计排名情况: fewer zeros rank first
+                Ui.Get<CheckBox>(frm, "checkBox3").Checked = true;
+                Ui.Get<ComboBox>(frm, "comboBox3").SelectedItem = "0分";
+                g = Report(() => Ui.Click(frm, "simpleButton4_Click"));
+                Assert.StartsWith("一班,2,2,1,2,", Line(g, 5, 1));
+                Assert.StartsWith("二班,4,4,0,1,", Line(g, 6, 1));
             }
         }
 
@@ -224,7 +244,8 @@ namespace calnotra.Tests
                 Id("insert into Tbcj(父id,姓名,班级,总分) values(@p0,@p1,@p2,@p3)", t.id, r[0], r[1], r[2]);
             Id("insert into Tbkskc(父id,考场编号,考场名称,各列人数,总座位数,A年级座位数,B年级座位数) values(@p0,1,'第一考场','1/1',2,1,1)", t.父id);
             Id("insert into Tbkskc(父id,考场编号,考场名称,各列人数,总座位数,A年级座位数,B年级座位数) values(@p0,2,'第二考场','1/1',2,1,1)", t.父id);
-            Id("insert into Tbksrc(父id,年级,考场编号) values(@p0,'七年级','1-2')", t.父id);
+            Id("insert into Tbkskc(父id,考场编号,考场名称,各列人数) values(@p0,3,'第三考场','')", t.父id);
+            Id("insert into Tbksrc(父id,年级,考场编号) values(@p0,'七年级','1-3')", t.父id);
 
             using (ExamRoomArrangeForm frm = new ExamRoomArrangeForm { ksid = t.父id })
             {
@@ -232,6 +253,8 @@ namespace calnotra.Tests
                 CheckedListBox grades = Ui.Get<CheckedListBox>(frm, "checkedListBox1");
                 Assert.Equal(new[] { "考场届(七年级)" }, grades.Items.Cast<string>());
                 grades.SelectedIndex = 0;
+                // 第三考场 has no seats set yet and adds none
+                Assert.Equal("4", Ui.Get<TextBox>(frm, "textBox10").Text);
                 Assert.Equal("正合适", Ui.Get<TextBox>(frm, "textBox9").Text);
                 Ui.Get<RadioButton>(frm, "radioButton2").Checked = true;
                 TextBox rule = Ui.Get<TextBox>(frm, "textBox4");
