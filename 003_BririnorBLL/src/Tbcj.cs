@@ -803,7 +803,7 @@ namespace Bririnor.BLL
             int tj = 0;
             if (qzfs == 0)
             {
-                tj = Convert.ToInt32(Math.Round(j * Convert.ToDouble(bl) / 100 + 0.5, 0));//0表示四舍五入 ，1表示向下取整，2表示向上取整
+                tj = Convert.ToInt32(Math.Round(j * Convert.ToDouble(bl) / 100, 0, MidpointRounding.AwayFromZero));//0表示四舍五入 ，1表示向下取整，2表示向上取整
             }
             if (qzfs == 1)
             {

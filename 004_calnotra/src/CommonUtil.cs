@@ -107,10 +107,8 @@ namespace calnotra
             {
                 return false;
             }
-            // Every dot is removed before matching, so "1.2.3" is accepted as "123". A lone sign
-            // such as "+" also matches, because both digit runs may be empty.
-            inString = inString.Replace(".", "");
-            System.Text.RegularExpressions.Regex reg1 = new Regex(@"^[+-]?\d*[.]?\d*$");
+            // A number has at most one dot and at least one digit, so "1.2.3", "+" and "." are not.
+            System.Text.RegularExpressions.Regex reg1 = new Regex(@"^[+-]?(\d+[.]?\d*|[.]\d+)$");
             return reg1.IsMatch(inString.Trim());
         }
         /// <summary>

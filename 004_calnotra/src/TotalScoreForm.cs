@@ -223,9 +223,12 @@ public partial class TotalScoreForm : Form
         {
             jszf("全部");
         }
-        // Levels are converted only after all totals and ranks are saved, and then the form
-        // closes.
-        jsdj();
+        // Levels are converted only after all totals and ranks are saved, unless 不计算等级 is
+        // ticked, and then the form closes.
+        if (!checkBox3.Checked)
+        {
+            jsdj();
+        }
         this.Close();
     }
     #region 计算等级
@@ -277,13 +280,13 @@ public partial class TotalScoreForm : Form
         string km = "";
         string qhjbbj = "";
         string jgwz = "";
-        int fs = 0;
+        int fs = 1;
         int fw = 0;
-        // fs follows the rounding radio buttons: 0 for 取整, 1 for 四舍五入, 2 for 只入不舍. fw is 1 when
-        // only non-empty scores count.
+        // fs follows the rounding radio buttons as Tbcj.getqblfs reads it: 1 for 取整, 0 for
+        // 四舍五入, 2 for 只入不舍. fw is 1 when only non-empty scores count.
         if (radioButton8.Checked)
         {
-            fs = 1;
+            fs = 0;
         }
         if (radioButton9.Checked)
         {

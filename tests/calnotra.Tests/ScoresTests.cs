@@ -195,9 +195,17 @@ namespace calnotra.Tests
             填(f, "甲", "88.5", "");
             Ok(() => Ui.Click(f, "保存_Click"), "保存成功！共修改1个数据");
             Assert.Equal(88.5m, 成绩("甲")["语文"]);
-            填(f, "乙", "abc", "");
+            填(f, "乙", "8.5.5", "");
             Ok(() => Ui.Click(f, "保存_Click"), "第" + Enumerable.Range(1, 4).First(i => g.Cell(i, 列(g, "姓名")).Text == "乙" + s) + "行【语文】必须为一个数值！");
             Assert.Equal(DBNull.Value, 成绩("乙")["语文"]);
+        }
+
+        [Fact]
+        public void NumberCheckTakesAtMostOneDotAndAtLeastOneDigit()
+        {
+            var isInt = typeof(MainForm).Assembly.GetType("calnotra.CommonUtil").GetMethod("IsInt");
+            string[] cases = { "88.5", "-3", ".5", " 7 ", "8.5.5", "1.2.3", "-", "+", ".", " ", "" };
+            Assert.Equal(cases.Take(4), cases.Where(x => (bool)isInt.Invoke(null, new object[] { x })));
         }
 
         [Fact]
@@ -305,6 +313,19 @@ namespace calnotra.Tests
             Assert.Equal(new[] { "优", "良", "优", "良" }.Select(x => x + s), 名.Select(x => 成绩(x)["语文等级"].ToString()));
             Assert.Equal("1优" + s + "1良" + s, 成绩("甲")["等级统计"]);
             Assert.Equal("85%", 成绩("甲")["得分率"]);
+
+            // 语文 levels by proportion, 优 38 % and 良 62 % of 4 students: 取整 gives 优 to 1.52 → 1 student,
+            // 不计算等级 leaves the levels as they are, 四舍五入 gives 优 to 2
+            Sql("update Tbdj set 方式='比例', 内容=case when 名称=@p1 then '38' else '62' end where 父id=2 and 年级=@p0 and 科目='语文'", 年级, "优" + s);
+            foreach (var step in new[] { new { 不计算 = false, 四舍五入 = false, 等级 = "优良良良" }, new { 不计算 = true, 四舍五入 = true, 等级 = "优良良良" }, new { 不计算 = false, 四舍五入 = true, 等级 = "优良优良" } })
+            {
+                zf = new TotalScoreForm { currentSession = 表 };
+                Ui.Click(zf, "frmjszf_Load");
+                Ui.Get<CheckBox>(zf, "checkBox3").Checked = step.不计算;
+                Ui.Get<RadioButton>(zf, "radioButton8").Checked = step.四舍五入;
+                Ok(() => Ui.Click(zf, "simpleButton1_Click"));
+                Assert.Equal(step.等级, string.Concat(名.Select(x => 成绩(x)["语文等级"].ToString().Replace(s, ""))));
+            }
         }
 
         [Fact]
