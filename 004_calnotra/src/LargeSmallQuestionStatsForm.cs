@@ -821,7 +821,6 @@ namespace calnotra
                         pmyj = Convert.ToInt32(pmyjl);
                         try
                         {
-                            pmyjl = gd1.Cell(n1, pmyj).Text;
                             pmj = i;
                             pm(1, pmj, pmyj, gd1, n1 + 1, gd1.Rows - 1, getpmfs(comboBox3.Text));
                         }
