@@ -466,7 +466,7 @@ namespace Bririnor.GradeStatistics
             {
                 StatParam1 = getljqxmfs(tjcjxh);
                 double b = Convert.ToDouble(getljqfspjf(tjcjxh));
-                b = (100 - Convert.ToInt32(StatParam1)) * b / 100;
+                b = (100 - (StatParam2 == "" ? 0 : Convert.ToDouble(StatParam2))) * b / 100;
 
                 return returngsh(b).ToString();
 
@@ -475,7 +475,7 @@ namespace Bririnor.GradeStatistics
             {
                 StatParam1 = getljqxmfs(tjcjxh);
                 double b = Convert.ToDouble(getljqfspjf(tjcjxh));
-                b = b - Convert.ToInt32(StatParam1);
+                b = b - (StatParam2 == "" ? 0 : Convert.ToDouble(StatParam2));
 
                 return returngsh(b).ToString();
 
@@ -493,7 +493,7 @@ namespace Bririnor.GradeStatistics
                 StatParam1 = getqblrs(tjcjxh).ToString();
                 StatParam1 = getljqxmfs(tjcjxh);
                 double b = Convert.ToDouble(getljqfspjf(tjcjxh));
-                b = b - Convert.ToInt32(StatParam1);
+                b = b - (StatParam2 == "" ? 0 : Convert.ToDouble(StatParam2));
                 return returngsh(b).ToString();
 
             }
@@ -671,7 +671,7 @@ namespace Bririnor.GradeStatistics
                     {
                         CurrentSubject = SubjectNames[i];
                         StatParam1 = r.ToString();
-                        zf += Convert.ToInt32(getljqxmfs(cjbxh));
+                        zf += Convert.ToDouble(getljqxmfs(cjbxh));
 
                     }
                 }
@@ -722,7 +722,7 @@ namespace Bririnor.GradeStatistics
                     {
                         CurrentSubject = SubjectNames[i];
                         StatParam1 = r.ToString();
-                        zf += Convert.ToInt32(getljqxmfs(cjbxh));
+                        zf += Convert.ToDouble(getljqxmfs(cjbxh));
 
                     }
                 }
@@ -1063,7 +1063,7 @@ namespace Bririnor.GradeStatistics
             }
             if (tjxmlb == "年级前X%平均分下浮X分人数比例")
             {
-                return tjljqxmpjfxfxfrsbl(tjcjxh);
+                return tjljqblpjfxfblrsbl(tjcjxh);
             }
             if (tjxmlb == "指定分数下浮X分之间人数")
 
@@ -1219,16 +1219,17 @@ namespace Bririnor.GradeStatistics
                 }
             }
             double pjf = Convert.ToDouble(getljpjf(cjbxh));
+            string[] pjs = tjpjf(cjbxh);
             string[] sz = new string[ClassNames.Length];
             string tjbm = gettjcjbm(cjbxh);
             string sql = "";
             if (AverageMode == 0)
             {
-                sql = "select 班级,sum(" + CurrentSubject + ")/ count(*)/" + mf + " from " + tjbm;
+                sql = "select 班级,sum(" + CurrentSubject + ")/ count(*) from " + tjbm;
             }
             else
             {
-                sql = "select 班级,avg(" + CurrentSubject + ")/" + mf + " from " + tjbm;
+                sql = "select 班级,avg(" + CurrentSubject + ") from " + tjbm;
             }
             sql += " where fx=0 group by 班级";
             System.Data.DataSet ds = DbHelperOleDb.Query(sql);
@@ -1243,7 +1244,7 @@ namespace Bririnor.GradeStatistics
                         if (dt.Rows[t][1].ToString() != "")
                         {
                             sz[i] = dt.Rows[t][1].ToString();
-                            sz[i] = returngsh(Convert.ToDouble(dt.Rows[t][1].ToString())).ToString();
+                            sz[i] = returngsh(mf == 0 ? 0 : Convert.ToDouble(dt.Rows[t][1].ToString()) / mf).ToString();
                             break;
                         }
                     }
@@ -1261,7 +1262,7 @@ namespace Bririnor.GradeStatistics
                     }
                     else
                     {
-                        sz[i] = returngsh(pjf / mf).ToString();
+                        sz[i] = returngsh(Convert.ToDouble(pjs[i]) / mf).ToString();
                     }
                 }
             }
@@ -1872,7 +1873,7 @@ namespace Bririnor.GradeStatistics
             string tjfs = getljqxmfs(cjbxh);
 
             string sql = "select 班级,count(*) from (select id,班级 from " + tjbm + " where "
-                + CurrentSubject + ">=" + tjfs + ") where id not in(select id,班级 from " + tjbm + " where 总分>="
+                + CurrentSubject + ">=" + tjfs + ") as a where id not in(select id from " + tjbm + " where 总分>="
                 + fsz + ") group by 班级";
             System.Data.DataSet ds = DbHelperOleDb.Query(sql);
             System.Data.DataTable dt = ds.Tables[0];
@@ -1896,8 +1897,8 @@ namespace Bririnor.GradeStatistics
             {
                 if (sz[i] == null)
                 {
-                    sql = "select 班级,count(*) from (select id,班级 from " + tjbm + " where "
-                + CurrentSubject + ">=" + tjfs + ") where id not in(select id,班级 from " + tjbm + " where 总分>="
+                    sql = "select count(*) from (select id,班级,fx from " + tjbm + " where "
+                + CurrentSubject + ">=" + tjfs + ") as a where id not in(select id from " + tjbm + " where 总分>="
                 + fsz + ")";
                     if (ClassNames[i] == "")
                     {
@@ -1944,7 +1945,7 @@ namespace Bririnor.GradeStatistics
             string tjfs = getljqxmfs(cjbxh);
 
             string sql = "select 班级,count(*) from (select id,班级 from " + tjbm + " where "
-                + CurrentSubject + ">=" + tjfs + ") where id not in(select id,班级 from " + tjbm + " where 总分>="
+                + CurrentSubject + ">=" + tjfs + ") as a where id not in(select id from " + tjbm + " where 总分>="
                 + fsz + ") group by 班级";
             System.Data.DataSet ds = DbHelperOleDb.Query(sql);
             System.Data.DataTable dt = ds.Tables[0];
@@ -1968,8 +1969,8 @@ namespace Bririnor.GradeStatistics
             {
                 if (sz[i] == null)
                 {
-                    sql = "select 班级,count(*) from (select id,班级 from " + tjbm + " where "
-                + CurrentSubject + ">=" + tjfs + ") where not id in(select id,班级 from " + tjbm + " where 总分>="
+                    sql = "select count(*) from (select id,班级,fx from " + tjbm + " where "
+                + CurrentSubject + ">=" + tjfs + ") as a where not id in(select id from " + tjbm + " where 总分>="
                 + fsz + ")";
                     if (ClassNames[i] == "")
                     {
@@ -3300,7 +3301,7 @@ namespace Bririnor.GradeStatistics
             object obj = DbHelperOleDb.GetSingle(sql);
             if (obj != null)
             {
-                a = Convert.ToInt32(obj);
+                a = Convert.ToDouble(obj);
             }
 
             return a.ToString();
@@ -3335,7 +3336,7 @@ namespace Bririnor.GradeStatistics
             object obj = DbHelperOleDb.GetSingle(sql);
             if (obj != null)
             {
-                a = Convert.ToInt32(obj);
+                a = Convert.ToDouble(obj);
             }
             return a.ToString();
         }
@@ -3458,7 +3459,7 @@ namespace Bririnor.GradeStatistics
         string[] tjljzgfxfblrs(int cjbxh)
         {
 
-            double mf = Convert.ToInt32(Getljmax(cjbxh));
+            double mf = Convert.ToDouble(Getljmax(cjbxh));
             if (StatParam1 == "") { StatParam1 = "0"; }
             StatParam1 = (mf * (1 - Convert.ToDouble(StatParam1) / 100)).ToString();
 
@@ -3474,8 +3475,8 @@ namespace Bririnor.GradeStatistics
         {
             StatParam1 = getljqxmfs(cjbxh);
             double mf = Convert.ToDouble(getljqfspjf(cjbxh));
-            if (StatParam1 == "") { StatParam1 = "0"; }
-            StatParam1 = (mf * (1 - Convert.ToDouble(StatParam1) / 100)).ToString();
+            if (StatParam2 == "") { StatParam2 = "0"; }
+            StatParam1 = (mf * (1 - Convert.ToDouble(StatParam2) / 100)).ToString();
 
             return tjqfsfb(cjbxh);
         }
@@ -3487,8 +3488,8 @@ namespace Bririnor.GradeStatistics
         {
             StatParam1 = getljqxmfs(cjbxh);
             double mf = Convert.ToDouble(getljqfspjf(cjbxh));
-            if (StatParam1 == "") { StatParam1 = "0"; }
-            StatParam1 = (mf - Convert.ToDouble(StatParam1)).ToString();
+            if (StatParam2 == "") { StatParam2 = "0"; }
+            StatParam1 = (mf - Convert.ToDouble(StatParam2)).ToString();
 
             return tjqfsfb(cjbxh);
         }
@@ -4063,6 +4064,7 @@ namespace Bririnor.GradeStatistics
             {
                 sql = "select count(" + CurrentSubject + ") from " + tjbm;
             }
+            sql += " where fx=0";
             object obj = DbHelperOleDb.GetSingle(sql);
             if (obj == null) { zrs = 0; }
             else
