@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Collections;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Collections.Generic;  
 using Bririnor.DBUtility;
 namespace Bririnor.BLL
@@ -37,6 +38,11 @@ namespace Bririnor.BLL
                 return null;
             }
             return value.Replace("'", "''");
+        }
+        //数值转为SQL文本
+        private static string SqlNumber(string value)
+        {
+            return decimal.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// 检查指定名称的表是否在数据中。
@@ -123,7 +129,7 @@ namespace Bririnor.BLL
                                     break;
                                 case "数值型":
                                     strSql1.Append(key.Key.ToString() + ",");
-                                    strSql2.Append(key.Value.ToString() + ",");
+                                    strSql2.Append(SqlNumber(key.Value.ToString()) + ",");
                                     break;
                                 default:
                                     break;
