@@ -3381,6 +3381,7 @@ namespace Bririnor.BLL
             strSql.Append(" values (");
             strSql.Append(strSql2.ToString().Remove(strSql2.Length - 1));
             strSql.Append(")");
+            strSql.Append(";select @@IDENTITY");
             object obj = DbHelperSQL.GetSingle(strSql.ToString(), plist.ToArray());
             if (obj == null)
             {
@@ -3443,7 +3444,7 @@ namespace Bririnor.BLL
                             if (value!="")
                             {
                                 strSql1.Append(dic.Key.ToString() + "=");
-                                strSql1.Append("null,");
+                                strSql1.Append(AddParameter(plist, value) + ",");
                             }
                             break;
                     }
@@ -3455,7 +3456,7 @@ namespace Bririnor.BLL
                 strSql.Append(strSql1.ToString().Remove(strSql1.Length - 1));
                 string s = "update  tbcjxt set " + strSql + " where id=@id";
                 plist.Add(new SqlParameter("@id", (object)id ?? DBNull.Value));
-                object obj = DbHelperSQL.GetSingle(s, plist.ToArray());
+                object obj = DbHelperSQL.ExecuteSql(s, plist.ToArray());
                 if (obj == null)
                 {
                     return 0;
