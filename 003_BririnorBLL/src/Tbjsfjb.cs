@@ -109,7 +109,7 @@ namespace Bririnor.BLL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select  ");
-			strSql.Append("id,类别,名称,属性,显示,顺序，锁定 ");
+			strSql.Append("id,类别,名称,属性,显示,顺序,增加,修改,删除 ");
 			strSql.Append(" from Tbjsfjb ");
 			strSql.Append(" where id="+id+"" );
 			DataSet ds=DbHelperSQL.Query(strSql.ToString());
