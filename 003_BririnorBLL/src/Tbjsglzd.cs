@@ -696,11 +696,11 @@ namespace Bririnor.BLL
         public void Delete(string tbname, string filedname)
         {
             List<string> sqllist = new List<string>();
+            sqllist.Add("delete from Tbjsglzd where 表名='" + EscapeLiteral(tbname) + "' and 名称='" + EscapeLiteral(filedname) + "'");
             if (tbname == "教师")
             {
                 tbname = "Tbjs";
             }
-            sqllist.Add("delete from Tbjsglzd where 名称='" + EscapeLiteral(filedname) + "'");
             if (DbHelperSQL.ColumnExists(tbname, filedname))
             {
                 sqllist.Add("ALTER TABLE [" + EscapeName(tbname) + "] DROP COLUMN [" + EscapeName(filedname) + "]");
