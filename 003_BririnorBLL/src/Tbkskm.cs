@@ -151,6 +151,9 @@ namespace Bririnor.BLL
           if(km!=名称)
           {
               strSqlList.Add("sp_rename 'tbcj." + SqlText(km) + "', '" + SqlText(名称) + "', 'COLUMN'");
+              if (ColumnExists(km + "班名")) strSqlList.Add("sp_rename 'tbcj." + SqlText(km) + "班名', '" + SqlText(名称) + "班名', 'COLUMN'");
+              if (ColumnExists(km + "校名")) strSqlList.Add("sp_rename 'tbcj." + SqlText(km) + "校名', '" + SqlText(名称) + "校名', 'COLUMN'");
+              if (ColumnExists(km + "等级")) strSqlList.Add("sp_rename 'tbcj." + SqlText(km) + "等级', '" + SqlText(名称) + "等级', 'COLUMN'");
           }
 			
 			int rows=DbHelperSQL.ExecuteSqlTran(strSqlList);

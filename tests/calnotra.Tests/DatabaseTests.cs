@@ -70,10 +70,10 @@ namespace calnotra.Tests
             Assert.True(DbHelperSQL.ColumnExists("tbcj", "物理A"));
             Assert.False(DbHelperSQL.ColumnExists("tbcj", "物理"));
 
-            DbHelperSQL.ExecuteSql("insert into tbcj (父id,学籍号,物理A,物理班名) values (1,'T9',88.5,'3')");
-            DataRow row = DbHelperSQL.Query("select 物理A,物理班名 from tbcj where 学籍号='T9'").Tables[0].Rows[0];
+            DbHelperSQL.ExecuteSql("insert into tbcj (父id,学籍号,物理A,物理A班名) values (1,'T9',88.5,'3')");
+            DataRow row = DbHelperSQL.Query("select 物理A,物理A班名 from tbcj where 学籍号='T9'").Tables[0].Rows[0];
             Assert.Equal(88.5m, row["物理A"]);
-            Assert.Equal(3, row["物理班名"]);
+            Assert.Equal(3, row["物理A班名"]);
         }
 
         [Fact]
