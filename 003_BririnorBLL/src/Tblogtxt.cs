@@ -280,6 +280,7 @@ namespace Bririnor.BLL
                 {
                     this.时间 = DateTime.Parse(ds.Tables[0].Rows[0]["时间"].ToString());
                 }
+                this.学校 = ds.Tables[0].Rows[0]["学校"].ToString();
                 this.操作员 = ds.Tables[0].Rows[0]["操作员"].ToString();
                 this.计算机 = ds.Tables[0].Rows[0]["计算机"].ToString();
                 this.IP = ds.Tables[0].Rows[0]["IP"].ToString();
@@ -315,7 +316,7 @@ namespace Bririnor.BLL
 					new SqlParameter("@日期1", SqlDbType.VarChar,50),
 					new SqlParameter("@日期2", SqlDbType.VarChar,50)};
             parameters[0].Value = cxdate + " 00:00:00";
-            parameters[1].Value = cxdate + " 23: 59:59";
+            parameters[1].Value = cxdate + " 23:59:59";
             string where = "";
             if (cxdate != "")
             {
