@@ -322,7 +322,7 @@ namespace Bririnor.BLL
 								new SqlParameter("@begin", SqlDbType.VarChar,100),
 								new SqlParameter("@end", SqlDbType.VarChar,100)};
 						parameters[0].Value = cxdate+" 00:00:00";
-						parameters[1].Value = cxdate+" 23: 59:59";
+						parameters[1].Value = cxdate+" 23:59:59";
 					}
 				}
             if(strWhere!="")
