@@ -155,7 +155,7 @@ namespace Bririnor.BLL
             strSql.Append("用户组=@用户组,");
             strSql.Append("状态=@状态,");
             strSql.Append("只能读取数据=@只能读取数据,");
-            strSql.Append("首次登陆=" + 首次登陆 + ",");
+            strSql.Append("首次登陆=" + (首次登陆.HasValue ? 首次登陆.Value.ToString() : "null") + ",");
             strSql.Append("备注=@备注");
             strSql.Append(" where id=" + id + " ");
             SqlParameter[] parameters = {
