@@ -461,6 +461,10 @@ namespace Bririnor.BLL
             {
                 strSql.Append("公式=@公式");
             }
+            else
+            {
+                strSql.Append("公式=null");
+            }
             strSql.Append(" where id=" + this._id.ToString());
             SqlParameter[] parameters = {
 					new SqlParameter("@公式", SqlDbType.VarChar,200)};
@@ -720,11 +724,12 @@ namespace Bririnor.BLL
         public void Delete(string tbname,string filedname)
         {
             List<string> list = new List<string>();
+            string zdtb = tbname;
             if (tbname == "学籍")
             {
                 tbname = "Tbxj";
             }
-            list.Add("delete from Tbxjglzd where 名称='" + (filedname ?? "").Replace("'", "''") + "'");
+            list.Add("delete from Tbxjglzd where 表名='" + (zdtb ?? "").Replace("'", "''") + "' and 名称='" + (filedname ?? "").Replace("'", "''") + "'");
             if (DbHelperSQL.ColumnExists(tbname,filedname))
             {
                 list.Add("ALTER TABLE " + QuoteName(tbname) + " DROP COLUMN " + QuoteName(filedname));
