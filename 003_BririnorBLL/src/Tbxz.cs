@@ -89,7 +89,7 @@ namespace Bririnor.BLL
             strSql.Append("顺序,代码,名称");
             strSql.Append(")");
             strSql.Append(" values (");
-            strSql.Append("" + this.顺序 + ",");
+            strSql.Append("" + (this.顺序.HasValue ? this.顺序.ToString() : "null") + ",");
             strSql.Append("@代码,");
             strSql.Append("@名称");
             strSql.Append(")");
@@ -116,7 +116,7 @@ namespace Bririnor.BLL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update tbxz set ");
-            strSql.Append("顺序=" + this.顺序 + ",");
+            strSql.Append("顺序=" + (this.顺序.HasValue ? this.顺序.ToString() : "null") + ",");
             strSql.Append("代码=@代码,");
             strSql.Append("名称=@名称");
             strSql.Append(" where id=" + this.id + "");
