@@ -41,6 +41,11 @@ namespace Bririnor.BLL
 
         public Tbzsdata()//构造函数
         { }
+
+        private static string Sqlzy(string s)//单引号转为两个单引号
+        {
+            return s == null ? s : s.Replace("'", "''");
+        }
         
         /// <summary>
         /// 检测数据表是否存在
@@ -113,15 +118,15 @@ namespace Bririnor.BLL
                                 break;
                             case "文本型":
                                 strSql1.Append(de.Key.ToString() + ",");
-                                strSql2.Append("'" + de.Value.ToString() + "',");
+                                strSql2.Append("'" + Sqlzy(de.Value.ToString()) + "',");
                                 break;
                             case "选择型":
                                 strSql1.Append(de.Key.ToString() + ",");
-                                strSql2.Append("'" + de.Value.ToString() + "',");
+                                strSql2.Append("'" + Sqlzy(de.Value.ToString()) + "',");
                                 break;
                             case "日期型":
                                 strSql1.Append(de.Key.ToString() + ",");
-                                strSql2.Append("'" + de.Value.ToString() + "',");
+                                strSql2.Append("'" + Sqlzy(de.Value.ToString()) + "',");
                                 break;
                             case "数值型":
                                 strSql1.Append(de.Key.ToString() + ",");
@@ -184,13 +189,13 @@ namespace Bririnor.BLL
                             case "照片型":
                                 break;
                             case "文本型":
-                                strSql.Append(de.Key.ToString() + "='" + de.Value.ToString() + "',");
+                                strSql.Append(de.Key.ToString() + "='" + Sqlzy(de.Value.ToString()) + "',");
                                 break;
                             case "选择型":
-                                strSql.Append(de.Key.ToString() + "='" + de.Value.ToString() + "',");
+                                strSql.Append(de.Key.ToString() + "='" + Sqlzy(de.Value.ToString()) + "',");
                                 break;
                             case "日期型":
-                                strSql.Append(de.Key.ToString() + "='" + de.Value.ToString() + "',");
+                                strSql.Append(de.Key.ToString() + "='" + Sqlzy(de.Value.ToString()) + "',");
                                 break;
                             case "数值型":
                                 strSql.Append(de.Key.ToString() + "=" + de.Value.ToString() + ",");
@@ -292,7 +297,7 @@ namespace Bririnor.BLL
                 else
                 {
 
-                    strSql.Append(" where " + gxzd + "='" + gxz + "' ");//加上选择条件
+                    strSql.Append(" where " + gxzd + "='" + Sqlzy(gxz) + "' ");//加上选择条件
                 }
                 pb.ExecuteSql(strSql.ToString());
             }
@@ -338,7 +343,7 @@ namespace Bririnor.BLL
             string tbname = "tbzs";//这里是读取哪个数据表
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from " + tbname);
-            strSql.Append(" where 年级='" + lj + "'");
+            strSql.Append(" where 年级='" + Sqlzy(lj) + "'");
             int rowsAffected = pb.ExecuteSql(strSql.ToString());
             if (rowsAffected > 0)
             {
@@ -520,22 +525,22 @@ namespace Bririnor.BLL
                 {
                     if (where != "")
                     {
-                        where = where + " and " + xzzd + " like '%" + xzzdz + "%'";
+                        where = where + " and " + xzzd + " like '%" + Sqlzy(xzzdz) + "%'";
                     }
                     else
                     {
-                        where = " where " + xzzd + " like '%" + xzzdz + "%'";
+                        where = " where " + xzzd + " like '%" + Sqlzy(xzzdz) + "%'";
                     }
                 }
                 else
                 {
                     if (where != "")
                     {
-                        where = where + " and " + xzzd + mhcx + dh + xzzdz + dh;
+                        where = where + " and " + xzzd + mhcx + dh + Sqlzy(xzzdz) + dh;
                     }
                     else
                     {
-                        where = " where " + xzzd  + mhcx + dh + xzzdz + dh;
+                        where = " where " + xzzd  + mhcx + dh + Sqlzy(xzzdz) + dh;
                     }
                 }
             }
@@ -633,22 +638,22 @@ namespace Bririnor.BLL
                 {
                     if (where != "")
                     {
-                        where = where + " and " + xzzd + " like '%" + xzzdz + "%'";
+                        where = where + " and " + xzzd + " like '%" + Sqlzy(xzzdz) + "%'";
                     }
                     else
                     {
-                        where = " where " + xzzd + " like '%" + xzzdz + "%'";
+                        where = " where " + xzzd + " like '%" + Sqlzy(xzzdz) + "%'";
                     }
                 }
                 else
                 {
                     if (where != "")
                     {
-                        where = where + " and " + xzzd + mhcx + dh + xzzdz + dh;
+                        where = where + " and " + xzzd + mhcx + dh + Sqlzy(xzzdz) + dh;
                     }
                     else
                     {
-                        where = " where " + xzzd + mhcx + dh + xzzdz + dh;
+                        where = " where " + xzzd + mhcx + dh + Sqlzy(xzzdz) + dh;
                     }
                 }
             }
@@ -743,22 +748,22 @@ namespace Bririnor.BLL
                 {
                     if (where != "")
                     {
-                        where = where + " and " + xzzd + " like '%" + xzzdz + "%'";
+                        where = where + " and " + xzzd + " like '%" + Sqlzy(xzzdz) + "%'";
                     }
                     else
                     {
-                        where = " where " + xzzd + " like '%" + xzzdz + "%'";
+                        where = " where " + xzzd + " like '%" + Sqlzy(xzzdz) + "%'";
                     }
                 }
                 else
                 {
                     if (where != "")
                     {
-                        where = where + " and " + xzzd + mhcx + dh + xzzdz + dh;
+                        where = where + " and " + xzzd + mhcx + dh + Sqlzy(xzzdz) + dh;
                     }
                     else
                     {
-                        where = " where " + xzzd + mhcx + dh + xzzdz + dh;
+                        where = " where " + xzzd + mhcx + dh + Sqlzy(xzzdz) + dh;
                     }
                 }
             }
@@ -792,7 +797,7 @@ namespace Bririnor.BLL
         }
         public void updatesf(string id,string sfjs)
         {
-            string sql="update tbzs set 收费日期=getdate(),缴费='是',收款人='"+sfjs+"' where id="+id;
+            string sql="update tbzs set 收费日期=getdate(),缴费='是',收款人='"+Sqlzy(sfjs)+"' where id="+id;
             DbHelperSQL.ExecuteSql(sql);
         }
         public void updatesfqx(string id)
@@ -805,17 +810,17 @@ namespace Bririnor.BLL
             string sql = "";
             if (csrq != "" && xb != "")
             {
-                sql = "update tbzs set 出生日期='" + csrq + "',性别='" + xb + "' where 报名号='" + bh + "'";
+                sql = "update tbzs set 出生日期='" + Sqlzy(csrq) + "',性别='" + Sqlzy(xb) + "' where 报名号='" + Sqlzy(bh) + "'";
             }
             else
             {
                 if (csrq != "")
                 {
-                    sql = "update tbzs set 出生日期='" + csrq + "' where 报名号='" + bh + "'";
+                    sql = "update tbzs set 出生日期='" + Sqlzy(csrq) + "' where 报名号='" + Sqlzy(bh) + "'";
                 }
                 if (xb != "")
                 {
-                    sql = "update tbzs set 性别='" + xb + "' where 报名号='" + bh + "'";
+                    sql = "update tbzs set 性别='" + Sqlzy(xb) + "' where 报名号='" + Sqlzy(bh) + "'";
                 }
             }
             DbHelperSQL.ExecuteSql(sql);
@@ -836,7 +841,7 @@ namespace Bririnor.BLL
         public string GetBmh(string lj)
         {
             string str="1";
-            DataSet ds = DbHelperSQL.Query("select 代码 from tblj where 名称='" + lj + "'");
+            DataSet ds = DbHelperSQL.Query("select 代码 from tblj where 名称='" + Sqlzy(lj) + "'");
             DataTable dt = ds.Tables[0];
             if (dt.Rows.Count > 0)
             {
@@ -846,7 +851,7 @@ namespace Bririnor.BLL
                 }
             }
             string sql = "";
-            sql = "select max(报名号)+1 from tbzs where 年级='" + lj + "'";
+            sql = "select max(报名号)+1 from tbzs where 年级='" + Sqlzy(lj) + "'";
             ds = DbHelperSQL.Query(sql);
             dt = ds.Tables[0];
             if (dt.Rows[0][0].ToString() != "") 

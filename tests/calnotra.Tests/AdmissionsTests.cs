@@ -115,7 +115,7 @@ namespace calnotra.Tests
             AdmissionsMainForm main = OpenMain();
             StudentEntryForm card = new StudentEntryForm { ParentForm = main, GradeName = Text(main, "comboBox5"), Semester = Text(main, "comboBox4") };
             card.Show();
-            Set(card, "姓名", "招生甲");
+            Set(card, "姓名", "招生'甲");
             Set(card, "性别", "男");
             Set(card, "身份证号", "110101201301010011");
             Set(card, "联系电话", "13800000001");
@@ -123,12 +123,19 @@ namespace calnotra.Tests
             card.Close();
 
             Node(main, "未录取学生");
-            Assert.True(Row(main, "招生甲") > 0);
+            Assert.True(Row(main, "招生'甲") > 0);
             Assert.Contains("请问你是否录取：1位学生？", Ui.Answer(() => Ui.Click(main, "toolStripButton8_Click"), "Yes"));
-            Assert.Equal(0, Row(main, "招生甲"));
+            Assert.Equal(0, Row(main, "招生'甲"));
             Node(main, "已录取学生/未缴费");
-            Assert.True(Row(main, "招生甲") > 0);
-            Assert.Equal("已录取", Applicant("招生甲")["录取状态"]);
+            Assert.True(Row(main, "招生'甲") > 0);
+            Assert.Equal("已录取", Applicant("招生'甲")["录取状态"]);
+
+            System.Windows.Forms.ComboBox field = Ui.Get<System.Windows.Forms.ComboBox>(main, "comboBox1");
+            field.SelectedIndex = field.FindStringExact("姓名");
+            Ui.Get<System.Windows.Forms.ComboBox>(main, "comboBox3").Text = "招生'甲";
+            Ui.Click(main, "simpleButton1_Click");
+            Assert.Equal(1, main.grid1.Rows - 1);
+            Assert.Single(DbHelperSQL.Query(main.currentQuerySql).Tables[0].Rows);
 
             main.grid1.Column(2).Width = 123;
             Assert.Equal(new[] { "保存列宽成功！" }, Ui.Answer(() => Ui.Click(main, "toolStripButton10_Click")));
