@@ -396,6 +396,10 @@ namespace Bririnor.BLL
             {
                 strSql.Append("公式=@公式");
             }
+            else
+            {
+                strSql.Append("公式=NULL");
+            }
             strSql.Append(" where id=@id");
             SqlParameter[] parameters = {
 					new SqlParameter("@公式", SqlDbType.VarChar,200),
