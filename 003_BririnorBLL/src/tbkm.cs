@@ -65,9 +65,9 @@ namespace Bririnor.BLL
             builder.Append("'" + SqlText(this.年级) + "',");
             builder.Append("'" + SqlText(this.科目) + "',");
             builder.Append("'" + SqlText(this.类别) + "',");
-            builder.Append(this.满分 + ",");
-            builder.Append(this.顺序 + ",");
-            builder.Append(this.计入系数);
+            builder.Append(SqlValue(this.满分) + ",");
+            builder.Append(SqlValue(this.顺序) + ",");
+            builder.Append(SqlValue(this.计入系数));
             builder.Append(")");
             builder.Append(";select @@IDENTITY");
             list.Add(builder.ToString());
@@ -75,22 +75,22 @@ namespace Bririnor.BLL
             Tbcjglzd zd = new Tbcjglzd();
             if (!zd.ColumnExists(this.科目))
             {
-                strSql = "alter table [tbcj] add [" + this.科目 + "] decimal(18,1) null";
+                strSql = "alter table [tbcj] add [" + SqlName(this.科目) + "] decimal(18,1) null";
                 list.Add(strSql);
             }
             if (!zd.ColumnExists(this.科目 + "班名"))
             {
-                strSql = "alter table [tbcj] add [" + this.科目 + "班名] int null";
+                strSql = "alter table [tbcj] add [" + SqlName(this.科目) + "班名] int null";
                 list.Add(strSql);
             }
             if (!zd.ColumnExists(this.科目 + "校名"))
             {
-                strSql = "alter table [tbcj] add [" + this.科目 + "校名] int null";
+                strSql = "alter table [tbcj] add [" + SqlName(this.科目) + "校名] int null";
                 list.Add(strSql);
             }
             if (!zd.ColumnExists(this.科目 + "等级"))
             {
-                strSql = "alter table [tbcj] add [" + this.科目 + "等级] varchar(50) null";
+                strSql = "alter table [tbcj] add [" + SqlName(this.科目) + "等级] varchar(50) null";
                 list.Add(strSql);
             }
             return DbHelperSQL.ExecuteSqlTran(list);
@@ -105,7 +105,7 @@ namespace Bririnor.BLL
             builder.Append(" values (");
             builder.Append("'" + SqlText(this.年级) + "',");
             builder.Append("'" + SqlText(this.科目) + "',");
-            builder.Append(this.满分);
+            builder.Append(SqlValue(this.满分));
             builder.Append(")");
             builder.Append(";select @@IDENTITY");
             DbHelperSQL.GetSingle(builder.ToString());
@@ -330,10 +330,10 @@ namespace Bririnor.BLL
             builder.Append("年级='" + SqlText(this.年级) + "',");
             builder.Append("科目='" + SqlText(this.科目) + "',");
             builder.Append("类别='" + SqlText(this.类别) + "',");
-            builder.Append("满分=" + this.满分 + ",");
+            builder.Append("满分=" + SqlValue(this.满分) + ",");
             builder.Append("公式='" + SqlText(this.公式) + "',");
-            builder.Append("顺序=" + this.顺序 + " ,");
-            builder.Append("计入系数=" + this.计入系数 + " ");
+            builder.Append("顺序=" + SqlValue(this.顺序) + " ,");
+            builder.Append("计入系数=" + SqlValue(this.计入系数) + " ");
             builder.Append(" where id=" + this.id + " ");
             list.Add(builder.ToString());
             string strSql = "";
@@ -353,22 +353,22 @@ namespace Bririnor.BLL
                 Tbcjglzd zd = new Tbcjglzd();
                 if (!zd.ColumnExists(this.科目))
                 {
-                    strSql = "alter table [tbcj] add [" + this.科目 + "] decimal(18,1) null";
+                    strSql = "alter table [tbcj] add [" + SqlName(this.科目) + "] decimal(18,1) null";
                     list.Add(strSql);
                 }
                 if (!zd.ColumnExists(this.科目 + "班名"))
                 {
-                    strSql = "alter table [tbcj] add [" + this.科目 + "班名] int null";
+                    strSql = "alter table [tbcj] add [" + SqlName(this.科目) + "班名] int null";
                     list.Add(strSql);
                 }
                 if (!zd.ColumnExists(this.科目 + "校名"))
                 {
-                    strSql = "alter table [tbcj] add [" + this.科目 + "校名] int null";
+                    strSql = "alter table [tbcj] add [" + SqlName(this.科目) + "校名] int null";
                     list.Add(strSql);
                 }
                 if (!zd.ColumnExists(this.科目 + "等级"))
                 {
-                    strSql = "alter table [tbcj] add [" + this.科目 + "等级] varchar(50) null";
+                    strSql = "alter table [tbcj] add [" + SqlName(this.科目) + "等级] varchar(50) null";
                     list.Add(strSql);
                 }
             }
@@ -419,6 +419,24 @@ namespace Bririnor.BLL
                 return null;
             }
             return value.Replace("'", "''");
+        }
+
+        private static string SqlValue(object value)
+        {
+            if (value == null)
+            {
+                return "null";
+            }
+            return value.ToString();
+        }
+
+        private static string SqlName(string value)
+        {
+            if (value == null)
+            {
+                return null;
+            }
+            return value.Replace("]", "]]");
         }
     }
 }
