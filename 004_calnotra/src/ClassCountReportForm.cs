@@ -387,7 +387,7 @@ namespace calnotra
                             grid1.Cell(grid1.Rows - 1 , j).Text =n.ToString();
                         }
                     }
-                    if ((grid1.Rows - 1 - zhj1) > 1)
+                    if ((grid1.Rows - 1 - zhj2) > 1)
                     {
                         // Merges the year-group column across this group's class rows and its
                         // subtotal row.
