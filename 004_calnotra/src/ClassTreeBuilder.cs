@@ -343,17 +343,28 @@ namespace calnotra
                         if (dtrkjs.Rows[a]["届别"].ToString() == jb)
                         {
                             String bjm = dtrkjs.Rows[a]["班级"].ToString();
+                            TreeNode bz1 = null;
                             if (!ContainsNodeText(nd, bjm))
                             {
-                                TreeNode bz1 = nd.Nodes.Add(dtrkjs.Rows[a]["班级"].ToString());
-                                // Only a homeroom class gets a tag, the cohort name; other class
-                                // nodes keep a null tag. If a teaching row comes first for the
-                                // same class, the later homeroom row is skipped as a duplicate and
-                                // the tag stays null.
-                                if (dtrkjs.Rows[a]["科目"].ToString() == "班主任")
+                                bz1 = nd.Nodes.Add(dtrkjs.Rows[a]["班级"].ToString());
+                            }
+                            else
+                            {
+                                for (int k = 0; k < nd.Nodes.Count; k++)
                                 {
-                                    bz1.Tag = jb;
+                                    if (nd.Nodes[k].Text == bjm)
+                                    {
+                                        bz1 = nd.Nodes[k];
+                                        break;
+                                    }
                                 }
+                            }
+                            // Only a homeroom class gets a tag, the cohort name; other class
+                            // nodes keep a null tag. A homeroom row also tags a class node
+                            // already added by an earlier teaching row.
+                            if (bz1 != null && dtrkjs.Rows[a]["科目"].ToString() == "班主任")
+                            {
+                                bz1.Tag = jb;
                             }
                         }
                     }

@@ -310,7 +310,7 @@ namespace calnotra
                     {
                         for (int i = 0; i < tn.Nodes.Count; i++)
                         {
-                            if (tn.Nodes[i].Tag == null || tn.Nodes[i].Tag.ToString() == "")
+                            if (tn.Nodes[i].Tag == null || tn.Nodes[i].Tag.ToString() == "" || tn.Nodes[i].Tag.ToString() == GradeLevel)
                             {
                                 if (ClassName == "")
                                 {
@@ -330,7 +330,7 @@ namespace calnotra
                     fenge = tv1.SelectedNode.Parent.Text.Split('(');
                     GradeLevel = fenge[0];
                     SessionLabel = fenge[1].Replace(")", "");
-                    if (tv1.SelectedNode.Tag == null || tv1.SelectedNode.Tag.ToString() == "")
+                    if (tv1.SelectedNode.Tag == null || tv1.SelectedNode.Tag.ToString() == "" || tv1.SelectedNode.Tag.ToString() == GradeLevel)
                     {
                         ClassName = tv1.SelectedNode.Text;
                     }

@@ -242,6 +242,32 @@ namespace calnotra.Tests
         }
 
         [Fact]
+        public void TeacherWhoTeachesAndLeadsAClassSeesItAndMayEditIt()
+        {
+            string 组 = "班主任组" + tag, 用户 = "班主任" + tag;
+            DbHelperSQL.ExecuteSql("insert into tbyhz (名称,管理范围,修改学籍) values (@g,'管理任教年级班级+任班主任班级','是')", new SqlParameter("@g", 组));
+            DbHelperSQL.ExecuteSql("insert into tbuser (名称,密码,用户组,只能读取数据) values (@u,'1',@g,'否')", new SqlParameter("@u", 用户), new SqlParameter("@g", 组));
+            foreach (string 科目 in new[] { "语文", "班主任" })
+                DbHelperSQL.ExecuteSql("insert into tbrkjs (学期,届别,班级,科目,任课教师) values (@x,@j,'二班',@k,@u)", new SqlParameter("@x", DbHelperSQL.GetSingle("select 学期 from Tbxq where 当前学期='是'")),
+                    new SqlParameter("@j", 届别), new SqlParameter("@k", 科目), new SqlParameter("@u", 用户));
+            try
+            {
+                Ui.Login(用户, "1");
+                StudentRecordForm own = new StudentRecordForm { ViewMode = 0, CategoryName = "学籍" };
+                own.Show();
+                TreeView tv = Ui.Get<TreeView>(own, "tv1");
+                tv.SelectedNode = tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == 届别 + "(七年级)").Nodes.Cast<TreeNode>().First(n => n.Text == "二班");
+                FlexCell.Grid g = Ui.Get<FlexCell.Grid>(own, "grid1");
+                int c = Enumerable.Range(1, g.Cols - 1).First(i => g.Cell(0, i).Text == "姓名");
+                Assert.Equal("甲" + tag, g.Cell(1, c).Text);
+                g.Range(1, c, 1, c).SelectCells();
+                Assert.False(g.Locked);
+                own.Close();
+            }
+            finally { Ui.Login(); }
+        }
+
+        [Fact]
         public void SavedWidthComesBackAndHiddenColumnGetsNoWidth()
         {
             FlexCell.Grid g = Ui.Get<FlexCell.Grid>(list, "grid1");
