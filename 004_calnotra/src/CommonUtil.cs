@@ -925,9 +925,9 @@ namespace calnotra
                     break;
                 }
                 // The recorded position is the first character after "floor", which is the opening
-                // parenthesis. IndexOf returns 0 for a match at the very start, and 0 does not
-                // pass this test.
-                if (z.IndexOf("floor",m,5) > 0)
+                // parenthesis. IndexOf returns 0 for a match at the very start, which also passes
+                // this test.
+                if (z.IndexOf("floor",m,5) >= 0)
                 {
                     bt.Add(m + 5);
 
@@ -959,9 +959,10 @@ namespace calnotra
                         {
 
                             string zf = z.Substring(bt[m], n - bt[m] + 1);
+                            zf = ta.Compute(zf, "").ToString();
 
                             string cs = "";
-                            // The argument is evaluated only when IsInt accepts its text.
+                            // The argument value is rounded down only when IsInt accepts it.
                             // Otherwise cs stays empty and floor(...) is replaced with nothing.
                             if (IsInt(zf))
                             {
@@ -971,15 +972,15 @@ namespace calnotra
                                     zf = zf2.ToString();
 
                                     // For a negative value, the sign is dropped, the value is
-                                    // computed, and the sign is restored.
-                                    cs = ta.Compute(zf, "").ToString();
+                                    // rounded up, and the sign is restored.
+                                    cs = Math.Ceiling(System.Convert.ToDouble(ta.Compute(zf, ""))).ToString();
 
 
                                     cs = (-System.Convert.ToDouble(cs)).ToString();
                                 }
                                 else
                                 {
-                                    cs = ta.Compute(zf, "").ToString();
+                                    cs = Math.Floor(System.Convert.ToDouble(ta.Compute(zf, ""))).ToString();
                                 }
                             }
                             string zf1 = z.Substring(bt[m] - 5, n - bt[m] + 1+5);
