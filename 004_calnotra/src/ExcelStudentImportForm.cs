@@ -1135,8 +1135,8 @@ namespace calnotra
                 {
                     if (checkBox1.Checked)
                     {
-                        jb = grid1.Cell(i, jblies).Text;//得到每一行的届别
-                        nj = grid1.Cell(i,nianji ).Text;
+                        jb = grid1.Cell(i, jblies).Text.Replace("'", "''");//得到每一行的届别
+                        nj = grid1.Cell(i,nianji ).Text.Replace("'", "''");
                     }
                     zf = "'";
                     sblies = "届别";
