@@ -67,12 +67,13 @@ namespace calnotra
         }
         private void frmszsfbz_Load(object sender, EventArgs e)
         {
+            //绑定新生招生收费
+            comboBox1.SelectedIndex = 0;
+
             CommonUtil.FillDictComboBox("学生类别", "招生", comboBox2);//添加学生类别
 
             bdxq();//绑定学期设置当前学期
 
-            //绑定新生招生收费
-            comboBox1.SelectedIndex = 0;
             //绑定数据
             bdsj();
             // Setting SelectedIndex in bdxq and on comboBox1 raises the change handlers during
@@ -118,11 +119,11 @@ namespace calnotra
             {
                 return;
             }
-            // Selecting the root node leaves lj, and so the grade filter, unchanged.
+            // Selecting the root node clears lj, and so the grade filter.
             if (tv1.SelectedNode.Text == "全部")
-                return;
-
-            lj = tv1.SelectedNode.Text;
+                lj = "";
+            else
+                lj = tv1.SelectedNode.Text;
             //绑定数据
             bdsj();
         }
@@ -316,6 +317,7 @@ namespace calnotra
                 dt = getlj();
             }
             tv1.Nodes.Clear();
+            lj = "";
             TreeNode tr = tv1.Nodes.Add("全部");
             for (int i = 0; i < dt.Rows.Count; i++)
             {

@@ -230,6 +230,7 @@ namespace calnotra.Tests
             Ui.Login();
             FeeStandardForm form = new FeeStandardForm();
             form.Show();
+            Assert.Equal(0, DbHelperSQL.Query("select count(*) from Tbsfbz where 类别 is null or 类别=''").Tables[0].Rows[0][0]);
             TreeView tv = Ui.Get<TreeView>(form, "tv1");
             TreeNode node = tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "一年级");
             tv.SelectedNode = node;
@@ -242,6 +243,9 @@ namespace calnotra.Tests
             DataTable dt = DbHelperSQL.Query("select 收费名称,收费标准 from Tbsfbz where 年级='一年级' and 类别='新生招生收费' order by id").Tables[0];
             Assert.Equal(900m, dt.Rows[0]["收费标准"]);
             Assert.Equal(0m, dt.Rows[1]["收费标准"]);
+            tv.SelectedNode = tv.Nodes[0];
+            Ui.Call(form, "treeView1_AfterSelect", tv, new TreeViewEventArgs(tv.Nodes[0]));
+            Assert.True(g.Rows - 1 > 2);
             form.Close();
         }
 
