@@ -199,7 +199,14 @@ namespace calnotra
                 comboBoxEdit1.Focus();
                 return;
             }
-            // Only text fields need a typed length; other types get theirs from the type handler.
+            // Text fields need a typed length; a choice length must be a number when given or when
+            // adding. Other types get theirs from the type handler.
+            if (comboBoxEdit1.Text == "选择型" && (textEdit2.Text != "" || id == 0) && !CommonUtil.IsInt(textEdit2.Text))
+            {
+                CommonUtil.msginfo("选择型字段长度是一个数字！请重新输入！");
+                textEdit2.Focus();
+                return;
+            }
             if (comboBoxEdit1.Text == "文本型")
             {
                 if (textEdit2.Text == "")
