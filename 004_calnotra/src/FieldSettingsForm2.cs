@@ -277,8 +277,8 @@ namespace calnotra
 
             bll.名称 = textEdit1.Text;
             bll.类型 = comboBoxEdit1.Text;
-            // Choosing a type always fills the length box with 50, 30 or 0, so it is not empty
-            // once validation has required a type.
+            // Validation requires a numeric length for text and choice types, and other types
+            // fill the length box with 0.
             bll.长度 = Convert.ToInt32(textEdit2.Text);
             bll.指定年级使用 = comboBoxEdit2.Text;
             bll.树形显示年级 = hsComboBox1.Text;
@@ -434,20 +434,20 @@ namespace calnotra
                 comboBoxEdit1.Focus();
                 return;
             }
-            // Only text fields need a typed numeric length, while other types get theirs from the
-            // type choice.
-            if (comboBoxEdit1.Text == "文本型")
+            // Text and choice fields need a numeric length, while other types get theirs from the
+            // type choice. A blank choice length is allowed only when editing.
+            if (comboBoxEdit1.Text == "文本型" || comboBoxEdit1.Text == "选择型")
             {
-                if (textEdit2.Text == "")
+                if (textEdit2.Text == "" && (comboBoxEdit1.Text == "文本型" || id == 0))
                 {
-                    CommonUtil.msginfo("文本型字段，请输入长度");
+                    CommonUtil.msginfo(comboBoxEdit1.Text + "字段，请输入长度");
                     textEdit2.Focus();
                     return;
                 }
 
-                if (CommonUtil.IsInt(textEdit2.Text) == false)
+                if (textEdit2.Text != "" && CommonUtil.IsInt(textEdit2.Text) == false)
                 {
-                    CommonUtil.msginfo("文本型字段长度是一个数字！请重新输入！");
+                    CommonUtil.msginfo(comboBoxEdit1.Text + "字段长度是一个数字！请重新输入！");
                     textEdit2.Focus();
                     return;
                 }
