@@ -317,9 +317,10 @@ namespace calnotra
                         }
                         else
                         {
-                            // Replace(".0", "") strips every ".0" in the text, not only a trailing
-                            // one: "85.0" becomes "85", and "10.05" also becomes "105".
-                            grid.Cell(t1, j).Text = dt1.Rows[i][tag].ToString().Replace(".0", "");
+                            // Only a trailing ".0" is stripped: "85.0" becomes "85", while "10.05"
+                            // stays as it is.
+                            string cjz = dt1.Rows[i][tag].ToString();
+                            grid.Cell(t1, j).Text = cjz.EndsWith(".0", StringComparison.Ordinal) ? cjz.Substring(0, cjz.Length - 2) : cjz;
                         }
                     }
 
