@@ -270,6 +270,7 @@ namespace calnotra
 
         private void bdzd()
         {
+            jy = false;
             for (int i = 1; i < grid1.Cols; i++)
             {
                 grid1.Column(i).AutoFit();
