@@ -197,7 +197,7 @@ namespace calnotra
             dal.名称 = textEdit1.Text;//设置字段名称
             dal.类型 = comboBoxEdit1.Text;//设置字段类型
             // Non-text types may leave length empty, which is stored as 0.
-            if (textEdit2.Text != "")
+            if (textEdit2.Text != "" && CommonUtil.IsInt(textEdit2.Text))
             {
                 dal.长度 = Convert.ToInt32(textEdit2.Text);
             }
@@ -268,7 +268,7 @@ namespace calnotra
                 dal.使用 = "否";
             }//是否使用
             // An empty length leaves the loaded length unchanged here, whereas add() stores 0.
-            if (textEdit2.Text != "")
+            if (textEdit2.Text != "" && CommonUtil.IsInt(textEdit2.Text))
             {
                 dal.长度 = Convert.ToInt32(textEdit2.Text);
             }
