@@ -1233,6 +1233,7 @@ namespace calnotra
             // pictureBox1
             // 
             this.pictureBox1.BorderStyle = BorderStyle.Fixed3D;
+            this.pictureBox1.ContextMenuStrip = this.contextMenuStrip1;
             this.pictureBox1.ImeMode = ImeMode.NoControl;
             this.pictureBox1.Location = new Point(15, 3);
             this.pictureBox1.Name = "pictureBox1";
