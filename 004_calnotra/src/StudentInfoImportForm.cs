@@ -160,13 +160,13 @@ public partial class StudentInfoImportForm : Form
             {
                 for (int j = 0; j < this.listBox1.Items.Count; j++)
                 {
-                    // IndexOf is a substring test and the loop does not break, so when one
-                    // register field name is contained in another the last matching listBox1 entry
-                    // sets the type Tag.
-                    if (this.listBox1.Items[j].ToString().IndexOf(grid1.Cell(i, 2).Text)>=0)
+                    // The name part of the entry must match exactly; the first matching listBox1
+                    // entry sets the type Tag.
+                    if (this.listBox1.Items[j].ToString().Split('|')[0] == grid1.Cell(i, 2).Text)
                     {
                         string[] xx = this.listBox1.Items[j].ToString().Split('|');
                         grid1.Cell(i, 2).Tag = xx[1];
+                        break;
                     }
                 }
             }
@@ -245,10 +245,9 @@ public partial class StudentInfoImportForm : Form
              {
                  if (grid1.Cell(j, 2).Text != "")
                  {
-                     // The direction is reversed from the import: column 1 holds register fields
-                     // and column 2 score-sheet columns in export mode, as the headers set in Load
-                     // show.
-                     adddata.htdata[grid1.Cell(j, 1).Text] = tbcj.Rows[i][grid1.Cell(j, 2).Text].ToString();
+                     // The direction is reversed from the import: column 1 still holds score-sheet
+                     // columns and column 2 register fields, so the register key comes from column 2.
+                     adddata.htdata[grid1.Cell(j, 2).Text] = tbcj.Rows[i][grid1.Cell(j, 1).Text].ToString();
                  }
              }
              adddata.htdata["年级"] = nln;

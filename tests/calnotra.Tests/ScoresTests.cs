@@ -201,6 +201,19 @@ namespace calnotra.Tests
         }
 
         [Fact]
+        public void StudentsOfAScoreTableAreSavedToTheRegister()
+        {
+            建表并加学生();
+            Sql("update tbcj set 考号=学籍号 where 父id=@p0", 表.id);
+            var dc = new StudentInfoImportForm { OpenedGrade = 表, ExportMode = true };
+            Ui.Click(dc, "StudentInfoImportForm_Load");
+            FlexCell.Grid g = Ui.Get<FlexCell.Grid>(dc, "grid1");
+            g.Cell(Enumerable.Range(1, g.Rows - 1).First(i => g.Cell(i, 1).Text == "考号"), 2).Text = "身份证件号";
+            Ok(() => Ui.Click(dc, "simpleButton1_Click"), "从成绩表中导入学籍信息成功！");
+            Assert.Equal(s + "0", DbHelperSQL.GetSingle("select 身份证件号 from tbxj where 学籍号=@h", new SqlParameter("@h", s + "0")));
+        }
+
+        [Fact]
         public void NumberCheckTakesAtMostOneDotAndAtLeastOneDigit()
         {
             var isInt = typeof(MainForm).Assembly.GetType("calnotra.CommonUtil").GetMethod("IsInt");
