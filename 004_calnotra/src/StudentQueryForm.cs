@@ -376,7 +376,7 @@ namespace calnotra
                 }
                 else
                 {
-                    sqlall = " 在籍=0 or (学期 in("+wsd+") and 在籍=3) or (学期 in("+xqs+") and (在籍=1 or 在籍=2))";
+                    sqlall = " 在籍=0" + (wsd == "" ? "" : " or (学期 in(" + wsd + ") and 在籍=3)") + " or (学期 in("+xqs+") and (在籍=1 or 在籍=2))";
                 }
             }
             if (comboBox7.Text == "在籍生" )
@@ -387,7 +387,7 @@ namespace calnotra
                 }
                 else
                 {
-                    sqlall = " 在籍=0 or (学期 in(" + wsd + ") and 在籍=3) or (学期 in("+xqs+") and 在籍>=1)";
+                    sqlall = " 在籍=0" + (wsd == "" ? "" : " or (学期 in(" + wsd + ") and 在籍=3)") + " or (学期 in("+xqs+") and 在籍>=1)";
                 }
             }
                 if (comboBox7.Text == "复学学生" || comboBox7.Text=="其他学校转入")
@@ -682,7 +682,7 @@ namespace calnotra
                         
                     }
                 }
-                if (grid1.Cell(i, 2).Text == "选择型" || grid1.Cell(i, 1).Text == "届别" )
+                if (grid1.Cell(i, 2).Text == "选择型" || grid1.Cell(i, 1).Text == "届别" || grid1.Cell(i, 1).Text == "班级")
                 {
                     if (grid1.Cell(i, 3).Text == "=")
                         ge = grid1.Cell(i, 1).Text + "='" + grid1.Cell(i, 4).Text + "'";

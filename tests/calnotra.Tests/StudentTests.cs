@@ -242,6 +242,31 @@ namespace calnotra.Tests
         }
 
         [Fact]
+        public void QueryByCohortAndClassListOnTheLastTerm()
+        {
+            // the query form loads the conditions saved by the last query
+            DbHelperSQL.ExecuteSql("delete from Tbzhcx where 类别='学籍'");
+            学生("D" + tag, "丁" + tag, "一班");
+            选择();
+            When<StudentQueryForm>(q =>
+            {
+                Ui.Get<ComboBox>(q, "comboBox1").SelectedItem = "届别";
+                Ui.Get<ComboBox>(q, "comboBox5").SelectedItem = 届别;
+                Ui.Click(q, "simpleButton4_Click");
+                Ui.Get<ComboBox>(q, "comboBox1").SelectedItem = "班级";
+                Ui.Get<ComboBox>(q, "comboBox4").SelectedItem = "包括";
+                Ui.Get<ComboBox>(q, "hsComboBox1").Text = "二班";
+                Ui.Click(q, "simpleButton4_Click");
+                ComboBox terms = Ui.Get<ComboBox>(q, "comboBox6");
+                terms.SelectedIndex = terms.Items.Count - 1;
+                Ui.Click(q, "toolStripButton3_Click");
+            });
+            Ui.Click(list, "toolStripButton8_Click_1");
+            Assert.Equal(new[] { "甲" + tag }, 列("姓名"));
+            DbHelperSQL.ExecuteSql("delete from Tbzhcx where 类别='学籍'");
+        }
+
+        [Fact]
         public void TeacherWhoTeachesAndLeadsAClassSeesItAndMayEditIt()
         {
             string 组 = "班主任组" + tag, 用户 = "班主任" + tag;
