@@ -250,9 +250,14 @@ namespace calnotra
             {
                 if (this.checkedListBox1.SelectedIndex > 0)
                 {
+                    int index = this.checkedListBox1.SelectedIndex;
+                    bool flag = this.checkedListBox1.GetItemChecked(index);
+                    bool flag2 = this.checkedListBox1.GetItemChecked(index - 1);
                     object obj2 = this.checkedListBox1.Items[this.checkedListBox1.SelectedIndex - 1];
                     this.checkedListBox1.Items[this.checkedListBox1.SelectedIndex - 1] = this.checkedListBox1.SelectedItem;
                     this.checkedListBox1.Items[this.checkedListBox1.SelectedIndex] = obj2;
+                    this.checkedListBox1.SetItemChecked(index - 1, flag);
+                    this.checkedListBox1.SetItemChecked(index, flag2);
                     this.checkedListBox1.SelectedItem = this.checkedListBox1.Items[this.checkedListBox1.SelectedIndex - 1];
                 }
             }
@@ -267,9 +272,14 @@ namespace calnotra
             {
                 if (this.checkedListBox1.SelectedIndex < (this.checkedListBox1.Items.Count - 1))
                 {
+                    int index = this.checkedListBox1.SelectedIndex;
+                    bool flag = this.checkedListBox1.GetItemChecked(index);
+                    bool flag2 = this.checkedListBox1.GetItemChecked(index + 1);
                     object obj2 = this.checkedListBox1.Items[this.checkedListBox1.SelectedIndex + 1];
                     this.checkedListBox1.Items[this.checkedListBox1.SelectedIndex + 1] = this.checkedListBox1.SelectedItem;
                     this.checkedListBox1.Items[this.checkedListBox1.SelectedIndex] = obj2;
+                    this.checkedListBox1.SetItemChecked(index + 1, flag);
+                    this.checkedListBox1.SetItemChecked(index, flag2);
                     this.checkedListBox1.SelectedItem = this.checkedListBox1.Items[this.checkedListBox1.SelectedIndex + 1];
                 }
             }
