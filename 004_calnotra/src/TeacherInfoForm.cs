@@ -463,6 +463,8 @@ namespace calnotra
             }
             // Disables every field whose definition is not marked 修改=是. These fields stay disabled
             // until zjcsh enables them again.
+            FieldView.RowFilter = "表名='" + CategoryName + "'";
+            FieldView.Sort = "顺序 asc";
             foreach (DataRowView drv in FieldView)
             {
                 foreach (Control cx in panel3.Controls)
@@ -1477,6 +1479,7 @@ namespace calnotra
             // pictureBox1
             // 
             this.pictureBox1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.pictureBox1.ContextMenuStrip = this.contextMenuStrip1;
             this.pictureBox1.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.pictureBox1.Location = new System.Drawing.Point(15, 3);
             this.pictureBox1.Name = "pictureBox1";
