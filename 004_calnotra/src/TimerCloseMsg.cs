@@ -68,7 +68,7 @@ namespace calnotra
             // Elapsed runs on a thread-pool thread, so this posts WM_CLOSE rather than touching
             // the window directly.
             KillMessageBox();//关闭对话框 
-            CloseTimer.Close();//设置的事件到达后关闭对象
+            CloseTimer.Stop();//设置的事件到达后停止计时器
         }
         public static void Timer_Tick(object sender, EventArgs e)
         {
