@@ -466,11 +466,11 @@ public partial class TotalScoreForm : Form
         {
             if (bj == "")
             {
-                bj = "'" + dt.Rows[i]["班级名称"].ToString() + "'";
+                bj = "'" + sqlstr(dt.Rows[i]["班级名称"].ToString()) + "'";
             }
             else
             {
-                bj = bj + ",'" + dt.Rows[i]["班级名称"].ToString() + "'";
+                bj = bj + ",'" + sqlstr(dt.Rows[i]["班级名称"].ToString()) + "'";
             }
         }
         return bj;
