@@ -102,12 +102,15 @@ namespace calnotra
                         // can be lower than the row count.
                         if (table.Rows[i]["照片"] != DBNull.Value)
                         {
-                            Image image = Image.FromStream(new MemoryStream((byte[])table.Rows[i]["照片"]));
-                            // Any existing file with the same name is removed first, so rows that
-                            // produce the same name overwrite each other and only the last one
-                            // remains.
-                            CommonUtil.DelFile(str4);
-                            image.Save(str4);
+                            using (MemoryStream stream = new MemoryStream((byte[])table.Rows[i]["照片"]))
+                            using (Image image = Image.FromStream(stream))
+                            {
+                                // Any existing file with the same name is removed first, so rows that
+                                // produce the same name overwrite each other and only the last one
+                                // remains.
+                                CommonUtil.DelFile(str4);
+                                image.Save(str4);
+                            }
                             num++;
                         }
                     }
