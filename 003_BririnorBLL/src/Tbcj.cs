@@ -541,6 +541,7 @@ namespace Bririnor.BLL
             strSql.Append(" values (");
             strSql.Append(str2.ToString().Remove(str2.Length - 1));
             strSql.Append(")");
+            strSql.Append(";select @@IDENTITY");
             object obj = DbHelperSQL.GetSingle(strSql.ToString(), parameters.ToArray());
             if (obj == null)
             {
@@ -643,7 +644,7 @@ namespace Bririnor.BLL
                             if (s != "")
                             {
                                 str1.Append(de.Key.ToString() + "=");
-                                str1.Append("null,");
+                                str1.Append(AddValueParameter(parameters, s) + ",");
                             }
                             break;
                     }
@@ -656,7 +657,7 @@ namespace Bririnor.BLL
                 SqlParameter idParameter = new SqlParameter("@id", SqlDbType.Int, 4);
                 idParameter.Value = id;
                 parameters.Add(idParameter);
-            object obj = DbHelperSQL.GetSingle(strSql1.ToString(), parameters.ToArray());
+            object obj = DbHelperSQL.ExecuteSql(strSql1.ToString(), parameters.ToArray());
             if (obj == null)
             {
                 return 0;
