@@ -443,6 +443,10 @@ namespace Bririnor.BLL
             {
                 strSql.Append("公式=@公式");
             }
+            else
+            {
+                strSql.Append("公式=null");
+            }
             strSql.Append(" where id=" + this.id);
             SqlParameter[] parameters = {
 					new SqlParameter("@公式", SqlDbType.VarChar)};
