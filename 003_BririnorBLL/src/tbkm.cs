@@ -378,7 +378,7 @@ namespace Bririnor.BLL
         public void updatexh()
         {
             string strSql = "";
-            strSql = "update tbkm set 顺序=" + this.顺序 + " where id=" + this.id;
+            strSql = "update tbkm set 顺序=" + SqlValue(this.顺序) + " where id=" + this.id;
             DbHelperSQL.ExecuteSql(strSql);
         }
 
