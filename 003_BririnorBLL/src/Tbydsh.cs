@@ -292,11 +292,11 @@ namespace Bririnor.BLL
 					new SqlParameter("@届别", SqlDbType.VarChar,50),
 					new SqlParameter("@年级", SqlDbType.VarChar,50),
 					new SqlParameter("@班级", SqlDbType.VarChar,50),
-					new SqlParameter("@去向", SqlDbType.VarChar,50),
-					new SqlParameter("@来源", SqlDbType.VarChar,50),
+					new SqlParameter("@去向", SqlDbType.VarChar,150),
+					new SqlParameter("@来源", SqlDbType.VarChar,150),
 					new SqlParameter("@异动时间", SqlDbType.DateTime),new SqlParameter("@办理人", SqlDbType.VarChar,50),
 					new SqlParameter("@变动区域", SqlDbType.VarChar,50),
-					new SqlParameter("@备注", SqlDbType.VarChar,255)};
+					new SqlParameter("@备注", SqlDbType.VarChar,500)};
             parameters[0].Value = 审核;
             parameters[1].Value = 学籍号;
             parameters[2].Value = 学期;
@@ -359,11 +359,11 @@ namespace Bririnor.BLL
 					new SqlParameter("@届别", SqlDbType.VarChar,50),
 					new SqlParameter("@年级", SqlDbType.VarChar,50),
 					new SqlParameter("@班级", SqlDbType.VarChar,50),
-					new SqlParameter("@去向", SqlDbType.VarChar,50),
-					new SqlParameter("@来源", SqlDbType.VarChar,50),
+					new SqlParameter("@去向", SqlDbType.VarChar,150),
+					new SqlParameter("@来源", SqlDbType.VarChar,150),
 					new SqlParameter("@异动时间", SqlDbType.DateTime),new SqlParameter("@办理人", SqlDbType.VarChar,50),
 					new SqlParameter("@变动区域", SqlDbType.VarChar,50),
-					new SqlParameter("@备注", SqlDbType.VarChar,255),
+					new SqlParameter("@备注", SqlDbType.VarChar,500),
 					new SqlParameter("@id", SqlDbType.Int,4)};
             parameters[0].Value = 审核;
             parameters[1].Value = 学籍号;
