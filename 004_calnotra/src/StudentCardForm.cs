@@ -584,6 +584,8 @@ namespace calnotra
 
 
 
+            FieldView.RowFilter = "表名='" + Category + "' and 卡片窗口显示='是'";
+            FieldView.Sort = "顺序 asc";
             foreach (DataRowView dr in FieldView)
             {
 
