@@ -148,6 +148,7 @@ namespace calnotra
 
         private void bdzd()
         {
+            jy = false;
             int i;
             for (i = 1; i < grid1.Cols; i++)
             {

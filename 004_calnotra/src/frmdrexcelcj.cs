@@ -245,6 +245,7 @@ namespace calnotra
         /// </summary>
         private void bdzd()
         {
+            jy = false;
             for (int j = 1; j < grid1.Cols; j++)
             {
                 grid1.Column(j).AutoFit();
