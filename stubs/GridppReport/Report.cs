@@ -4,7 +4,7 @@
 // fetches the query's records through System.Data.SqlClient when the report is shown (then raises
 // ProcessBegin), shows the sub-reports put in SubReports below it, and saves/loads its own plain text
 // template format. There is no rendering or print engine.
-// The project's own interop declarations (004_calnotra/src/grproLib/grproLib.cs) are compiled into
+// The project's own interop declarations (calnotra/src/grproLib/grproLib.cs) are compiled into
 // this library next to this file.
 using System;
 using System.Collections;

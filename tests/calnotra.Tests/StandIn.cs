@@ -10,7 +10,7 @@ namespace calnotra.Tests
 {
     /// <summary>
     /// Starts the SQL Server stand-in (stubs/SqlServerStandIn) once per test run on the port of the App.config
-    /// connection string, over a new database made by 004_calnotra/db/calnotra.sql; stops it at the end.
+    /// connection string, over a new database made by calnotra/db/calnotra.sql; stops it at the end.
     /// Test runs in other worktrees use the same port, so they take turns through a lock file.
     /// </summary>
     public sealed class StandIn : IDisposable
@@ -25,7 +25,7 @@ namespace calnotra.Tests
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "calnotra.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
             string dll = Path.Combine(root, "stubs/SqlServerStandIn/bin/Debug/net10.0/SqlServerStandIn.dll");
-            string init = Path.Combine(root, "004_calnotra/db/calnotra.sql");
+            string init = Path.Combine(root, "calnotra/db/calnotra.sql");
             string port = Regex.Match(PubConstant.GetConnectionString(), @"Data Source=[^,;]+,(\d+)").Groups[1].Value;
             var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port + " \"" + db + "\"" + (File.Exists(init) ? " \"" + init + "\"" : ""))
             {
