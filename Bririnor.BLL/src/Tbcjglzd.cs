@@ -536,7 +536,7 @@ namespace Bririnor.BLL
 					new SqlParameter("@zdz", SqlDbType.VarChar),
 					new SqlParameter("@id", SqlDbType.VarChar)};
             parameters[0].Value = (object)zdz ?? DBNull.Value;
-            parameters[1].Value = (object)id ?? DBNull.Value;
+            parameters[1].Value = id;
             Bririnor.DBUtility.DbHelperSQL.ExecuteSql(sql, parameters);
         }
 

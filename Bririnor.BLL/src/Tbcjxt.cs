@@ -3455,7 +3455,7 @@ namespace Bririnor.BLL
 
                 strSql.Append(strSql1.ToString().Remove(strSql1.Length - 1));
                 string s = "update  tbcjxt set " + strSql + " where id=@id";
-                plist.Add(new SqlParameter("@id", (object)id ?? DBNull.Value));
+                plist.Add(new SqlParameter("@id", id));
                 object obj = DbHelperSQL.ExecuteSql(s, plist.ToArray());
                 if (obj == null)
                 {

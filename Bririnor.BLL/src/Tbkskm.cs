@@ -287,7 +287,7 @@ namespace Bririnor.BLL
             {
                 strSql.Append(" and id<>@id");
                 SqlParameter idParameter = new SqlParameter("@id", SqlDbType.Int, 4);
-                idParameter.Value = (object)id ?? DBNull.Value;
+                idParameter.Value = id;
                 parameters.Add(idParameter);
             }
             return DbHelperSQL.Exists(strSql.ToString(), parameters.ToArray());

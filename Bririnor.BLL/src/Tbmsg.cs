@@ -59,7 +59,7 @@ namespace Bririnor.BLL
 					new SqlParameter("@jsdh", (object)jsdh ?? ""),
 					new SqlParameter("@jzdh", (object)jzdh ?? ""),
 					new SqlParameter("@zsdh", (object)zsdh ?? ""),
-					new SqlParameter("@id", (object)id ?? DBNull.Value)};
+					new SqlParameter("@id", id)};
             int rows = DbHelperSQL.ExecuteSql(strSql.ToString(), parameters);
             if (rows > 0)
             {

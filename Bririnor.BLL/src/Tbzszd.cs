@@ -413,7 +413,7 @@ namespace Bririnor.BLL
             string fsql = "update Tbzsglzd set " + QuoteName(zd) + "=@zdz where id=@id";
             SqlParameter[] parameters = {
 					new SqlParameter("@zdz", (object)zdz ?? DBNull.Value),
-					new SqlParameter("@id", (object)id ?? DBNull.Value)};
+					new SqlParameter("@id", id)};
             DbHelperSQL.ExecuteSql(fsql, parameters);
         }
 
