@@ -1218,7 +1218,6 @@ namespace Bririnor.GradeStatistics
                     mf = Convert.ToDouble(FullScore2);
                 }
             }
-            double pjf = Convert.ToDouble(getljpjf(cjbxh));
             string[] pjs = tjpjf(cjbxh);
             string[] sz = new string[ClassNames.Length];
             string tjbm = gettjcjbm(cjbxh);
