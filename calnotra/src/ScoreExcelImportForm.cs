@@ -454,7 +454,6 @@ namespace calnotra
                                     zdnr = zdnr.Replace("９", "9");
                                     zdnr = zdnr.Replace("０", "0");
                                     grid1.Cell(i,w).Text = zdnr;
-                                    zdnr.Replace(".", "");
                                     if (!CommonUtil.IsInt(zdnr))
                                     {
                                         panel4.Visible = false;
