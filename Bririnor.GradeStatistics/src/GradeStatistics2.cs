@@ -131,7 +131,7 @@ namespace Bririnor.GradeStatistics
                 {
                     StatParam2 = "";
                     string ls = tjxm.Replace("分数段", "");
-                    if (IsInt(ls))
+                    if (IsNumber(ls))
                     {
                         int i = Convert.ToInt32(ls) - 1;
                         if (i > 0)
@@ -313,7 +313,7 @@ namespace Bririnor.GradeStatistics
             }
 
         }
-        bool IsInt(string inString)
+        bool IsNumber(string inString)
         {
             if (inString == "")
             {
@@ -1206,14 +1206,14 @@ namespace Bririnor.GradeStatistics
             double mf = 0;
             if (cjbxh == 1)
             {
-                if (IsInt(FullScore))
+                if (IsNumber(FullScore))
                 {
                     mf = Convert.ToDouble(FullScore);
                 }
             }
             else
             {
-                if (IsInt(FullScore2))
+                if (IsNumber(FullScore2))
                 {
                     mf = Convert.ToDouble(FullScore2);
                 }
@@ -1276,14 +1276,14 @@ namespace Bririnor.GradeStatistics
             string tjbm = gettjcjbm(cjbxh);
             if (cjbxh == 1)
             {
-                if (IsInt(FullScore))
+                if (IsNumber(FullScore))
                 {
                     mf = Convert.ToDouble(FullScore);
                 }
             }
             else
             {
-                if (IsInt(FullScore2))
+                if (IsNumber(FullScore2))
                 {
                     mf = Convert.ToDouble(FullScore2);
                 }

@@ -647,11 +647,11 @@ namespace calnotra
             }
             else
             {
-                // Numbers must pass IsInt and dates must pass Isdate before they are used as the
+                // Numbers must pass IsNumber and dates must pass Isdate before they are used as the
                 // filter.
                 if (dd == "数值型")
                 {
-                    if (!CommonUtil.IsInt(comboBox3.Text))
+                    if (!CommonUtil.IsNumber(comboBox3.Text))
                     {
                         CommonUtil.msginfo("你查询的字段:【" + comboBox1.Text + "】是数值型字段,查询内容必须为数值!");
                         return;

@@ -379,7 +379,7 @@ namespace calnotra
                             {
                                 // Cells are summed only when they parse as integers. Non-numeric
                                 // text is skipped.
-                                if (CommonUtil.IsInt(grid1.Cell(l, j).Text) && grid1.Cell(l, j).Text !=""&&grid1.Cell(l,2).Tag.ToString()=="")
+                                if (CommonUtil.IsNumber(grid1.Cell(l, j).Text) && grid1.Cell(l, j).Text !=""&&grid1.Cell(l,2).Tag.ToString()=="")
                                 {
                                     n = n + System.Convert.ToInt32(grid1.Cell(l, j).Text);
                                 }
@@ -409,7 +409,7 @@ namespace calnotra
                     int n = 0;
                     for (int l = 5; l < grid1.Rows - 1; l++)
                     {
-                        if (grid1.Cell(l, 2).Text != "合计" && CommonUtil.IsInt(grid1.Cell(l, j).Text) && grid1.Cell(l, j).Text != "" && grid1.Cell(l, 2).Tag.ToString() == "")
+                        if (grid1.Cell(l, 2).Text != "合计" && CommonUtil.IsNumber(grid1.Cell(l, j).Text) && grid1.Cell(l, j).Text != "" && grid1.Cell(l, 2).Tag.ToString() == "")
                         {
                             n = n + System.Convert.ToInt32(grid1.Cell(l, j).Text);
                         }

@@ -100,9 +100,9 @@ namespace calnotra
         /// <summary>
         /// 判断是否是数值
         /// </summary>
-        public static bool IsInt(string inString)
+        public static bool IsNumber(string inString)
         {
-            // A null argument throws at Replace below. Only the empty string returns false here.
+            // A null argument throws at Trim below. Only the empty string returns false here.
             if (inString == "")
             {
                 return false;
@@ -962,9 +962,9 @@ namespace calnotra
                             zf = ta.Compute(zf, "").ToString();
 
                             string cs = "";
-                            // The argument value is rounded down only when IsInt accepts it.
+                            // The argument value is rounded down only when IsNumber accepts it.
                             // Otherwise cs stays empty and floor(...) is replaced with nothing.
-                            if (IsInt(zf))
+                            if (IsNumber(zf))
                             {
                                 if (System.Convert.ToDouble(zf) < 0)
                                 {

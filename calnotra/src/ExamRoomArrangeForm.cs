@@ -154,13 +154,13 @@ namespace calnotra
             foreach (string js2 in js.Split(','))
             {
                 string[] line = js2.Split('-');
-                if (line.Length == 1 && CommonUtil.IsInt(line[0]))
+                if (line.Length == 1 && CommonUtil.IsNumber(line[0]))
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         // Room numbers are compared as integers, so "01" matches 1. Non-numeric
                         // room numbers never match.
-                        if (CommonUtil.IsInt(dt.Rows[i]["考场编号"].ToString()) == true && Convert.ToInt32(line[0]) == Convert.ToInt32(dt.Rows[i]["考场编号"].ToString()))
+                        if (CommonUtil.IsNumber(dt.Rows[i]["考场编号"].ToString()) == true && Convert.ToInt32(line[0]) == Convert.ToInt32(dt.Rows[i]["考场编号"].ToString()))
                         {
                             grid1.Rows = grid1.Rows + 1;
                             grid1.Cell(grid1.Rows - 1, 0).Tag = dt.Rows[i]["id"].ToString();
@@ -175,7 +175,7 @@ namespace calnotra
                         }
                     }
                 }
-                if (line.Length == 2 && CommonUtil.IsInt(line[0]) == true && CommonUtil.IsInt(line[1]) == true)
+                if (line.Length == 2 && CommonUtil.IsNumber(line[0]) == true && CommonUtil.IsNumber(line[1]) == true)
                 {
                     int fw1 = Convert.ToInt32(line[0]);
                     int fw2 = Convert.ToInt32(line[1]);
@@ -183,7 +183,7 @@ namespace calnotra
                     {
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
-                            if (CommonUtil.IsInt(dt.Rows[i]["考场编号"].ToString()) == true && k == Convert.ToInt32(dt.Rows[i]["考场编号"].ToString()))
+                            if (CommonUtil.IsNumber(dt.Rows[i]["考场编号"].ToString()) == true && k == Convert.ToInt32(dt.Rows[i]["考场编号"].ToString()))
                             {
                                 grid1.Rows = grid1.Rows + 1;
                                 grid1.Cell(grid1.Rows - 1, 0).Tag = dt.Rows[i]["id"].ToString();
@@ -405,7 +405,7 @@ namespace calnotra
                 {
                     return;
                 }
-                if (CommonUtil.IsInt(zxs[i]) == false)
+                if (CommonUtil.IsNumber(zxs[i]) == false)
                 {
                     CommonUtil.msginfo("各列人数中包含非数字！请修改");
                     this.grid1.Cell(e.Row, e.Col).Text = "";
@@ -471,7 +471,7 @@ namespace calnotra
             // Every part between slashes must be an integer, so input like "8//7" is rejected.
             foreach (string dzx in zx.Split('/'))
             {
-                if (CommonUtil.IsInt(dzx) == false)
+                if (CommonUtil.IsNumber(dzx) == false)
                 {
                     CommonUtil.msginfo("各列人数中包含非数字！请修改");
                     return;
@@ -571,7 +571,7 @@ namespace calnotra
                 return;
             }
             int ksrs = 0;
-            if (CommonUtil.IsInt(this.label28.Text) == true)
+            if (CommonUtil.IsNumber(this.label28.Text) == true)
             {
                 ksrs = Convert.ToInt32(this.label28.Text);
                 if (ksrs == 0)
@@ -613,7 +613,7 @@ namespace calnotra
             // empty rule is allowed.
             gz = gz.Replace("班级代码", "1").Replace("考室编号", "1").Replace("座号", gshzwh("1"));
             gz = gz.Replace("序号", "1");
-            if (gz != "" && CommonUtil.IsInt(gz) == false)
+            if (gz != "" && CommonUtil.IsNumber(gz) == false)
             {
                 CommonUtil.msginfo("考号生成规则设置失败!请不要有系统定义外的字符!");
                 return;
@@ -707,7 +707,7 @@ namespace calnotra
 
             int rsi = 0;    //学生位置
             int zwh = 1;
-            if (this.textBox3.Text != "" && CommonUtil.IsInt(this.textBox3.Text) == true)
+            if (this.textBox3.Text != "" && CommonUtil.IsNumber(this.textBox3.Text) == true)
             {
                 zwh = Convert.ToInt32(this.textBox3.Text);
             }

@@ -487,7 +487,7 @@ namespace calnotra
                                     chz = chz.Replace("０", "0");
                                     grid1.Cell(r, j).Text = chz;
                                     chz = chz.Replace(".", "");
-                                    if (!CommonUtil.IsInt(chz))
+                                    if (!CommonUtil.IsNumber(chz))
                                     {
                                         panel5.Visible = false;
                                         CommonUtil.msginfo("第：" + r.ToString() + "行,第：" + j.ToString() + "列 必须为一个数值");
@@ -782,7 +782,7 @@ namespace calnotra
                                     chz = chz.Replace("０", "0");
                                     grid1.Cell(r, j).Text = chz;
                                     chz = chz.Replace(".", "");
-                                    if (!CommonUtil.IsInt(chz))
+                                    if (!CommonUtil.IsNumber(chz))
                                     {
                                         panel5.Visible = false;
                                         CommonUtil.msginfo("第：" + r.ToString() + "行,第：" + j.ToString() + "列 必须为一个数值");

@@ -292,7 +292,7 @@ namespace calnotra
             }
             // A non-integer entry is reported and the cell is cleared, but 0 is still saved for
             // that row.
-            if (!CommonUtil.IsInt(sfbz))
+            if (!CommonUtil.IsNumber(sfbz))
             {
                 CommonUtil.msginfo("收费标准必须为一个数值！");
                 grid1.Cell(e.Row, e.Col).Text = "";

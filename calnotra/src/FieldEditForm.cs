@@ -187,7 +187,7 @@ namespace calnotra
                 textEdit1.Focus();
                 return;
             }
-            if (CommonUtil.IsInt(textEdit1.Text))
+            if (CommonUtil.IsNumber(textEdit1.Text))
             {
                 CommonUtil.msginfo("字段名称不能为数字");
                 textEdit1.Focus();
@@ -201,7 +201,7 @@ namespace calnotra
             }
             // Text fields need a typed length; a choice length must be a number when given or when
             // adding. Other types get theirs from the type handler.
-            if (comboBoxEdit1.Text == "选择型" && (textEdit2.Text != "" || id == 0) && !CommonUtil.IsInt(textEdit2.Text))
+            if (comboBoxEdit1.Text == "选择型" && (textEdit2.Text != "" || id == 0) && !CommonUtil.IsNumber(textEdit2.Text))
             {
                 CommonUtil.msginfo("选择型字段长度是一个数字！请重新输入！");
                 textEdit2.Focus();
@@ -215,7 +215,7 @@ namespace calnotra
                     textEdit2.Focus();
                     return;
                 }
-                if (!CommonUtil.IsInt(textEdit2.Text))
+                if (!CommonUtil.IsNumber(textEdit2.Text))
                 {
                     CommonUtil.msginfo("文本型字段长度是一个数字！请重新输入！");
                     textEdit2.Focus();
@@ -228,7 +228,7 @@ namespace calnotra
                 textEdit3.Focus();
                 return;
             }
-            if (!CommonUtil.IsInt(textEdit3.Text))
+            if (!CommonUtil.IsNumber(textEdit3.Text))
             {
                 CommonUtil.msginfo("显示顺序号是一个数字！请重新输入！");
                 textEdit3.Focus();

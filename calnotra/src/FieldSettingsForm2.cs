@@ -422,7 +422,7 @@ namespace calnotra
                 return;
             }
             // A name made only of digits is refused.
-            if (CommonUtil.IsInt(textEdit1.Text) == true)
+            if (CommonUtil.IsNumber(textEdit1.Text) == true)
             {
                 CommonUtil.msginfo("字段名称不能为数字");
                 textEdit1.Focus();
@@ -445,7 +445,7 @@ namespace calnotra
                     return;
                 }
 
-                if (textEdit2.Text != "" && CommonUtil.IsInt(textEdit2.Text) == false)
+                if (textEdit2.Text != "" && CommonUtil.IsNumber(textEdit2.Text) == false)
                 {
                     CommonUtil.msginfo(comboBoxEdit1.Text + "字段长度是一个数字！请重新输入！");
                     textEdit2.Focus();
@@ -459,7 +459,7 @@ namespace calnotra
                 return;
             }
 
-            if (CommonUtil.IsInt(textEdit3.Text) == false)
+            if (CommonUtil.IsNumber(textEdit3.Text) == false)
             {
                 CommonUtil.msginfo("显示顺序号是一个数字！请重新输入！");
                 textEdit3.Focus();

@@ -260,13 +260,13 @@ namespace calnotra
                         CommonUtil.msginfo("请输入间隔值!");
                         return;
                     }
-                    if (!CommonUtil.IsInt(this.textBox1.Text))
+                    if (!CommonUtil.IsNumber(this.textBox1.Text))
                     {
                         CommonUtil.msginfo("要填充的起始值必须为一个数值!");
                         this.textBox1.Focus();
                         return;
                     }
-                    if (!CommonUtil.IsInt(this.textBox2.Text))
+                    if (!CommonUtil.IsNumber(this.textBox2.Text))
                     {
                         CommonUtil.msginfo("要填充的间隔值必须为一个数值!");
                         this.textBox2.Focus();
@@ -286,7 +286,7 @@ namespace calnotra
                     string dataType = strArray[1];
                     // Only the fixed-value mode is checked here, because sequence values were
                     // already validated as integers.
-                    if ((strArray[1] == "数值型") && (this.radioButton4.Checked && !CommonUtil.IsInt(this.textBox4.Text)))
+                    if ((strArray[1] == "数值型") && (this.radioButton4.Checked && !CommonUtil.IsNumber(this.textBox4.Text)))
                     {
                         CommonUtil.msginfo("你要填充的列为数值,请输入一个数值!");
                         this.textBox4.Focus();

@@ -245,7 +245,7 @@ namespace calnotra
                     }
                     // Only whole numbers pass here, because save() converts each cell with
                     // Convert.ToInt32.
-                    if (!CommonUtil.IsInt(grid1.Cell(i, j).Text))
+                    if (!CommonUtil.IsNumber(grid1.Cell(i, j).Text))
                     {
                         CommonUtil.msginfo("单元格(" + i.ToString() + "," + j.ToString() + ")值：[" + grid1.Cell(i, j).Text + "]不是一个数值，请重填!");
                         grid1.Range(i, j, i, j).SelectCells();

@@ -107,7 +107,7 @@ namespace calnotra
                     {
                         cw = "必须填写";
                     }
-                    else if (v != "" && z["类型"].ToString() == "数值型" && !CommonUtil.IsInt(v))
+                    else if (v != "" && z["类型"].ToString() == "数值型" && !CommonUtil.IsNumber(v))
                     {
                         cw = "应是数值型数据";
                     }

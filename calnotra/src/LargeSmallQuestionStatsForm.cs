@@ -816,7 +816,7 @@ namespace calnotra
                 {
                     string pmyjl = gd1.Cell(n1, i).Text;
                     pmyjl = pmyjl.Replace("#排名(", "").Replace(")#", "");
-                    if (CommonUtil.IsInt(pmyjl))
+                    if (CommonUtil.IsNumber(pmyjl))
                     {
                         pmyj = Convert.ToInt32(pmyjl);
                         try
@@ -901,8 +901,8 @@ namespace calnotra
                 }
                 if (by == true)
                 {
-                    // Text that CommonUtil.IsInt rejects is ranked as 0.
-                    if (CommonUtil.IsInt(grid.Cell(i, pmyjl).Text))
+                    // Text that CommonUtil.IsNumber rejects is ranked as 0.
+                    if (CommonUtil.IsNumber(grid.Cell(i, pmyjl).Text))
                     {
                         cjs[j] = Convert.ToDouble(grid.Cell(i, pmyjl).Text);
                     }

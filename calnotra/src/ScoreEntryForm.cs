@@ -452,7 +452,7 @@ namespace calnotra
                     {
                         continue;
                     }
-                    if (lie[j][1] == "数值型" && z != "" && !CommonUtil.IsInt(z))
+                    if (lie[j][1] == "数值型" && z != "" && !CommonUtil.IsNumber(z))
                     {
                         CommonUtil.msginfo("第" + i + "行【" + lie[j][0] + "】必须为一个数值！");
                         grid1.Range(i, j + 1, i, j + 1).SelectCells();

@@ -83,7 +83,7 @@ namespace calnotra
             {
                 textBox1.Text = "0";
             }
-            if (!CommonUtil.IsInt(textBox1.Text))
+            if (!CommonUtil.IsNumber(textBox1.Text))
             {
                 CommonUtil.msginfo("误差人数必须输入（可以为0）!");
                 return;

@@ -454,7 +454,7 @@ namespace calnotra
                                     zdnr = zdnr.Replace("９", "9");
                                     zdnr = zdnr.Replace("０", "0");
                                     grid1.Cell(i,w).Text = zdnr;
-                                    if (!CommonUtil.IsInt(zdnr))
+                                    if (!CommonUtil.IsNumber(zdnr))
                                     {
                                         panel4.Visible = false;
                                         CommonUtil.msginfo("第：" + i.ToString()+"行,第："+w.ToString()+"列 必须为一个数值");

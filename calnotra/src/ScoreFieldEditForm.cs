@@ -125,7 +125,7 @@ namespace calnotra
                 return;
             }
             // Rejects names that are a whole number, e.g. "123".
-            if (CommonUtil.IsInt(textEdit1.Text))
+            if (CommonUtil.IsNumber(textEdit1.Text))
             {
                 CommonUtil.msginfo("字段名称不能为数字");
                 textEdit1.Focus();
@@ -148,7 +148,7 @@ namespace calnotra
                     textEdit2.Focus();
                     return;
                 }
-                if (!CommonUtil.IsInt(textEdit2.Text))
+                if (!CommonUtil.IsNumber(textEdit2.Text))
                 {
                     CommonUtil.msginfo("文本型字段长度是一个数字！请重新输入！");
                     textEdit2.Focus();
@@ -161,7 +161,7 @@ namespace calnotra
                 textEdit3.Focus();
                 return;
             }
-            if (!CommonUtil.IsInt(textEdit3.Text))
+            if (!CommonUtil.IsNumber(textEdit3.Text))
             {
                 CommonUtil.msginfo("显示顺序号是一个数字！请重新输入！");
                 textEdit3.Focus();
@@ -197,7 +197,7 @@ namespace calnotra
             dal.名称 = textEdit1.Text;//设置字段名称
             dal.类型 = comboBoxEdit1.Text;//设置字段类型
             // Non-text types may leave length empty, which is stored as 0.
-            if (textEdit2.Text != "" && CommonUtil.IsInt(textEdit2.Text))
+            if (textEdit2.Text != "" && CommonUtil.IsNumber(textEdit2.Text))
             {
                 dal.长度 = Convert.ToInt32(textEdit2.Text);
             }
@@ -268,7 +268,7 @@ namespace calnotra
                 dal.使用 = "否";
             }//是否使用
             // An empty length leaves the loaded length unchanged here, whereas add() stores 0.
-            if (textEdit2.Text != "" && CommonUtil.IsInt(textEdit2.Text))
+            if (textEdit2.Text != "" && CommonUtil.IsNumber(textEdit2.Text))
             {
                 dal.长度 = Convert.ToInt32(textEdit2.Text);
             }

@@ -361,7 +361,7 @@ namespace calnotra
                     {
                         CommonUtil.msginfo("请输入数值型数据"); return;
                     }
-                    if (!CommonUtil.IsInt(comboBox5.Text))
+                    if (!CommonUtil.IsNumber(comboBox5.Text))
                     {
                         CommonUtil.msginfo("数据不是数值型格式,请输入数值型数据"); return;
                     }
@@ -374,7 +374,7 @@ namespace calnotra
                     {
                         CommonUtil.msginfo("请输入数值型数据"); return;
                     }
-                    if (!CommonUtil.IsInt(comboBox3.Text) || !CommonUtil.IsInt(comboBox2.Text))
+                    if (!CommonUtil.IsNumber(comboBox3.Text) || !CommonUtil.IsNumber(comboBox2.Text))
                     {
                         CommonUtil.msginfo("数据不是数值型,请输入数值型数据"); return;
                     }

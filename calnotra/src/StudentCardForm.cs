@@ -1079,7 +1079,7 @@ namespace calnotra
                             }
                             if (dr["类型"].ToString() == "数值型")
                             {
-                                if (!CommonUtil.IsInt(c.Text))
+                                if (!CommonUtil.IsNumber(c.Text))
                                 {
                                     CommonUtil.msgerr("【" + c.Tag.ToString() + "】 应是数值型数据！请重输！");
                                     c.Focus();

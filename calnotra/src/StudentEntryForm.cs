@@ -724,7 +724,7 @@ namespace calnotra
                                     control.Text = Convert.ToDateTime(control.Text).ToShortDateString();
                                 }
                             }
-                            if ((view["类型"].ToString() == "数值型") && (!CommonUtil.IsInt(control.Text)))
+                            if ((view["类型"].ToString() == "数值型") && (!CommonUtil.IsNumber(control.Text)))
                             {
                                 CommonUtil.msgerr("【" + control.Tag.ToString() + "】 应是数值型数据！请重输！");
                                 control.Focus();

@@ -584,7 +584,7 @@ namespace calnotra
                         CommonUtil.msginfo("请输入数值型数据");
                         return;
                     }
-                    if (CommonUtil.IsInt(comboBox5.Text) == false)
+                    if (CommonUtil.IsNumber(comboBox5.Text) == false)
                     {
                         CommonUtil.msginfo("数据不是数值型格式,请输入数值型数据");
                         return;
@@ -600,7 +600,7 @@ namespace calnotra
                         CommonUtil.msginfo("请输入数值型数据");
                         return;
                     }
-                    if (CommonUtil.IsInt(comboBox3.Text) == false || CommonUtil.IsInt(comboBox2.Text) == false)
+                    if (CommonUtil.IsNumber(comboBox3.Text) == false || CommonUtil.IsNumber(comboBox2.Text) == false)
                     {
                         CommonUtil.msginfo("数据不是数值型,请输入数值型数据");
                         return;

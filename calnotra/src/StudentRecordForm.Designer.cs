@@ -570,7 +570,7 @@ namespace calnotra
             }
             else
             {
-                if (lx == "数值型" && !CommonUtil.IsInt(comboBoxEdit4.Text))
+                if (lx == "数值型" && !CommonUtil.IsNumber(comboBoxEdit4.Text))
                 {
                     CommonUtil.msginfo("你查询的字段:【" + comboBoxEdit2.Text + "】是数值型字段,查询内容必须为数值!");
                     return;
@@ -707,7 +707,7 @@ namespace calnotra
             frozenCols = ConfigINI.ReadINIFile("parameter", "lrxjbgFrozenCols");
             if (frozenCols != "")
             {
-                if (CommonUtil.IsInt(frozenCols))
+                if (CommonUtil.IsNumber(frozenCols))
                 {
                     if (Convert.ToInt32(frozenCols) > Convert.ToInt32(comboBox1.Items[comboBox1.Items.Count - 1].ToString()))
                     {

@@ -108,14 +108,14 @@ namespace calnotra {
                                 // that are not integers stay 0, so such a range adds nothing, or
                                 // starts the sum from 1 when only the start is bad.
                                 if (dtrgs.Length == 1) {
-                                    if (CommonUtil.IsInt(dtrgs[0])) {
+                                    if (CommonUtil.IsNumber(dtrgs[0])) {
                                         ksj = Convert.ToInt32(dtrgs[0]); zzj = ksj;
                                     }
                                 } else if (dtrgs.Length == 2) {
-                                    if (CommonUtil.IsInt(dtrgs[0])) {
+                                    if (CommonUtil.IsNumber(dtrgs[0])) {
                                         ksj = Convert.ToInt32(dtrgs[0]);
                                     }
-                                    if (CommonUtil.IsInt(dtrgs[1])) {
+                                    if (CommonUtil.IsNumber(dtrgs[1])) {
                                         zzj = Convert.ToInt32(dtrgs[1]);
                                     }
                                 }

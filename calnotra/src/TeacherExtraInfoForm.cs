@@ -411,7 +411,7 @@ namespace calnotra
                             }
 
 
-                            if (dr["类型"].ToString() == "数值型" && (!CommonUtil.IsInt(ctr.Text)))
+                            if (dr["类型"].ToString() == "数值型" && (!CommonUtil.IsNumber(ctr.Text)))
                             {
                                 CommonUtil.msgerr("【" + ctr.Tag.ToString() + "】 应是数值型数据！请重输！");
                                 ctr.Focus();

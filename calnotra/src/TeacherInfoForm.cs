@@ -825,7 +825,7 @@ namespace calnotra
                     {
                         // Filled fields are checked against their type: text and choice fields
                         // against their byte length, date fields by parse, numeric fields by
-                        // IsInt.
+                        // IsNumber.
                         if (drv["名称"].ToString() == c.Tag.ToString() && c.Text.Length > 0)
                         {
                             if (drv["类型"].ToString() == "选择型" || drv["类型"].ToString() == "文本型")
@@ -874,7 +874,7 @@ namespace calnotra
                                 // date format, and that text is what gets saved.
                                 c.Text = Convert.ToDateTime(c.Text).ToShortDateString();
                             }
-                            if (drv["类型"].ToString() == "数值型" && !CommonUtil.IsInt(c.Text))
+                            if (drv["类型"].ToString() == "数值型" && !CommonUtil.IsNumber(c.Text))
                             {
                                 CommonUtil.msgerr("【" + c.Tag.ToString() + "】 应是数值型数据！请重输！");
                                 c.Focus();

@@ -400,9 +400,9 @@ namespace calnotra
                     }
 
 
-                    // Numbers must pass CommonUtil.IsInt here, even though NumberLiteral would
+                    // Numbers must pass CommonUtil.IsNumber here, even though NumberLiteral would
                     // also accept decimals.
-                    if (CommonUtil.IsInt(comboBox5.Text) == false)
+                    if (CommonUtil.IsNumber(comboBox5.Text) == false)
                     {
                         CommonUtil.msginfo("数据不是数值型格式,请输入数值型数据"); return;
 
@@ -423,7 +423,7 @@ namespace calnotra
                         return;
                     }
 
-                    if (CommonUtil.IsInt(comboBox3.Text) == false || CommonUtil.IsInt(comboBox2.Text) == false)
+                    if (CommonUtil.IsNumber(comboBox3.Text) == false || CommonUtil.IsNumber(comboBox2.Text) == false)
                     {
                         CommonUtil.msginfo("数据不是数值型,请输入数值型数据"); return;
 

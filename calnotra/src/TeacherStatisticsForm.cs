@@ -367,7 +367,7 @@ namespace calnotra
                         if (grid1.Cell(i, 1).Text != "合计")
                         {
                             // Cells that are blank or not whole numbers are left out of the total.
-                            if (CommonUtil.IsInt(grid1.Cell(i, j).Text) && grid1.Cell(i, j).Text != "")
+                            if (CommonUtil.IsNumber(grid1.Cell(i, j).Text) && grid1.Cell(i, j).Text != "")
                             {
                                 a = a + Convert.ToInt32(grid1.Cell(i, j).Text);
                             }

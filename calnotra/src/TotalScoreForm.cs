@@ -36,7 +36,7 @@ public partial class TotalScoreForm : Form
         // the INI file.
         if (zfjsfs != "")
         { 
-            if(CommonUtil.IsInt(zfjsfs)){
+            if(CommonUtil.IsNumber(zfjsfs)){
                comboBox1.SelectedIndex = Convert.ToInt32(zfjsfs);
             }else{
                 comboBox1.SelectedIndex = 0;
@@ -170,9 +170,9 @@ public partial class TotalScoreForm : Form
                 }
                 else
                 {
-                    // Coefficients must pass IsInt, so a decimal coefficient stops the calculation
+                    // Coefficients must pass IsNumber, so a decimal coefficient stops the calculation
                     // here.
-                    if (!CommonUtil.IsInt(grid2.Cell(i, 3).Text))
+                    if (!CommonUtil.IsNumber(grid2.Cell(i, 3).Text))
                     {
                         CommonUtil.msginfo("计入总分系数必须为一个数字！");
                         grid2.Range(i, 3, i, 3).SelectCells();

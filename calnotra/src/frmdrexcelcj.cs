@@ -427,7 +427,7 @@ namespace calnotra
                                     sj = sj.Replace("９", "9");
                                     sj = sj.Replace("０", "0");
                                     grid1.Cell(a, i).Text = sj;
-                                    if (!CommonUtil.IsInt(sj))
+                                    if (!CommonUtil.IsNumber(sj))
                                     {
                                         panel4.Visible = false;
                                         CommonUtil.msginfo("第：" + a.ToString() + "行,第：" + i.ToString() + "列 必须为一个数值");

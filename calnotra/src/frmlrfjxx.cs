@@ -128,7 +128,7 @@ namespace calnotra
                         c.Focus();
                         return;
                     }
-                    if (c.Text != "" && ((lx == "日期型" && !CommonUtil.Isdate(c.Text)) || (lx == "数值型" && !CommonUtil.IsInt(c.Text))))
+                    if (c.Text != "" && ((lx == "日期型" && !CommonUtil.Isdate(c.Text)) || (lx == "数值型" && !CommonUtil.IsNumber(c.Text))))
                     {
                         CommonUtil.msgerr("【" + c.Tag + "】 应是" + lx + "数据！请重输！");
                         c.Focus();

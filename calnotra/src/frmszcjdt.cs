@@ -322,7 +322,7 @@ namespace calnotra
 
                 for (int i = 0; i < str.Count(); i++)
                 {
-                    if (!CommonUtil.IsInt(str[i]))
+                    if (!CommonUtil.IsNumber(str[i]))
                     {
                         CommonUtil.msginfo("小题范围格式不正确。例：3-5(表示第3题到第5题)。");
                         grid1.Cell(e.Row, e.Col).Text = "";
@@ -344,7 +344,7 @@ namespace calnotra
             if (lm == "满分")
             {
                 nrtype = "数值型";
-                if (CommonUtil.IsInt(nr) == false && nr != "")
+                if (CommonUtil.IsNumber(nr) == false && nr != "")
                 {
                     CommonUtil.msginfo("列：" + grid1.Cell(0, e.Col).Text + "必须为数值型数据！");
                     grid1.Cell(e.Row, e.Col).Text = "";
@@ -452,7 +452,7 @@ namespace calnotra
             if (lm == "满分")
             {
                 nrtype = "数值型";
-                if (CommonUtil.IsInt(nr) == false && nr != "")
+                if (CommonUtil.IsNumber(nr) == false && nr != "")
                 {
                     CommonUtil.msginfo("列：" + grid2.Cell(0, e.Col).Text + "必须为数值型数据！");
                     grid2.Cell(e.Row, e.Col).Text = "";

@@ -216,9 +216,9 @@ namespace calnotra.Tests
         [Fact]
         public void NumberCheckTakesAtMostOneDotAndAtLeastOneDigit()
         {
-            var isInt = typeof(MainForm).Assembly.GetType("calnotra.CommonUtil").GetMethod("IsInt");
+            var isNumber = typeof(MainForm).Assembly.GetType("calnotra.CommonUtil").GetMethod("IsNumber");
             string[] cases = { "88.5", "-3", ".5", " 7 ", "8.5.5", "1.2.3", "-", "+", ".", " ", "" };
-            Assert.Equal(cases.Take(4), cases.Where(x => (bool)isInt.Invoke(null, new object[] { x })));
+            Assert.Equal(cases.Take(4), cases.Where(x => (bool)isNumber.Invoke(null, new object[] { x })));
         }
 
         [Fact]
