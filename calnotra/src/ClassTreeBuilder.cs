@@ -344,25 +344,21 @@ namespace calnotra
                         {
                             String bjm = dtrkjs.Rows[a]["班级"].ToString();
                             TreeNode bz1 = null;
-                            if (!ContainsNodeText(nd, bjm))
+                            for (int k = 0; k < nd.Nodes.Count && bz1 == null; k++)
                             {
-                                bz1 = nd.Nodes.Add(dtrkjs.Rows[a]["班级"].ToString());
-                            }
-                            else
-                            {
-                                for (int k = 0; k < nd.Nodes.Count; k++)
+                                if (nd.Nodes[k].Text == bjm)
                                 {
-                                    if (nd.Nodes[k].Text == bjm)
-                                    {
-                                        bz1 = nd.Nodes[k];
-                                        break;
-                                    }
+                                    bz1 = nd.Nodes[k];
                                 }
+                            }
+                            if (bz1 == null)
+                            {
+                                bz1 = nd.Nodes.Add(bjm);
                             }
                             // Only a homeroom class gets a tag, the cohort name; other class
                             // nodes keep a null tag. A homeroom row also tags a class node
                             // already added by an earlier teaching row.
-                            if (bz1 != null && dtrkjs.Rows[a]["科目"].ToString() == "班主任")
+                            if (dtrkjs.Rows[a]["科目"].ToString() == "班主任")
                             {
                                 bz1.Tag = jb;
                             }
