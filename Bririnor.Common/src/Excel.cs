@@ -167,10 +167,10 @@ namespace Bririnor.Common
                                     }
                                     break;
                                 case CellType.Formula:
-                                    // Formula cells are read as numbers. A text or error result
-                                    // throws and falls to the catch, which uses the cell's own
-                                    // ToString.
-                                    vvv = cell.NumericCellValue.ToString();
+                                    // Formula cells are read as their cached result. An error
+                                    // result throws and falls to the catch, which uses the cell's
+                                    // own ToString.
+                                    vvv = cell.CachedFormulaResultType == CellType.String ? cell.StringCellValue : cell.NumericCellValue.ToString();
                                     break;
                                 default:
                                     vvv = "";
@@ -183,21 +183,21 @@ namespace Bririnor.Common
                         }
                     }
                     // Empty values still add a separator, so every line has the same number of
-                    // fields. Example: "a", "", "c" builds ",a,,c", and the leading comma is
-                    // stripped to give "a,,c".
+                    // fields. Example: "a", "", "c" builds "\ta\t\tc", and the leading tab is
+                    // stripped to give "a\t\tc". A comma inside a value stays in its field.
                     if (vvv == "")
                     {
-                        vv += ",";
+                        vv += "\t";
                     }
                     else
                     {
-                        vv = vv + "," + vvv;
+                        vv = vv + "\t" + vvv;
                     }
                 }
                 vv = vv.Substring(1);
-                if (ii != 0)  //不是表头
+                if (ii == 0)  //表头
                 {
-                    vv = vv.Replace(",", "\t");
+                    vv = vv.Replace("\t", ",");
                 }
                 collection.Add(vv);
                 progressBar.Value = ii + 1;
@@ -275,8 +275,8 @@ namespace Bririnor.Common
             {
                 string str1 = row1.GetCell(ii).ToString().Trim();
                 int kk = 0;
-                // Makes header names unique for DataTable. A repeat gets a suffix of its count
-                // plus 1. Example: "Qty","Qty","Qty" become "Qty","Qty2","Qty3".
+                // Makes header names unique for DataTable. A repeat gets the first free suffix from
+                // 2 on. Example: "Qty","Qty","Qty" become "Qty","Qty2","Qty3".
                 for (int jj = 0; jj < dt.Columns.Count; jj++)
                 {
                     if (dt.Columns[jj].Caption == str1)
@@ -287,6 +287,10 @@ namespace Bririnor.Common
                 if (kk > 0)
                 {
                     kk++;
+                    while (dt.Columns.Contains(str1 + kk.ToString()))
+                    {
+                        kk++;
+                    }
                     str1 = str1 + kk.ToString();
                 }
                 DataColumn dc = new DataColumn(str1);
@@ -334,7 +338,7 @@ namespace Bririnor.Common
                                     }
                                     break;
                                 case CellType.Formula:
-                                    dr[jj] = cell.NumericCellValue;
+                                    dr[jj] = cell.CachedFormulaResultType == CellType.String ? (object)cell.StringCellValue : cell.NumericCellValue;
                                     break;
                                 default:
                                     dr[jj] = "";
@@ -432,6 +436,10 @@ namespace Bririnor.Common
                 if (kk > 0)
                 {
                     kk++;
+                    while (dt.Columns.Contains(str1 + kk.ToString()))
+                    {
+                        kk++;
+                    }
                     str1 = str1 + kk.ToString();
                 }
                 DataColumn dc = new DataColumn(str1);
@@ -472,7 +480,7 @@ namespace Bririnor.Common
                                     }
                                     break;
                                 case CellType.Formula:
-                                    dr[jj] = cell.NumericCellValue;
+                                    dr[jj] = cell.CachedFormulaResultType == CellType.String ? (object)cell.StringCellValue : cell.NumericCellValue;
                                     break;
                                 default:
                                     dr[jj] = "";
@@ -554,7 +562,7 @@ namespace Bririnor.Common
                                     }
                                     break;
                                 case CellType.Formula:
-                                    dr[jj] = cell.NumericCellValue;
+                                    dr[jj] = cell.CachedFormulaResultType == CellType.String ? (object)cell.StringCellValue : cell.NumericCellValue;
                                     break;
                                 default:
                                     dr[jj] = "";
@@ -685,8 +693,8 @@ namespace Bririnor.Common
             }
 
             // Merges header cells. Each non-empty cell in the first header row is extended down
-            // over empty cells below it and right over empty cells after it. Example: "A","","" in
-            // that row merges columns 0..2.
+            // over empty cells below it and right over empty cells after it, as one region when
+            // both apply. Example: "A","","" in that row merges columns 0..2.
             for (int jj = 0; jj < dtbt.Columns.Count; jj++)
             {
                 int row11 = jrow + 1;
@@ -721,10 +729,10 @@ namespace Bririnor.Common
                     }
                     if(k1 != row11 && row11 > 0)
                     {
-                        CellRangeAddress cell = new CellRangeAddress(k1, row11, jj, jj);
+                        CellRangeAddress cell = new CellRangeAddress(k1, row11, jj, k2);
                         sheettmp.AddMergedRegion(cell);
                     }
-                    if (jj != k2 && k2 > 0)
+                    else if (jj != k2 && k2 > 0)
                     {
                         CellRangeAddress cell = new CellRangeAddress(k1, k1, jj, k2);
                         sheettmp.AddMergedRegion(cell);
