@@ -303,6 +303,10 @@ namespace Bririnor.BLL
             }
            
             sqlCount = "select min(" + km + ") from(select top " + mc + " " + km + "  from  tbcj";
+            if (strWhere.Trim() != "")
+            {
+                sqlCount = sqlCount + " where " + strWhere;
+            }
             sqlCount = sqlCount + " order by " + km + " desc) as a";
             DataSet ds = DbHelperSQL.Query(sqlCount);
             DataTable dt = ds.Tables[0];
@@ -783,19 +787,22 @@ namespace Bririnor.BLL
             }
             int j = 0;
             string sqlCount = "";
+            SqlParameter[] parameters = {
+                    new SqlParameter("@父id", SqlDbType.Int,4)};
+            parameters[0].Value = cjbid;
             if (tjfw == 0)
             {
-                sqlCount = "select count(*) from tbcj where 父id="+cjbid;
+                sqlCount = "select count(*) from tbcj where 父id=@父id";
             }
             else
             {
-                sqlCount = "select count(" + km + ") from tbcj where 父id=" + cjbid;
+                sqlCount = "select count(" + km + ") from tbcj where 父id=@父id";
             }
             if (bj != "")
             {
                 sqlCount = sqlCount + " and 班级 in(" + bj + ")";
             }
-            object obj = DbHelperSQL.GetSingle(sqlCount);
+            object obj = DbHelperSQL.GetSingle(sqlCount, parameters);
             if (obj == null)
             {
                 j = 0;
@@ -819,18 +826,18 @@ namespace Bririnor.BLL
             
             if (tjfw == 0)
             {
-                sqlCount = "select min(" + km + ") from (select top " + tj + " " + km + " from tbcj where 父id=" + cjbid;
+                sqlCount = "select min(" + km + ") from (select top " + tj + " " + km + " from tbcj where 父id=@父id";
             }
             else
             {
-                sqlCount = "select min(" + km + ") from (select top " + tj + " " + km + " from tbcj where 父id=" + cjbid;
+                sqlCount = "select min(" + km + ") from (select top " + tj + " " + km + " from tbcj where 父id=@父id";
             }
             if (bj != "")
             {
                 sqlCount = sqlCount + " and 班级 in(" + bj + ")";
             }
             sqlCount = sqlCount + " order by " + km + " desc) as a";
-            obj = DbHelperSQL.GetSingle(sqlCount);
+            obj = DbHelperSQL.GetSingle(sqlCount, parameters);
             if (obj == null)
             {
                 return 0;

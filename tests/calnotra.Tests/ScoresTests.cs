@@ -326,6 +326,7 @@ namespace calnotra.Tests
             Assert.Equal(new[] { "优", "良", "优", "良" }.Select(x => x + s), 名.Select(x => 成绩(x)["语文等级"].ToString()));
             Assert.Equal("1优" + s + "1良" + s, 成绩("甲")["等级统计"]);
             Assert.Equal("85%", 成绩("甲")["得分率"]);
+            Assert.Equal(60, new Tbcj().Getkmmin("父id=" + 表.id + " and 姓名='丁" + s + "'", "1", "总分"));
 
             // 语文 levels by proportion, 优 38 % and 良 62 % of 4 students: 取整 gives 优 to 1.52 → 1 student,
             // 不计算等级 leaves the levels as they are, 四舍五入 gives 优 to 2
