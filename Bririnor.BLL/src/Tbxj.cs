@@ -123,12 +123,10 @@ namespace Bririnor.BLL
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select id,审核,在籍,毕业,学期,变动,届别,年级,班级,学籍号,姓名,性别,照片,毕业去向,毕业证编号");
             strSql.Append(" FROM [Tbxj] ");
-            strSql.Append(" where id=@id and 学籍号=@学籍号 ");
+            strSql.Append(" where id=@id ");
             SqlParameter[] parameters = {
-					new SqlParameter("@id", SqlDbType.Int,4),
-			new SqlParameter("@学籍号", SqlDbType.VarChar,-1)			};
+					new SqlParameter("@id", SqlDbType.Int,4)			};
             parameters[0].Value = id;
-            parameters[1].Value = 学籍号;
 
             DataSet ds = DbHelperSQL.Query(strSql.ToString(), parameters);
             if (ds.Tables[0].Rows.Count > 0)
@@ -213,9 +211,9 @@ namespace Bririnor.BLL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("insert into [Tbxj] (");
-            strSql.Append("审核,在籍,毕业,学期,变动,届别,年级,班级,学籍号,姓名,性别,照片,毕业去向,毕业证编号)");
+            strSql.Append("审核,在籍,毕业,学期,变动,届别,年级,班级,学籍号,姓名,性别,身份证件号,照片,毕业去向,毕业证编号)");
             strSql.Append(" values (");
-            strSql.Append("@审核,@在籍,@毕业,@学期,@变动,@届别,@年级,@班级,@学籍号,@姓名,@性别,@照片,@毕业去向,@毕业证编号)");
+            strSql.Append("@审核,@在籍,@毕业,@学期,@变动,@届别,@年级,@班级,@学籍号,@姓名,@性别,@身份证件号,@照片,@毕业去向,@毕业证编号)");
             strSql.Append(";select @@IDENTITY");
             SqlParameter[] parameters = {
 					new SqlParameter("@审核", SqlDbType.Int,4),
@@ -231,7 +229,8 @@ namespace Bririnor.BLL
 					new SqlParameter("@性别", SqlDbType.VarChar,50),
 					new SqlParameter("@照片", SqlDbType.Image),
 					new SqlParameter("@毕业去向", SqlDbType.VarChar,200),
-					new SqlParameter("@毕业证编号", SqlDbType.VarChar,200)};
+					new SqlParameter("@毕业证编号", SqlDbType.VarChar,200),
+					new SqlParameter("@身份证件号", SqlDbType.VarChar,50)};
             parameters[0].Value = 审核;
             parameters[1].Value = 在籍;
             parameters[2].Value = 毕业;
@@ -246,6 +245,7 @@ namespace Bririnor.BLL
             parameters[11].Value = 照片;
             parameters[12].Value = 毕业去向;
             parameters[13].Value = 毕业证编号;
+            parameters[14].Value = 身份证件号;
 
             object obj = DbHelperSQL.GetSingle(strSql.ToString(), parameters);
             if (obj == null)

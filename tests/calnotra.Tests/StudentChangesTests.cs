@@ -139,6 +139,11 @@ namespace calnotra.Tests
             Tbxj xs = new Tbxj();
             xs.GetModel("YD101");
             Assert.Equal(1, xs.在籍);
+            Assert.Equal("转来生", new Tbxj(xs.id).姓名);
+            new Tbxj { 学籍号 = "YD102", 姓名 = "带证生", 身份证件号 = "110101201001011234" }.Add();
+            Tbxj zj = new Tbxj();
+            zj.GetModel("YD102");
+            Assert.Equal("110101201001011234", zj.身份证件号);
             Assert.True(在校("YD101"));
             Assert.Equal(new[] { "城南小学" }, 列(查询变动("转入", "YD101"), "来源"));
 
