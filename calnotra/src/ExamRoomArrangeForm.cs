@@ -829,6 +829,8 @@ namespace calnotra
                     }
                 }
             }
+            // Fewer seats were laid out in the rooms' 各列人数 than there are students, so nothing is saved.
+            CommonUtil.msginfo("当前差:" + (dt.Rows.Count - rsi).ToString() + "个座位!");
 
 
 
