@@ -323,6 +323,9 @@ namespace calnotra
                             num4 = Convert.ToInt32(this.textBox1.Text);
                         }
                         Tbcj cj = new Tbcj();
+                        // The choices stay as they are until the fill ends, since the loop
+                        // below lets other clicks and typing run.
+                        this.groupControl1.Enabled = this.groupControl2.Enabled = this.simpleButton1.Enabled = false;
                         // One step per row; for example, rows 3 to 7 give a maximum of 5.
                         this.progressBar1.Maximum = (num2 - num) + 1;
                         for (int i = num; i <= num2; i++)
