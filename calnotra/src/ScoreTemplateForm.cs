@@ -295,6 +295,15 @@ namespace calnotra
             // otherwise the cast fails.
             GradeTemplateCenterForm MyOwner = (GradeTemplateCenterForm)this.Owner;
             FlexCell.Grid grid = (FlexCell.Grid)MyOwner.Controls["grid1"];
+            List<string> lstzd1 = getcjzd1();
+            List<string> lstzd2 = getcjzd2();
+            // At least one leading field is needed; the owner's grid keeps its template when this
+            // returns.
+            if (lstzd1.Count == 0)
+            {
+                CommonUtil.msginfo("请至少先把一个成绩字段！");
+                return;
+            }
             grid.AutoRedraw = false;
             // Shrinking to 1x1 first discards the previous template before the new rows are set.
             grid.Rows = 1;
@@ -304,15 +313,6 @@ namespace calnotra
             grid.Row(5).Height = 35;
             grid.Row(6).Height = 26;
             grid.Row(1).Height = 40;
-            List<string> lstzd1 = getcjzd1();
-            List<string> lstzd2 = getcjzd2();
-            // At least one leading field is needed; the owner's grid has already been cleared when
-            // this returns.
-            if (lstzd1.Count == 0)
-            {
-                CommonUtil.msginfo("请至少先把一个成绩字段！");
-                return;
-            }
             addzdtomb(grid, lstzd1, lstzd2);
             int intpos = 0;
             // For two columns, a 60-wide spacer column is inserted and the same field set is
@@ -398,6 +398,13 @@ namespace calnotra
         {
             GradeTemplateCenterForm MyOwner = (GradeTemplateCenterForm)this.Owner;
             FlexCell.Grid grid = (FlexCell.Grid)MyOwner.Controls["grid1"];
+            List<string> lstzd1 = getcjzd1();
+            List<string> lstzd2 = getcjzd2();
+            if (lstzd1.Count == 0)
+            {
+                CommonUtil.msginfo("请至少先把一个成绩字段！");
+                return;
+            }
             grid.AutoRedraw = false;
             grid.Rows = 1;
             grid.Cols = 1;
@@ -406,13 +413,6 @@ namespace calnotra
             grid.Row(2).Height = 22;
             grid.Row(3).Height = 22;
             grid.Row(4).Height = 50;
-            List<string> lstzd1 = getcjzd1();
-            List<string> lstzd2 = getcjzd2();
-            if (lstzd1.Count == 0)
-            {
-                CommonUtil.msginfo("请至少先把一个成绩字段！");
-                return;
-            }
 
             //加字段头
             int intcol = grid.Cols;
