@@ -570,9 +570,11 @@ namespace calnotra
                 this.comboBox5.Visible = true;
                 this.comboBox5.DropDownStyle = ComboBoxStyle.DropDownList;
             }
-            // Selecting index 0 again fires comboBox4_SelectedIndexChanged, which resets the value
-            // box's visibility and the radio choice.
+            // Index 0 is already selected, so comboBox4_SelectedIndexChanged is called directly: it
+            // resets the value box's visibility and the radio choice that clearing the range boxes
+            // above moved to range mode.
             comboBox4.SelectedIndex = 0;
+            comboBox4_SelectedIndexChanged(comboBox4, EventArgs.Empty);
 
 
 

@@ -167,6 +167,10 @@ namespace calnotra.Tests
             TeacherQueryForm query = new TeacherQueryForm { SourceForm = list, departmentList = "行政,语文组,数学组" };
             query.Show();
             ComboBox field = Ui.Get<ComboBox>(query, "comboBox1"), how = Ui.Get<ComboBox>(query, "comboBox4");
+            field.SelectedItem = "年龄";
+            Ui.Get<ComboBox>(query, "comboBox2").Text = "30";
+            field.SelectedItem = "出生日期";
+            Assert.True(Ui.Get<RadioButton>(query, "radioButton2").Checked);
             field.SelectedItem = "部门";
             how.SelectedItem = "包括";
             Assert.True(Ui.Get<HsComboBox>(query, "hsComboBox1").Visible);
