@@ -611,6 +611,11 @@ namespace calnotra
                 CommonUtil.msginfo("请选择需要自定义统计的班级！");
                 return;
             }
+            if (radioButton5.Checked && checkedListBox3.CheckedItems.Count == 0)
+            {
+                CommonUtil.msginfo("请选择需要统计的学生类别！");
+                return;
+            }
             if (comboBox1.Text == "")
             {
                 CommonUtil.msginfo("请选择统计数据的小数位数！");
@@ -631,9 +636,9 @@ namespace calnotra
             FlexCell.Grid gd1 = frmbbtj.grid1;
             gd1.Rows = 4;
             gd1.Cols = 4;
-            // Relies on label2 holding exactly "共计N大题" or "共计N小题". The text set in the designer,
-            // "共计0题", does not parse here.
-            Convert.ToInt32(label2.Text.Replace("共计", "").Replace("大题", "").Replace("小题", ""));
+            // label2 holds "共计N大题" or "共计N小题", or the designer's "共计0题" when no subject is
+            // listed.
+            Convert.ToInt32(label2.Text.Replace("共计", "").Replace("大题", "").Replace("小题", "").Replace("题", ""));
             List<string> kms = getkm();
             if (checkBox3.Checked)
             {
