@@ -192,6 +192,16 @@ namespace calnotra.Tests
                 Assert.StartsWith("一班,2,2,1,2,", Line(g, 5, 1));
                 Assert.StartsWith("二班,4,4,0,1,", Line(g, 6, 1));
             }
+
+            // A table that lists no subject but 总分 keeps the designer's "共计0题" and still gives a report
+            using (LargeSmallQuestionStatsForm frm = new LargeSmallQuestionStatsForm { CurrentScoreSheet = OpenTable("题空届", "总分") })
+            {
+                frm.Show();
+                Ui.Get<RadioButton>(frm, "radioButton5").Checked = true;
+                Assert.Equal(new[] { "请选择需要统计的学生类别！" }, Ui.Answer(() => Ui.Click(frm, "simpleButton4_Click")));
+                Ui.Get<RadioButton>(frm, "radioButton4").Checked = true;
+                Assert.Equal("题空届(七年级)期中平均分分析", Report(() => Ui.Click(frm, "simpleButton4_Click")).Cell(1, 1).Text);
+            }
         }
 
         [Fact]
@@ -217,6 +227,10 @@ namespace calnotra.Tests
                 Ui.Click(maker, "button1_Click");
                 FlexCell.Grid template = Ui.Get<FlexCell.Grid>(centre, "grid1");
                 Assert.Equal("[标题]", template.Cell(1, 1).Text);
+                Assert.Equal("#姓名#,#历史#", Line(template, 6, 1));
+                maker = new ScoreTemplateForm { ReportType = "成绩册", Owner = centre };
+                Ui.Call(maker, "OnLoad", EventArgs.Empty);
+                Assert.Equal(new[] { "请至少先把一个成绩字段！" }, Ui.Answer(() => Ui.Click(maker, "button1_Click")));
                 Assert.Equal("#姓名#,#历史#", Line(template, 6, 1));
 
                 Ui.Get<TextBox>(centre, "textBox1").Text = "册届成绩册";
@@ -261,6 +275,11 @@ namespace calnotra.Tests
                 rule.Text = "考室编号-座号";
                 Assert.Equal(new[] { "考号生成规则设置失败!请不要有系统定义外的字符!" }, Ui.Answer(() => Ui.Click(frm, "simpleButton3_Click")));
                 rule.Text = "班级代码考室编号座号";
+                // 第二考场 keeps its seat totals but has no 各列人数: two students are left without a seat
+                FlexCell.Grid rooms = Ui.Get<FlexCell.Grid>(frm, "grid1");
+                rooms.Cell(2, 6).Text = "";
+                Assert.Equal(new[] { "当前差:2个座位!" }, Ui.Answer(() => Ui.Click(frm, "simpleButton3_Click")));
+                rooms.Cell(2, 6).Text = "1/1";
                 Assert.Equal(new[] { "编排考场成功！" }, Ui.Answer(() => Ui.Click(frm, "simpleButton3_Click")));
             }
             DataTable dt = Rows("select 姓名,考场,考场名称,座号,考号 from Tbcj where 父id=@p0 order by 总分 desc", t.id);
