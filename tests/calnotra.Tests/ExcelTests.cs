@@ -77,10 +77,7 @@ namespace calnotra.Tests
             head.Columns.Add("c");
             head.Rows.Add("姓名", "", "语文");
             head.Rows.Add("", "", "分");
-            DataTable body = new DataTable();
-            body.Columns.Add("a");
-            body.Columns.Add("b");
-            body.Columns.Add("c");
+            DataTable body = head.Clone();
             body.Rows.Add("张三", "", "90");
 
             Excel writer = new Excel();
